@@ -4,7 +4,7 @@ namespace Communication
     using System.Runtime.CompilerServices;
     using _Communication;
 
-    public class CConnection
+    public partial class CConnection
     {
         protected unsafe _CConnection* m_pConnection;
         protected bool m_bEnableException;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Metering;
 using Setpoint;
 using Communication;
 

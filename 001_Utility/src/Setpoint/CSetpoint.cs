@@ -683,8 +683,6 @@ namespace Setpoint
 		}
 	}
 
-	public delegate object XMLCreateObject(System.Xml.XmlNode node);
-
 	public class CXMLObjectManager
 	{
 		private CCollection<XMLCreateObject> m_List = new CCollection<XMLCreateObject>();

@@ -2,7 +2,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Setpoint;
-using IEDConnLib;
 using DeviceDataSet;
 
 namespace Utility

@@ -6,7 +6,6 @@ using System.Windows;
 
 using DeviceDataSet;
 using Setpoint;
-using IEDConnLib;
 
 namespace Utility
 {

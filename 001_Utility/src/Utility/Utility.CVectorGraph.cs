@@ -4,7 +4,6 @@ using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DeviceDataSet;
-using Metering;
 using Setpoint;
 using Communication;
 
