@@ -6,7 +6,7 @@ using Setpoint;
 using DeviceDataSet;
 using System.Security.AccessControl;
 
-namespace Main
+namespace Utility
 {
     /// <summary>
     /// _Save is both AcceptButton and CancelButton, so Enter and Esc both close the box with OK.
