@@ -177,11 +177,13 @@ namespace Communication
                 int wait = deadline - Environment.TickCount;
                 if (done > 0 && interval > 0) wait = Math.Min(wait, interval);
                 PollFd fd = new PollFd { fd = m_Handle, events = events };
-                if (wait < 0 || poll(ref fd, 1, wait) <= 0)
+                int ready = wait < 0 ? 0 : poll(ref fd, 1, wait);
+                if (ready == 0)
                 {
                     m_LastError = timeoutError;
                     return false;
                 }
+                if (ready < 0) continue; // interrupted by a signal (the runtime's own)
                 long n;
                 fixed (byte* p = buffer)
                 {

@@ -45,7 +45,9 @@ namespace RelayStandIn
         public unsafe int Read(byte[] buffer, int offset, int length, int timeout)
         {
             PollFd fd = new PollFd { fd = m_Master, events = 1 };
-            if (poll(ref fd, 1, timeout) <= 0) return 0;
+            int ready;
+            while ((ready = poll(ref fd, 1, timeout)) < 0) { } // interrupted by a signal
+            if (ready == 0) return 0;
             fixed (byte* p = buffer)
                 return Math.Max(0, (int)read(m_Master, p + offset, (IntPtr)length));
         }
