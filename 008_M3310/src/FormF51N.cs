@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Setpoint;
 using DeviceDataSet;
-using DataSetForm;
 
 namespace M3310
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Setpoint;
 using DeviceDataSet;
-using DataSetForm;
 
 namespace M3310
 {

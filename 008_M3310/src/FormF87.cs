@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Utility;
-using M3310.Setpoint;
+using Setpoint;
 using BasicControls;
 namespace M3310
 {
