@@ -12,24 +12,29 @@ using Xunit;
 
 public class MainTests
 {
-    // Closes every modal dialog that opens while the test runs its message loop, keeping titles.
+    private static readonly List<string> m_DialogTitles = new List<string>();
+    private static Timer m_DialogTimer;
+
+    // Closes every message box that opens while the test runs its message loop; returns the
+    // titles seen since this call.
     internal static List<string> DismissDialogs()
     {
-        List<string> titles = new List<string>();
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += (sender, e) =>
+        m_DialogTitles.Clear();
+        if (m_DialogTimer != null) return m_DialogTitles;
+        m_DialogTimer = new Timer { Interval = 50 };
+        m_DialogTimer.Tick += (sender, e) =>
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
             {
-                titles.Add(form.Text);
+                m_DialogTitles.Add(form.Text);
                 form.Close();
             }
         };
-        timer.Start();
-        return titles;
+        m_DialogTimer.Start();
+        return m_DialogTitles;
     }
 
-    private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
+    internal static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true)[0];
 
     [Fact]
     public void MainWindowLoadsTheCatalogue()

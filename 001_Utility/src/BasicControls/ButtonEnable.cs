@@ -48,6 +48,10 @@ namespace BasicControls
 					if (this.m_Group.Parent != null)
 						this.m_Group.Parent.ResumeLayout(false);
 				}
+				if (m_Outputs != null)
+					m_Outputs.Enabled = false;
+				if (m_Inputs != null)
+					m_Inputs.Enabled = false;
 				Text = "Enable";
 			}
 			else
@@ -75,6 +79,17 @@ namespace BasicControls
 		public CSetpoint GetAssociatedSetpoint()
 		{
 			return m_Binding.Setpoints[0];
+		}
+		/// <summary>
+		/// Ties the function's output and input groups to this button: they are enabled and
+		/// disabled with the function, also when they sit outside Group. Call it after the groups
+		/// are bound, so that their state (e.g. the empty-outputs warning) follows the bound value.
+		/// </summary>
+		public void Associate(Outputs outputs, Inputs inputs)
+		{
+			m_Outputs = outputs;
+			m_Inputs = inputs;
+			EnableControls(Value);
 		}
 		/// <summary>
 		/// This control has group so that the other controls in the group 
@@ -147,6 +162,10 @@ namespace BasicControls
 				if (this.m_Group.Parent != null)
 					this.m_Group.Parent.ResumeLayout();
 			}
+			if (m_Outputs != null)
+				m_Outputs.Enabled = value;
+			if (m_Inputs != null)
+				m_Inputs.Enabled = value;
 		}
 		/// <summary>
 		/// Invoked when this control is clicked.
@@ -175,5 +194,7 @@ namespace BasicControls
 		protected Control m_Group;
 
 		protected ButtonEnable m_Next;
+		protected Outputs m_Outputs;
+		protected Inputs m_Inputs;
 	}
 }

@@ -104,8 +104,12 @@ namespace BasicControls
          // A scroll bar can only be dragged to Maximum - LargeChange + 1, so Maximum is padded
          // above Max. With Increment 1 and Max 100, Maximum is 109 and LargeChange 10, so the
          // reachable top is 100.
+         // Mono moves the bar and raises ValueChanged when the range changes under it: that is
+         // no user input, so the handler is off meanwhile.
+         m_Scroll.ValueChanged -= m_Scroll_ValueChanged;
          m_Scroll.Maximum = Max + (Increment <= 2 ? 9 : 10) * Increment;
          m_Scroll.Minimum = Min;
+         m_Scroll.ValueChanged += m_Scroll_ValueChanged;
          m_Scroll.SmallChange = Increment;
          m_Scroll.LargeChange = Increment * 10;
       }
@@ -137,7 +141,9 @@ namespace BasicControls
             // The Min and Max setters pull each other along so Min never exceeds Max. The nested
             // call stops because it then finds the two equal.
             if (Max < value) Max = value;
+            m_Scroll.ValueChanged -= m_Scroll_ValueChanged;
             m_Scroll.Minimum = Min;
+            m_Scroll.ValueChanged += m_Scroll_ValueChanged;
          }
       }
 
@@ -154,7 +160,9 @@ namespace BasicControls
             m_Edit.ForeColor = IsValid? Color.Blue: Color.Red;
 
             if (Min > value) Min = value;
+            m_Scroll.ValueChanged -= m_Scroll_ValueChanged;
             m_Scroll.Maximum = Max + (Increment <= 2 ? 9 : 10) * Increment;
+            m_Scroll.ValueChanged += m_Scroll_ValueChanged;
          }
       }
 

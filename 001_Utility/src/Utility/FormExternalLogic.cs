@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Setpoint;
+
+namespace Utility
+{
+    /// <summary>
+    /// The external functions (group EXT), one tab each: the enable/IO word n.E (enable, trip
+    /// outputs, blocking inputs), the initiating inputs n.IINIT and outputs n.OINIT, and the delay
+    /// n.DL; n runs from 1 while the group has n.E.
+    /// </summary>
+    public class FormExternalLogic : FormSetpointsGroup
+    {
+        public FormExternalLogic()
+            : base("EXT", "External Functions", null, null)
+        {
+        }
+
+        protected override void AddRows()
+        {
+            TabControl tabs = new TabControl();
+            int height = 0;
+            for (int n = 1; m_Setpoints[n + ".E"] != null; n++)
+            {
+                TabPage page = new TabPage("EXT #" + n);
+                tabs.TabPages.Add(page);
+                BeginRows(page);
+                AddRow(CreateEnableIO(m_Setpoints[n + ".E"], "EXT #" + n));
+                AddOptionalRow(n + ".IINIT");
+                AddOptionalRow(n + ".OINIT");
+                AddOptionalRow(n + ".DL");
+                height = System.Math.Max(height, BeginRows(this));
+            }
+            tabs.Size = new Size(RowWidth + 24, height + 30);
+            AddRow(tabs);
+        }
+
+        private void AddOptionalRow(string id)
+        {
+            CSetpoint setpoint = m_Setpoints[id];
+            if (setpoint != null) AddRow(CreateControl(setpoint, null));
+        }
+
+        protected override Control CreateControl(CSetpoint setpoint, string caption)
+        {
+            if (setpoint.ID.EndsWith(".IINIT"))
+                // Initiating inputs are numbered from bit 0 of their word.
+                return CreateInputs(setpoint, "Initiating Inputs", true);
+            if (setpoint.ID.EndsWith(".OINIT"))
+                return CreateOutputs(setpoint, "Initiating Outputs");
+            return CreateEdit(setpoint, "Delay (Cycles)");
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace M3310
+{
+    /// <summary>
+    /// The 6 inputs of the relay (bits 8-13 of a function word, see BasicControls.Inputs).
+    /// </summary>
+    public class Inputs : BasicControls.Inputs
+    {
+        public Inputs()
+            : base(6)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The 8 output contacts of the relay (bits 0-7 of a function word).
+    /// </summary>
+    public class Outputs : BasicControls.Outputs
+    {
+        public Outputs()
+            : base(8)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The function enable button (bit 15 of a function word).
+    /// </summary>
+    public class ButtonEnable : BasicControls.ButtonEnable
+    {
+    }
+
+    /// <summary>
+    /// A sub-function label of FormStatus with its pickup and timeout LEDs.
+    /// </summary>
+    public class CStatusLabel : BasicControls.CStatusLabel
+    {
+    }
+}
