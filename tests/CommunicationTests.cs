@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using DeviceDataSet;
+using Setpoint;
 using System.Text;
 using System.Threading;
 using Communication;
@@ -24,9 +28,17 @@ public class CommunicationTests
         return protocol;
     }
 
+    // The M-3310's setpoint definitions, the stand-in's register map.
+    internal static CSetpointsSet Definition()
+    {
+        CSetpointsSet definition = new CSetpointsSet();
+        CArchive.LoadSetpointsSetFromString(definition, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setpoints_M3310.xml")));
+        return definition;
+    }
+
     private static Relay StartRelay(Pty line)
     {
-        Relay relay = new Relay(line);
+        Relay relay = new Relay(line, Definition(), 310, 100, 0, 0);
         for (int register = 0x100; register < 0x110; register++) relay.Registers[register] = register * 3;
         new Thread(relay.Serve) { IsBackground = true }.Start();
         return relay;
@@ -49,7 +61,7 @@ public class CommunicationTests
         Assert.Equal(0xBEEF, protocol.ReadData(0x104));
 
         // a register the relay does not have is refused by the relay, not taken as a time-out
-        Assert.Equal(-1, protocol.ReadData(0x200));
+        Assert.Equal(-1, protocol.ReadData(0xFF0));
         Assert.Equal(0x12, protocol.GetLastError());
         Assert.False(protocol.IsTimeout());
     }

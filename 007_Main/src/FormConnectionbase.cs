@@ -91,6 +91,9 @@ namespace Main
                     if(firmware == null) return false;
 
                     CAccessControl.CommunicationExtAccessCode = accessCode;
+                    // The numeric unlock writes this form of the same code; text that is no
+                    // number unlocks nothing.
+                    CAccessControl.CommunicationAccessCode = int.TryParse(accessCode, out int code) ? code : -1;
 
                     if (CDeviceControl.DeviceControl.SwitchDeviceContext(dataFlow, deviceID, firmware, version, (CSetpointsSet)null))
                     {

@@ -1,9 +1,12 @@
 // Relay stand-in (a replacement for the device, not part of the program): answers the program's
 // register requests on the line, in the frame that Communication's CProtocol speaks for both of
-// its protocols (address, function, data, CRC-16 low byte first).
+// its protocols (address, function, data, CRC-16 low byte first), and its serial bootloader.
 namespace RelayStandIn
 {
+    using System;
     using System.Collections.Generic;
+    using System.Text;
+    using Setpoint;
 
     public class Relay
     {
@@ -12,11 +15,95 @@ namespace RelayStandIn
         /// </summary>
         public readonly Dictionary<int, int> Registers = new Dictionary<int, int>();
         public int Address = 1;
-        private readonly Pty m_Line;
 
-        public Relay(Pty line)
+        /// <summary>
+        /// The communication access code: while it is not 0 the relay starts locked.
+        /// </summary>
+        public int CommCode;
+
+        /// <summary>
+        /// The calibration EEPROM behind the CALIBRATION ADDRESS/DATA registers.
+        /// </summary>
+        public readonly byte[] Eeprom = new byte[8192];
+
+        /// <summary>
+        /// The S-record lines the bootloader took, in order.
+        /// </summary>
+        public readonly List<string> FirmwareLines = new List<string>();
+
+        private readonly Pty m_Line;
+        private readonly CSetpointsSet m_Map;
+        private readonly List<int> m_Targets = new List<int>();
+        private int m_EepromAddress;
+        private bool m_Bootloader;
+
+        /// <summary>
+        /// The map holds every setpoint of the relay's definition file with its default value,
+        /// the identification registers 0-2 and the data blocks that the file names by their
+        /// first register only.
+        /// </summary>
+        public Relay(Pty line, CSetpointsSet definition, int id, int version, int version2, int commCode)
         {
             m_Line = line;
+            CommCode = commCode;
+            m_Map = definition;
+            foreach (CSetpoints group in definition)
+                foreach (CSetpoint setpoint in group)
+                    Registers[setpoint.Register] = setpoint.Value & 0xFFFF;
+            Registers[0] = id;
+            Registers[1] = version;
+            Registers[2] = version2;
+            Registers[Reg("COMACCESS", "LOCK")] = commCode != 0 ? 1 : 0;
+            Block(Reg("DEMAND", "CURRENT"), 115);
+            Block(Reg("OSCDownload", "DATE"), 40);
+            Block(Reg("OSCDownload", "BLOCK"), 4);
+            // 32 target records of 37 words, a page holding those that start below point 200
+            for (int n = 0, page = Reg("TARGET", "DATA") >> 8, point = Reg("TARGET", "DATA") & 0xFF; n < 32; n++)
+            {
+                m_Targets.Add(page << 8 | point);
+                Block(m_Targets[n], 37);
+                if ((point += 37) >= 200) { page++; point = 0; }
+            }
+            for (int i = 0; i < 7; i++) Put(Reg("DEMAND", "CURRENT") + i * 11, 100 * (i + 1), "01-Jan-2026 08:00:00");
+            StoreTarget(0x01, 22, "12-Mar-2026 10:15:30"); // F87T (sub-function 22) operated, output 1
+            Write(Reg("OSCDownload", "SET"), 1);                // one oscillograph record
+        }
+
+        public int Reg(string group, string id) => m_Map[group][id].Register;
+
+        private void Block(int start, int count)
+        {
+            for (int i = 0; i < count; i++)
+                if (!Registers.ContainsKey(start + i)) Registers[start + i] = 0;
+        }
+
+        /// <summary>
+        /// A value followed by its time as 20 characters, two a word, high byte first.
+        /// </summary>
+        private void Put(int register, int value, string time)
+        {
+            Registers[register] = value;
+            Text(register + 1, time);
+        }
+
+        private void Text(int register, string time)
+        {
+            byte[] text = Encoding.ASCII.GetBytes(time.PadRight(20));
+            for (int i = 0; i < 10; i++) Registers[register + i] = text[2 * i] << 8 | text[2 * i + 1];
+        }
+
+        /// <summary>
+        /// The first target record: outputs, the sub-function picked up and operated (its bit in
+        /// words 2-3 and 4-5), the time in words 25-34; METER STATUS bit 3 tells one is stored.
+        /// </summary>
+        private void StoreTarget(int outputs, int subFunction, string time)
+        {
+            int record = m_Targets[0];
+            Registers[record] = outputs;
+            Registers[record + 2 + subFunction / 16] |= 1 << subFunction % 16;
+            Registers[record + 4 + subFunction / 16] |= 1 << subFunction % 16;
+            Text(record + 25, time);
+            Registers[Reg("METER", "STATUS")] |= 8;
         }
 
         /// <summary>
@@ -28,13 +115,20 @@ namespace RelayStandIn
             byte[] frame = new byte[300];
             while (true)
             {
+                if (m_Bootloader)
+                {
+                    Boot();
+                    continue;
+                }
                 int length = ReadFrame(frame);
                 if (length == 0 || frame[0] != Address || Crc(frame, length) != 0) continue;
-                byte[] reply = Answer(frame, length - 2);
+                byte[] reply;
+                lock (Registers) reply = Answer(frame, length - 2);
                 int crc = Crc(reply, reply.Length - 2);
                 reply[reply.Length - 2] = (byte)crc;
                 reply[reply.Length - 1] = (byte)(crc >> 8);
                 m_Line.Write(reply, reply.Length);
+                if (frame[1] == 0x05 && (frame[2] << 8 | frame[3]) == Reg("FACTORY", "UPDATE")) m_Bootloader = true;
             }
         }
 
@@ -64,6 +158,7 @@ namespace RelayStandIn
             int function = request[1];
             int register = request[2] << 8 | request[3];
             int count = function == 0x03 || function == 0x10 ? request[4] << 8 | request[5] : 1;
+            if (function == 0x41) return FileBlock(request, register, request[4] << 8 | request[5], request[6]);
             if (function != 0x03 && function != 0x05 && function != 0x06 && function != 0x10)
                 return Exception(function, 1);
             for (int i = 0; i < count; i++)
@@ -75,19 +170,135 @@ namespace RelayStandIn
                 reply[2] = (byte)(2 * count);
                 for (int i = 0; i < count; i++)
                 {
-                    reply[3 + 2 * i] = (byte)(Registers[register + i] >> 8);
-                    reply[4 + 2 * i] = (byte)Registers[register + i];
+                    int value = register + i == Reg("CALIBRATION", "DATA") ? Eeprom[m_EepromAddress] : Registers[register + i];
+                    reply[3 + 2 * i] = (byte)(value >> 8);
+                    reply[4 + 2 * i] = (byte)value;
                 }
                 return Head(reply, request);
             }
-            if (function == 0x06) Registers[register] = request[4] << 8 | request[5];
+            if (function == 0x05) Command(register);
+            if (function == 0x06) Write(register, request[4] << 8 | request[5]);
             if (function == 0x10)
                 for (int i = 0; i < count; i++)
-                    Registers[register + i] = request[7 + 2 * i] << 8 | request[8 + 2 * i];
+                    Write(register + i, request[7 + 2 * i] << 8 | request[8 + 2 * i]);
             // writes and commands are answered with their own register and value (count)
             byte[] echo = Head(new byte[8], request);
-            System.Array.Copy(request, 2, echo, 2, 4);
+            Array.Copy(request, 2, echo, 2, 4);
             return echo;
+        }
+
+        /// <summary>
+        /// A stored write, and what the relay does on the registers that mean something.
+        /// </summary>
+        private void Write(int register, int value)
+        {
+            Registers[register] = value;
+            if (register == Reg("COMACCESS", "UNLOCK") && value == CommCode) Registers[Reg("COMACCESS", "LOCK")] = 0;
+            else if (register == Reg("COMACCESS", "CODE")) CommCode = value; // from the next restart
+            else if (register == Reg("FACTORY", "FREQ")) Registers[Reg("INIT", "FREQ")] = value;
+            else if (register == Reg("PROFILE", "COPY")) Registers[register] = 0; // copied at once
+            else if (register == Reg("CALIBRATION", "ADDRESS")) m_EepromAddress = value % Eeprom.Length;
+            else if (register == Reg("CALIBRATION", "DATA")) Eeprom[m_EepromAddress] = (byte)value;
+            else if (register >= Reg("IOTEST", "OUT") && register < Reg("IOTEST", "OUT") + 8)
+            {
+                int bit = 1 << (register - Reg("IOTEST", "OUT"));
+                Registers[Reg("METER", "IO.1")] = value != 0 ? Registers[Reg("METER", "IO.1")] | bit : Registers[Reg("METER", "IO.1")] & ~bit;
+            }
+            else if (register == Reg("OSCDownload", "SET")) Oscillograph(value);
+        }
+
+        /// <summary>
+        /// SET 1 records into the first free slot, SET 2 clears them all; METER STATUS bit 2 tells
+        /// whether a record is stored.
+        /// </summary>
+        private void Oscillograph(int command)
+        {
+            int status = Reg("OSCDownload", "STATUS");
+            for (int slot = 0; slot < 4; slot++)
+            {
+                if (command == 2) Registers[status + slot] = 0;
+                else if (Registers[status + slot] == 0)
+                {
+                    Registers[status + slot] = 1;
+                    Text(Reg("OSCDownload", "DATE") + 10 * slot, DateTime.Now.ToString("dd-MMM-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
+                    break;
+                }
+            }
+            Registers[Reg("METER", "STATUS")] = Registers[status] != 0 ? Registers[Reg("METER", "STATUS")] | 4 : Registers[Reg("METER", "STATUS")] & ~4;
+        }
+
+        /// <summary>
+        /// The value-less commands (0x05).
+        /// </summary>
+        private void Command(int register)
+        {
+            int demand = Reg("DEMAND", "CURRENT");
+            if (register == Reg("FACTORY", "RESET"))
+            {
+                // restart: locked again while a code is set, one more CPU reset counted
+                Registers[Reg("COMACCESS", "LOCK")] = CommCode != 0 ? 1 : 0;
+                Registers[Reg("STATUS", "CPURESET")]++;
+            }
+            else if (register == Reg("FACTORY", "CT1A") || register == Reg("FACTORY", "CT5A"))
+                Registers[Reg("INIT", "CT")] = register == Reg("FACTORY", "CT1A") ? 0 : 1;
+            else if (register == Reg("TARGET", "CLEAR"))
+            {
+                foreach (int record in m_Targets) Registers[record] = 0;
+                Registers[Reg("METER", "STATUS")] &= ~8;
+            }
+            else if (register >= demand && register < demand + 115)
+            {
+                // one demand row: its value and time, up to the next row
+                int[] rows = { 0, 11, 22, 33, 44, 55, 66, 78, 90, 102, 115 };
+                int row = Array.IndexOf(rows, register - demand);
+                for (int r = register; row >= 0 && r < demand + rows[row + 1]; r++) Registers[r] = 0;
+            }
+            else if (Reg("STATUS", "CPURESET") <= register && register <= Reg("STATUS", "ROM"))
+                Registers[register] = 0; // a counter cleared
+        }
+
+        /// <summary>
+        /// One 128-byte block of an oscillograph record (function 0x41); the record's bytes are a
+        /// fixed pattern of its slot and block, so a download can be checked.
+        /// </summary>
+        private byte[] FileBlock(byte[] request, int register, int block, int length)
+        {
+            int slot = register - Reg("OSCDownload", "BLOCK");
+            int[] blocks = { 206, 512, 338, 254 };
+            int part = Registers[Reg("OSCSetup", "PART")];
+            if (slot < 0 || slot > 3 || Registers[Reg("OSCDownload", "STATUS") + slot] == 0
+                || block >= blocks[part >= 1 && part <= 3 ? part : 0] || length > 250)
+                return Exception(0x41, 2);
+            byte[] reply = new byte[5 + length];
+            reply[2] = (byte)length;
+            for (int i = 0; i < length; i++) reply[3 + i] = RecordByte(slot, block, i);
+            return Head(reply, request);
+        }
+
+        public static byte RecordByte(int slot, int block, int index) => (byte)(slot * 31 + block * 7 + index);
+
+        /// <summary>
+        /// The serial bootloader: J and E are acknowledged, each S-record line (ended by LF) is
+        /// checked and taken, X ends it and the relay restarts.
+        /// </summary>
+        private void Boot()
+        {
+            byte[] c = new byte[1];
+            if (m_Line.Read(c, 0, 1, -1) == 0) return;
+            byte answer = 0x06;
+            if (c[0] == 'S')
+            {
+                StringBuilder line = new StringBuilder("S");
+                while (m_Line.Read(c, 0, 1, 2000) == 1 && c[0] != 0x0A) line.Append((char)c[0]);
+                int sum = 0;
+                for (int i = 2; i + 1 < line.Length; i += 2) sum += Convert.ToInt32(line.ToString(i, 2), 16);
+                if ((sum & 0xFF) == 0xFF) FirmwareLines.Add(line.ToString());
+                else answer = 0x15;
+                c[0] = (byte)'S';
+            }
+            else if (c[0] == 'X') m_Bootloader = false;
+            else if (c[0] != 'J' && c[0] != 'E') return;
+            m_Line.Write(new byte[] { answer, c[0] }, 2);
         }
 
         private byte[] Exception(int function, int code)

@@ -278,8 +278,8 @@ namespace DeviceDataSet
                             CCommDataFlow commDataFlow = (CCommDataFlow)dataFlow;
                             if (commDataFlow.Protocol.ReadData(Lock.Register) != 0)
                             {
-                                // The text code is checked for blank, but the numeric
-                                // CommunicationAccessCode is what gets written on this path.
+                                // The text code is checked for blank; its numeric form,
+                                // CommunicationAccessCode, set with it at connect, is written.
                                 if (string.IsNullOrWhiteSpace(CommunicationExtAccessCode))
                                 {
                                     ShowCommunicationAccessError();

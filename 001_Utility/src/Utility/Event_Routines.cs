@@ -210,8 +210,10 @@ namespace Utility
 		/// </summary>
 		public static void EnableRedraw(Control control, bool enable)
 		{
-			SendMessage(control.Handle, WM_SETREDRAW,
-							 (enable == true) ? 1 : 0, 0);
+			// user32 exists only on Windows; elsewhere the redraw just stays on.
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+				SendMessage(control.Handle, WM_SETREDRAW,
+								 (enable == true) ? 1 : 0, 0);
 		}
 
 		public CAutoSize(Control container)
