@@ -26,7 +26,8 @@ public class M3310Tests
         return main;
     }
 
-    // Opens a modal dialog the way the menu does and acts on it once it shows.
+    // Opens a modal dialog the way the menu does and acts on it once its loop is idle: while it
+    // loads, the data flow may pump messages (DoEvents) until the line is free.
     internal static DialogResult WithDialog<T>(Func<DialogResult> open, Action<T> act) where T : Form
     {
         Timer timer = new Timer { Interval = 50 };
@@ -35,7 +36,13 @@ public class M3310Tests
             T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
             if (form == null) return;
             timer.Stop();
-            act(form);
+            EventHandler idle = null;
+            idle = (s, a) =>
+            {
+                Application.Idle -= idle;
+                act(form);
+            };
+            Application.Idle += idle;
         };
         timer.Start();
         return open();

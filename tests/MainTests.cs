@@ -13,10 +13,10 @@ using Xunit;
 public class MainTests
 {
     private static readonly List<string> m_DialogTitles = new List<string>();
-    private static Timer m_DialogTimer;
+    [ThreadStatic] private static Timer m_DialogTimer; // a timer ticks on the thread that made it
 
-    // Closes every message box that opens while the test runs its message loop; returns the
-    // titles seen since this call.
+    // Closes every message box that opens while the test runs its message loop, answering Yes
+    // to questions; returns the titles seen since this call.
     internal static List<string> DismissDialogs()
     {
         m_DialogTitles.Clear();
@@ -27,7 +27,9 @@ public class MainTests
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
             {
                 m_DialogTitles.Add(form.Text);
-                form.Close();
+                Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                if (yes != null) yes.PerformClick(); // a question is answered Yes
+                else form.Close();
             }
         };
         m_DialogTimer.Start();

@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DeviceDataSet;
+using Main;
+using M3310;
+using RelayStandIn;
+using Utility;
+using Xunit;
+
+public class OnlineTests : IDisposable
+{
+    private const string Port = "/dev/ttyS9";
+    private readonly FormMain m_Main = new FormMain(new string[0]);
+
+    public OnlineTests()
+    {
+        m_Main.Show();
+    }
+
+    // A relay stand-in on a new line, seen by the program as one of its serial ports.
+    private static Relay StartRelay(int commCode)
+    {
+        Pty line = new Pty();
+        line.Link(Port);
+        Relay relay = new Relay(line, CommunicationTests.Definition(), 310, 100, 0, commCode);
+        new Thread(relay.Serve) { IsBackground = true }.Start();
+        return relay;
+    }
+
+    // Communication › Connect, filled in as a user does.
+    private DialogResult Connect(string protocol, string code)
+    {
+        MainTests.DismissDialogs();
+        FormSerialPort form = new FormSerialPort();
+        form.Show();
+        Application.DoEvents(); // its Load puts back the last connection's settings
+        MainTests.Find<ComboBox>(form, "_combo_Port").SelectedItem = Port;
+        MainTests.Find<ComboBox>(form, "_combo_Protocol").SelectedItem = protocol;
+        MainTests.Find<TextBox>(form, "edit_AccessCode").Text = code;
+        MainTests.Find<Button>(form, "_Connect").PerformClick();
+        form.Close();
+        return form.DialogResult;
+    }
+
+    // Answers the next file dialog with the path, as a user types it.
+    private static void AnswerFileDialog(string path)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (sender, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("CommonDialog"));
+            if (dialog == null) return;
+            timer.Stop();
+            Control[] all = Descendants(dialog).ToArray();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+        };
+        timer.Start();
+    }
+
+    private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+    public void Dispose()
+    {
+        if (CDataSet.DataSet.DataFlow != null) CDataSet.DataSet.DataFlow.Close();
+        CDataSet.DataSet.DataFlow = null;
+    }
+
+    [Fact]
+    public void LockedRelayOpensOnlyWithItsAccessCode()
+    {
+        Relay relay = StartRelay(1234);
+        Assert.NotEqual(DialogResult.OK, Connect("MODBUS", "1111"));
+        Assert.Equal(1, relay.Registers[relay.Reg("COMACCESS", "LOCK")]);
+        Assert.Equal("Relay Settings", m_Main.Text);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", "1234"));
+        Assert.Equal(0, relay.Registers[relay.Reg("COMACCESS", "LOCK")]);
+        Assert.Contains(Port, m_Main.Text);
+    }
+
+    [Fact]
+    public void SetpointWrittenOnlineLandsInTheRelay()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        int register = relay.Reg("27", "1.PU");
+        M3310Tests.WithDialog<FormF27>(() => FormM3310.ShowFunctionDiaglog("27", m_Main), dialog =>
+        {
+            MainTests.Find<BasicControls.ButtonEnable>(dialog, "enable1").PerformClick();
+            MainTests.Find<BasicControls.EditControl>(dialog, "edit_Pickup").Controls.OfType<TextBox>().First().Text = "120";
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal(120, relay.Registers[register]);
+        Assert.NotEqual(0, relay.Registers[relay.Reg("27", "1.E")] & 0x8000);
+    }
+
+    [Fact]
+    public void OscillographRecordIsDownloadedOverAlvolia()
+    {
+        StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("ALVOLIA", ""));
+        string file = Path.Combine(Path.GetTempPath(), "record.osc");
+        File.Delete(file);
+        M3310Tests.WithDialog<FormOscRetrieve>(() => FormM3310.ShowSytemDiaglog("OSCRetr", m_Main), dialog =>
+        {
+            ListView list = MainTests.Find<ListView>(dialog, "list");
+            list.Items[0].Checked = true;
+            AnswerFileDialog(file);
+            MainTests.Find<Button>(dialog, "button_Retrieve").PerformClick();
+            dialog.Close();
+        });
+        byte[] record = File.ReadAllBytes(file);
+        Assert.Equal(512 * 128, record.Length); // PART 1: 512 blocks
+        for (int i = 0; i < record.Length; i++)
+            Assert.Equal(Relay.RecordByte(0, i / 128, i % 128), record[i]);
+    }
+
+    [Fact]
+    public void FirmwareGoesThroughTheBootloader()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        string file = Path.Combine(Path.GetTempPath(), "firmware.mot");
+        string[] records = { "S00600004844521B", "S1131000000102030405060708090A0B0C0D0E0F64", "S9030000FC" };
+        File.WriteAllLines(file, records);
+        AnswerFileDialog(file);
+        ShowTools("UPDATE");
+        Assert.Equal(new[] { records[1] }, relay.FirmwareLines);
+        Assert.Equal("Relay Settings", m_Main.Text); // back in the main window
+    }
+
+    [Fact]
+    public void FunctionStatusShowsThePickupTheRelaySets()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        int sub = CDataSet.DataSet.Device.Functions.SubFunctions["F87T"].BitField;
+        lock (relay.Registers) relay.Registers[relay.Reg("METER", "FUNC") + sub / 16] = 1 << sub % 16;
+        ShowTools("FUNCTION");
+        Form status = m_Main.MdiChildren.First(f => f is FormStatus);
+        BasicControls.CStatusLabel label = status.Controls.Find("group_Status", true)[0].Controls.OfType<BasicControls.CStatusLabel>().First(l => l.BitMask == sub);
+        DateTime end = DateTime.Now.AddSeconds(5);
+        while (DateTime.Now < end && !(bool)typeof(BasicControls.CStatusLabel).GetField("m_Pickup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label))
+            Application.DoEvents();
+        Assert.True((bool)typeof(BasicControls.CStatusLabel).GetField("m_Pickup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label));
+        status.Close();
+    }
+
+    private void ShowTools(string tag) => FormM3310.ShowToolsDialog(tag, m_Main);
+}
