@@ -151,5 +151,27 @@ public class OnlineTests : IDisposable
         status.Close();
     }
 
+    [Fact]
+    public void TargetRecordIsShownThenCleared()
+    {
+        StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        bool operated = false, output1 = false;
+        M3310Tests.WithDialog<FormTarget>(() => FormM3310.ShowSytemDiaglog("TRGView", m_Main), dialog =>
+        {
+            ListView functions = Descendants(dialog).OfType<ListView>().First(l => l.Items.Cast<ListViewItem>().Any(i => i.Text == "F87T"));
+            operated = functions.Items.Cast<ListViewItem>().First(i => i.Text == "F87T").SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text.Trim() == "Yes");
+            output1 = MainTests.Find<BasicControls.Outputs>(dialog, "outputs1").Checks[0].Checked;
+            dialog.Close();
+        });
+        Assert.True(operated);
+        Assert.True(output1);
+
+        FormM3310.ShowSytemDiaglog("TGTClear", m_Main);
+        var dialogs = MainTests.DismissDialogs();
+        Assert.Equal(DialogResult.Cancel, FormM3310.ShowSytemDiaglog("TRGView", m_Main)); // none left
+        Assert.Contains("Targets", dialogs);
+    }
+
     private void ShowTools(string tag) => FormM3310.ShowToolsDialog(tag, m_Main);
 }

@@ -80,7 +80,8 @@ namespace M3310
 				else
 				{
 					CMessages.ShowLoadSetpointsErrorMessage();
-					Dispose();
+					// Closed, not disposed: the dialog is still being shown.
+					Close();
 				}
 			}
 			catch

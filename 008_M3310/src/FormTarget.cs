@@ -106,7 +106,7 @@ namespace M3310
 			InitializeComponent();
 			Font = DeviceDataSet.CDeviceContext.SystemFont;
 			// Capacity 32 matches the 32 record slots that OnDownloading reads.
-			m_Targets = new Setpoint.CCollectionBase(32);
+			m_Targets = new Setpoint.CCollection<object>(32);
 			inputs1.SetAutoCheck(false);
 			outputs1.SetAutoCheck(false);
 			inputs1.SetBitGroupBaseZero();
@@ -273,9 +273,9 @@ namespace M3310
 				if (cCollectionBase.Count == 0)
 				{
 					Utility.CMessages.ShowInformationMessage("    No target available.           ", "Targets");
-					// With no records the form is disposed right away instead of showing an empty
+					// With no records the form is closed right away instead of showing an empty
 					// list.
-					Dispose();
+					Close();
 				}
 				else
 				{
@@ -360,7 +360,7 @@ namespace M3310
 					// recombined as page * 256 + offset for each read.
 					int num2 = num >> 8;
 					int num3 = num & 0xFF;
-					Setpoint.CCollectionBase cCollectionBase = new Setpoint.CCollectionBase();
+					Setpoint.CCollectionBase cCollectionBase = new Setpoint.CCollection<object>();
 					m_Targets.Add("DATA", cCollectionBase);
 					int[] array = new int[37];
 					int num4 = 0;
@@ -423,10 +423,10 @@ namespace M3310
 						return false;
 					}
 					DeviceDataSet.CFunctions subFunctions = DeviceDataSet.CDataSet.DataSet.Device.Functions.SubFunctions;
-					Setpoint.CCollectionBase cCollectionBase = new Setpoint.CCollectionBase();
+					Setpoint.CCollectionBase cCollectionBase = new Setpoint.CCollection<object>();
 					cCollectionBase.Add("O", targetData[0]);
 					cCollectionBase.Add("I", targetData[1]);
-					Setpoint.CCollectionBase cCollectionBase2 = new Setpoint.CCollectionBase();
+					Setpoint.CCollectionBase cCollectionBase2 = new Setpoint.CCollection<object>();
 					int num = 2;
 					int num2 = subFunctions.Count - 1;
 					for (int i = 0; i <= num2; i = unchecked(i + 1))
