@@ -26,10 +26,12 @@ public class M3310Tests
         return main;
     }
 
-    // Opens a modal dialog the way the menu does and acts on it once its loop is idle: while it
-    // loads, the data flow may pump messages (DoEvents) until the line is free.
+    // Opens a modal dialog the way the menu does and acts on it once it is idle on top: while it
+    // loads, the data flow may pump messages and a progress dialog may run over it. A failure in
+    // the action closes the dialog and is raised when it has closed.
     internal static DialogResult WithDialog<T>(Func<DialogResult> open, Action<T> act) where T : Form
     {
+        Exception failure = null;
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (sender, e) =>
         {
@@ -39,13 +41,17 @@ public class M3310Tests
             EventHandler idle = null;
             idle = (s, a) =>
             {
+                if (Application.OpenForms[Application.OpenForms.Count - 1] != form || CDataSet.DataSet.DataFlow.Lock) return;
                 Application.Idle -= idle;
-                act(form);
+                try { act(form); }
+                catch (Exception ex) { failure = ex; form.Close(); }
             };
             Application.Idle += idle;
         };
         timer.Start();
-        return open();
+        DialogResult result = open();
+        if (failure != null) throw failure;
+        return result;
     }
 
     private static void Type(EditControl edit, string text) => edit.Controls.OfType<TextBox>().First().Text = text;
@@ -128,6 +134,27 @@ public class M3310Tests
         });
         Assert.Equal(0x8001, enable.Value);
     }
+
+    [Fact]
+    public void SystemSetupShowsAndSavesTheSystemGroup()
+    {
+        FormMain main = NewFile();
+        CSetpoint nominal = Group("SYSTEM")["NV"]; // nominal voltage, 50-140 V
+        int shown = -1;
+        DialogResult result = WithDialog<FormSystemSetup>(() => FormM3310.ShowFunctionDiaglog("SYSTEM", main), dialog =>
+        {
+            EditControl edit = Descendants(dialog).OfType<EditControl>().First(c => c.GetAssociatedSetpoint() == nominal);
+            shown = edit.Value;
+            Type(edit, "140");
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Equal(120, shown);
+        Assert.Equal(140, nominal.Value);
+    }
+
+    private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
     [Fact]
     public void UnpurchasedFunctionStaysDisabled()

@@ -173,5 +173,54 @@ public class OnlineTests : IDisposable
         Assert.Contains("Targets", dialogs);
     }
 
+    [Fact]
+    public void OscillographTriggerRecordsAndClearEmpties()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        int status = relay.Reg("OSCDownload", "STATUS");
+        FormM3310.ShowSytemDiaglog("OSCTrigger", m_Main);
+        Assert.Equal(1, relay.Registers[status + 1]); // a second record beside the stand-in's own
+        FormM3310.ShowSytemDiaglog("OSCClear", m_Main);
+        Assert.Equal(0, relay.Registers[status]);
+        Assert.Equal(0, relay.Registers[relay.Reg("METER", "STATUS")] & 4);
+    }
+
+    [Fact]
+    public void CounterClearedFromTheCounterDialog()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        int counter = relay.Reg("STATUS", "CPURESET");
+        lock (relay.Registers) relay.Registers[counter] = 7;
+        string shown = null;
+        M3310Tests.WithDialog<FormCounterStatus>(() => ShowToolsResult("Status"), dialog =>
+        {
+            ListView list = MainTests.Find<ListView>(dialog, "list_Counter");
+            shown = list.Items[0].SubItems[1].Text;
+            list.Items[0].Checked = true;
+            MainTests.Find<Button>(dialog, "button_ClearAlarmCounter").PerformClick();
+            dialog.Close();
+        });
+        Assert.Equal("7", shown);
+        Assert.Equal(0, relay.Registers[counter]);
+    }
+
+    [Fact]
+    public void IOTestClosesTheCheckedOutput()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        M3310Tests.WithDialog<FormIOTest>(() => ShowToolsResult("IOTest"), dialog =>
+        {
+            MainTests.Find<BasicControls.Outputs>(dialog, "outputs_Close").Checks[2].Checked = true;
+            MainTests.Find<Button>(dialog, "button_Close").PerformClick();
+            dialog.Close();
+        });
+        Assert.Equal(1, relay.Registers[relay.Reg("IOTEST", "OUT") + 2]);
+    }
+
+    private DialogResult ShowToolsResult(string tag) => FormM3310.ShowToolsDialog(tag, m_Main);
+
     private void ShowTools(string tag) => FormM3310.ShowToolsDialog(tag, m_Main);
 }

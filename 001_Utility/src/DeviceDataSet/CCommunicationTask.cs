@@ -282,7 +282,7 @@ namespace DeviceDataSet
         {
             m_Busy = false;
             m_Lock = false;
-            m_Exit = false;
+            // m_Exit is not reset: a Close() that comes before this thread runs must still end it.
 
             CTaskItem task; string id;
 
