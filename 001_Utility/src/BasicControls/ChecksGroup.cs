@@ -122,6 +122,24 @@ namespace BasicControls
         {
             get { return m_Checks!=null? m_Checks.Length : 0; }
         }
+        /// <summary>
+        /// count boxes labelled 1..count, box i editing the bit bitOf(i), laid out under caption.
+        /// </summary>
+        protected void CreateNumberedChecks(int count, Func<int, int> bitOf, string caption)
+        {
+            CheckBox[] checks = new CheckBox[count];
+            for (int i = 0; i < count; i++)
+            {
+                checks[i] = new CheckBox();
+                checks[i].Name = "check" + (i + 1);
+                checks[i].Text = (i + 1).ToString();
+                checks[i].TabIndex = bitOf(i);
+            }
+            Checks = checks;
+            Caption = caption;
+            Checksbase_Resize(this, EventArgs.Empty);
+        }
+
         public CheckBox[] Checks
         {
             get { return m_Checks; }

@@ -32,17 +32,7 @@ namespace BasicControls
         /// </summary>
         public Inputs(int count)
         {
-            CheckBox[] checks = new CheckBox[count];
-            for (int i = 0; i < count; i++)
-            {
-                checks[i] = new CheckBox();
-                checks[i].Name = "check" + (i + 1);
-                checks[i].Text = (i + 1).ToString();
-                checks[i].TabIndex = GetBit(i, false);
-            }
-            Checks = checks;
-            Caption = "Blocking Inputs";
-            Checksbase_Resize(this, EventArgs.Empty);
+            CreateNumberedChecks(count, i => GetBit(i, false), "Blocking Inputs");
         }
 
         /// <summary>

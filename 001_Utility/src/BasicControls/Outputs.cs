@@ -30,17 +30,7 @@ namespace BasicControls
         /// </summary>
         public Outputs(int count)
         {
-            CheckBox[] checks = new CheckBox[count];
-            for (int i = 0; i < count; i++)
-            {
-                checks[i] = new CheckBox();
-                checks[i].Name = "check" + (i + 1);
-                checks[i].Text = (i + 1).ToString();
-                checks[i].TabIndex = i;
-            }
-            Checks = checks;
-            Caption = "Outputs";
-            Checksbase_Resize(this, EventArgs.Empty);
+            CreateNumberedChecks(count, i => i, "Outputs");
         }
 
         /// <summary>
