@@ -153,6 +153,48 @@ public class M3310Tests
         Assert.Equal(140, nominal.Value);
     }
 
+    [Fact]
+    public void SetupSetpointsSwitchesOnlyPurchasedFunctions()
+    {
+        FormMain main = NewFile();
+        CSetpoint word = Group("46")[0];
+        bool wasOn = (word.Value & 0x8000) != 0;
+        bool unpurchasedLocked = false;
+        DialogResult result = WithDialog<FormSetupSetpoints>(() => FormM3310.ShowSytemDiaglog("Setpoints", main), dialog =>
+        {
+            CheckBox First(string function) => Descendants(Descendants(dialog).OfType<Label>().First(l => l.Text.StartsWith(function + " ")).Parent).OfType<CheckBox>().First();
+            unpurchasedLocked = !First("81U").Enabled;
+            typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(First("46"), new object[] { EventArgs.Empty }); // a user's click
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal(DialogResult.OK, result);
+        Assert.True(unpurchasedLocked);
+        Assert.Equal(!wasOn, (word.Value & 0x8000) != 0);
+    }
+
+    [Fact]
+    public void OscillographSetupAndExternalFunctionsSaveIntoTheFile()
+    {
+        FormMain main = NewFile();
+        int shownPartitions = 0;
+        WithDialog<FormOscSetup>(() => FormM3310.ShowFunctionDiaglog("OSCSetup", main), dialog =>
+        {
+            CComboBoxWithArray partitions = MainTests.Find<CComboBoxWithArray>(dialog, "combo_Partition");
+            shownPartitions = partitions.Value;
+            partitions.SelectedIndex = 3; // 4 partitions
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal(1, shownPartitions);
+        Assert.Equal(4, Group("OSCSetup")["PART"].Value);
+
+        WithDialog<FormExternalLogic>(() => FormM3310.ShowFunctionDiaglog("EXT", main), dialog =>
+        {
+            Type(Descendants(dialog).OfType<EditControl>().First(c => c.GetAssociatedSetpoint() == Group("EXT")["2.DL"]), "50");
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal(50, Group("EXT")["2.DL"].Value);
+    }
+
     private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
         parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 

@@ -4,10 +4,12 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using BasicControls;
 using DeviceDataSet;
 using Main;
 using M3310;
 using RelayStandIn;
+using Setpoint;
 using Utility;
 using Xunit;
 
@@ -144,9 +146,7 @@ public class OnlineTests : IDisposable
         ShowTools("FUNCTION");
         Form status = m_Main.MdiChildren.First(f => f is FormStatus);
         BasicControls.CStatusLabel label = status.Controls.Find("group_Status", true)[0].Controls.OfType<BasicControls.CStatusLabel>().First(l => l.BitMask == sub);
-        DateTime end = DateTime.Now.AddSeconds(5);
-        while (DateTime.Now < end && !(bool)typeof(BasicControls.CStatusLabel).GetField("m_Pickup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label))
-            Application.DoEvents();
+        WaitFor(() => (bool)typeof(BasicControls.CStatusLabel).GetField("m_Pickup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label));
         Assert.True((bool)typeof(BasicControls.CStatusLabel).GetField("m_Pickup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(label));
         status.Close();
     }
@@ -218,6 +218,144 @@ public class OnlineTests : IDisposable
             dialog.Close();
         });
         Assert.Equal(1, relay.Registers[relay.Reg("IOTEST", "OUT") + 2]);
+    }
+
+    // The window polls the relay: waits until what it shows is there.
+    private static void WaitFor(Func<bool> shown)
+    {
+        DateTime end = DateTime.Now.AddSeconds(5);
+        while (DateTime.Now < end && !shown()) Application.DoEvents();
+    }
+
+    [Fact]
+    public void ToolsDialogsShowAndSaveTheRelayValues()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        MainTests.DismissDialogs(); // "save to the device?" is answered Yes
+        foreach (var (tag, group, id, before, after) in new[] { ("ACCESS", "ACCESS", "PASS2", 1111, 4321),
+            ("ADDRESS", "COMM", "ADDRESS", 1, 7), ("COMM", "COMM", "PARITY", 1, 2), ("COMCODE", "COMACCESS", "CODE", 0, 2468) })
+        {
+            int register = relay.Reg(group, id);
+            lock (relay.Registers) relay.Registers[register] = before;
+            int shown = -1;
+            DialogResult result = M3310Tests.WithDialog<FormSetpointsGroup>(() => ShowToolsResult(tag), dialog =>
+            {
+                CSetpoint setpoint = CDataSet.DataSet.SetpointsSet[group][id];
+                Control control = Descendants(dialog).First(c => (c as EditControl)?.GetAssociatedSetpoint() == setpoint
+                    || (c as CComboBoxWithArray)?.GetAssociatedSetpoint() == setpoint);
+                if (control is EditControl edit)
+                {
+                    shown = edit.Value;
+                    edit.Controls.OfType<TextBox>().First().Text = after.ToString();
+                }
+                else
+                {
+                    shown = ((CComboBoxWithArray)control).Value;
+                    ((CComboBoxWithArray)control).SelectedIndex = after - ((CComboBoxWithArray)control).ValueBase;
+                }
+                MainTests.Find<Button>(dialog, "save").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(before, shown);
+            Assert.Equal(after, relay.Registers[register]);
+        }
+        Assert.Equal(2468, relay.CommCode); // asked for from the next connection on
+    }
+
+    [Fact]
+    public void UserLinesAreShownSavedSpacePaddedAndPutInTheStatusBar()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        int line1 = relay.Reg("USER1", "USER101");
+        lock (relay.Registers)
+        {
+            relay.Registers[line1] = 'H' << 8 | 'V';
+            relay.Registers[line1 + 3] = 'X' << 8 | 'X';
+        }
+        MainTests.DismissDialogs();
+        string shown = null;
+        M3310Tests.WithDialog<FormUserInformation>(() => ShowToolsResult("User"), dialog =>
+        {
+            TextBox edit = MainTests.Find<TextBox>(dialog, "edit_UserLine1");
+            shown = edit.Text;
+            edit.Text = "Bay 7";
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal("HV    XX", shown);
+        Assert.Equal('B' << 8 | 'a', relay.Registers[line1]);
+        Assert.Equal(0x2020, relay.Registers[line1 + 3]);
+        ToolStripItem status = m_Main.Controls.OfType<StatusStrip>().SelectMany(s => s.Items.Find("_Status_Information", false)).First();
+        Assert.Equal("Bay 7", status.Text);
+    }
+
+    [Fact]
+    public void RelayClockIsShownAndSetToThePcTime()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        int date = relay.Reg("TIME", "DATE");
+        lock (relay.Registers)
+            for (int i = 0; i < 6; i++) relay.Registers[date + i] = new[] { 2, 3, 4, 5, 6, 7 }[i]; // 2 Mar 2004 05:06:07
+        MainTests.DismissDialogs();
+        string shown = null;
+        M3310Tests.WithDialog<FormSetupTime>(() => FormM3310.ShowSytemDiaglog("Date", m_Main), dialog =>
+        {
+            shown = string.Join("|", Descendants(dialog).OfType<Label>().Select(l => l.Text));
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Contains("2004", shown);
+        Assert.Equal(DateTime.Now.Year % 100, relay.Registers[date + 2]);
+        Assert.Equal(DateTime.Now.Month, relay.Registers[date + 1]);
+    }
+
+    [Fact]
+    public void MeteringWindowsShowWhatTheRelayMeasures()
+    {
+        Relay relay = StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        lock (relay.Registers)
+        {
+            relay.Registers[relay.Reg("METER", "W1.IA")] = 523;
+            relay.Registers[relay.Reg("SYSTEM", "CTW1")] = 200;
+            relay.Registers[relay.Reg("METER", "IDA")] = 12;
+            relay.Registers[relay.Reg("METER", "PHASOR")] = 300; // W1 IA: 3 + 4j A
+            relay.Registers[relay.Reg("METER", "PHASOR") + 1] = 400;
+        }
+        FormMetering.ShowForm(m_Main, true);
+        ShowTools("METER2");
+        ShowTools("PHASE");
+        ListViewItem primary = MainTests.Find<ListView>(m_Main.MdiChildren.First(f => f.GetType() == typeof(FormMetering)), "list_Values").Items[0];
+        ListViewItem differential = MainTests.Find<ListView>(m_Main.MdiChildren.OfType<FormMetering2>().First(), "list_Values").Items
+            .Cast<ListViewItem>().First(i => i.Text.StartsWith("Phase A Differential"));
+        ListViewItem phasor = MainTests.Find<ListView>(m_Main.MdiChildren.OfType<FormPhaseDiagram>().First(), "_List_Vector").Items[0];
+        WaitFor(() => primary.SubItems[1].Text != "-" && differential.SubItems[1].Text != "-" && phasor.SubItems[1].Text.StartsWith("5"));
+        Assert.Equal("1046.00", primary.SubItems[1].Text); // 5.23 A secondary times CT ratio 200
+        Assert.Equal("0.12", differential.SubItems[1].Text);
+        Assert.Equal("5.00  A", phasor.SubItems[1].Text);
+        foreach (Form window in m_Main.MdiChildren) window.Close();
+    }
+
+    [Fact]
+    public void TargetCommentGoesIntoTheTargetReport()
+    {
+        StartRelay(0);
+        Assert.Equal(DialogResult.OK, Connect("MODBUS", ""));
+        string html = null;
+        M3310Tests.WithDialog<FormTarget>(() => FormM3310.ShowSytemDiaglog("TRGView", m_Main), dialog =>
+        {
+            ToolStripItem comment = Descendants(dialog).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "tool_Comment");
+            M3310Tests.WithDialog<FormComments>(() => { comment.PerformClick(); return DialogResult.None; }, comments =>
+            {
+                comments.Comments = "Checked after the trip";
+                MainTests.Find<Button>(comments, "button_OK").PerformClick();
+            });
+            typeof(FormTarget).GetMethod("CreateHtmlDocument", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
+            html = ((CHtmlDocumentBase)typeof(FormTarget).GetField("m_Document", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
+            dialog.Close();
+        });
+        Assert.Contains("Comments: Checked after the trip", html);
     }
 
     private DialogResult ShowToolsResult(string tag) => FormM3310.ShowToolsDialog(tag, m_Main);

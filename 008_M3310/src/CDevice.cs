@@ -58,6 +58,21 @@ namespace M3310
                 }
             }
             CIOSetpointAssign.Initialize(6, 8);
+
+            // The phasor diagram: the phase currents of both windings, in the order of the relay's
+            // phasor block (METER PHASOR, real and imaginary word each, 0.01 A a unit).
+            string[] phasors = { "W1 IA", "W1 IB", "W1 IC", "W2 IA", "W2 IB", "W2 IC" };
+            System.Drawing.Color[] colors = { System.Drawing.Color.Red, System.Drawing.Color.Green, System.Drawing.Color.Blue };
+            for (int i = 0; i < phasors.Length; i++)
+            {
+                CPhasorVector vector = new CPhasorVector();
+                vector.Name = phasors[i];
+                vector.Scale = 0.01f;
+                vector.FormatString = "F2";
+                vector.Unit = "A";
+                vector.Color = colors[i % 3];
+                PhasorVectors.Add(vector.Name, vector);
+            }
         }
 
         /// <summary>

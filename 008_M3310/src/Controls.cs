@@ -30,6 +30,13 @@ namespace M3310
     }
 
     /// <summary>
+    /// The setpoint dialog base that every relay shares (Utility.FormSetpointsBase).
+    /// </summary>
+    public class FormSetpointsBase : Utility.FormSetpointsBase
+    {
+    }
+
+    /// <summary>
     /// A sub-function label of FormStatus with its pickup and timeout LEDs.
     /// </summary>
     public class CStatusLabel : BasicControls.CStatusLabel

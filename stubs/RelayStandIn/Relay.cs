@@ -57,6 +57,7 @@ namespace RelayStandIn
             Block(Reg("DEMAND", "CURRENT"), 115);
             Block(Reg("OSCDownload", "DATE"), 40);
             Block(Reg("OSCDownload", "BLOCK"), 4);
+            Block(Reg("METER", "PHASOR"), 12);                  // 6 phasors, real and imaginary
             // 32 target records of 37 words, a page holding those that start below point 200
             for (int n = 0, page = Reg("TARGET", "DATA") >> 8, point = Reg("TARGET", "DATA") & 0xFF; n < 32; n++)
             {

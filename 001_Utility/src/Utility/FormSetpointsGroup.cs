@@ -9,15 +9,15 @@ using Setpoint;
 namespace Utility
 {
     /// <summary>
-    /// The plain setpoint dialog that the relays share: it loads one setpoint group through the
-    /// data flow (from the relay online, from the open file in file mode), shows one labelled
-    /// control bound to each setpoint of the group (or to the given ids only), and Save writes the
-    /// group back the way the relays' FormSetpointsBase does. Closing without saving resets the
-    /// values to the loaded ones.
+    /// The plain setpoint dialog that the relays share: on FormSetpointsBase, it loads one setpoint
+    /// group through the data flow (from the relay online, from the open file in file mode), shows
+    /// one labelled control bound to each setpoint of the group (or to the given ids only), and
+    /// Save writes every loaded group back. Closing without saving resets the values to the
+    /// loaded ones.
     /// Subclasses name the group, the title and the ids; they may override CreateControl to bind
     /// some ids to other controls than an EditControl.
     /// </summary>
-    public class FormSetpointsGroup : Form
+    public class FormSetpointsGroup : FormSetpointsBase
     {
         /// <summary>
         /// Width of one row; labels of non-edit rows take LabelWidth of it, so that their controls
@@ -26,16 +26,9 @@ namespace Utility
         protected int RowWidth = 500;
         protected int LabelWidth = 175;
 
-        protected Button save;
-        protected Button cancel;
         protected string m_Group;
         protected string[] m_IDs;
         protected string[] m_Captions;
-        /// <summary>
-        /// The group named by m_Group once it is loaded.
-        /// </summary>
-        protected CSetpoints m_Setpoints;
-        protected CAccessControl m_AccessControl;
         /// <summary>
         /// Every group loaded by LoadGroup: Save writes them, closing resets them.
         /// </summary>
@@ -57,47 +50,28 @@ namespace Utility
             m_IDs = ids;
             m_Captions = captions;
 
-            InitializeComponent();
             Text = title;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            save.Click += new EventHandler(_Save_Click);
             if (CDeviceContext.SystemFont != null) Font = CDeviceContext.SystemFont;
 
             m_Container = this;
-            m_AccessControl = (CDataSet.DataSet == null || CDataSet.DataSet.Device == null) ? null
-                : CDataSet.DataSet.Device.AccessControl;
-            // Without an access control Save stays enabled; otherwise the write permission decides.
-            save.Enabled = (m_AccessControl == null) ? true : m_AccessControl.CanWriteSetpoints;
-            // Lets Cancel close the dialog even while a field holds a value that fails validation.
-            cancel.CausesValidation = false;
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            try
-            {
-                SuspendLayout();
-                bool loaded = OnInitialize();
-                ResumeLayout();
-                if (!loaded) Close();
-            }
-            catch
-            {
-                // Any failure while loading or binding closes the dialog instead of showing a
-                // half-built form.
-                Close();
-            }
         }
 
         /// <summary>
-        /// Loads the group and builds one row per setpoint; false closes the dialog.
+        /// Loads the group (m_Setpoints) and builds one row per setpoint; closes the dialog when
+        /// the group cannot be loaded.
         /// </summary>
-        protected virtual bool OnInitialize()
+        protected override void OnInitialize()
         {
             m_Setpoints = LoadGroup(m_Group);
-            if (m_Setpoints == null) return false;
+            if (m_Setpoints == null)
+            {
+                Close();
+                return;
+            }
             AddRows();
             FinishLayout();
-            return true;
         }
 
         /// <summary>
@@ -346,10 +320,8 @@ namespace Utility
         {
             if (m_Groups.Count == 0) return false;
 
-            bool localMode = (m_AccessControl != null) ? m_AccessControl.IsLocalMode
-                : CDataSet.DataSet.DataFlow.IsLocalMode;
             // Local mode writes without asking; otherwise anything but Yes cancels the save.
-            if (!localMode &&
+            if (!m_AccessControl.IsLocalMode &&
                 MessageBox.Show(null as System.Windows.Forms.IWin32Window, " Do you really want to save to the device?   ",
                 "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
             OnSaving();
@@ -400,48 +372,6 @@ namespace Utility
                     setpoint.ResetValue();
                 }
             }
-        }
-
-        private void InitializeComponent()
-        {
-            this.save = new System.Windows.Forms.Button();
-            this.cancel = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // 
-            // save
-            // 
-            this.save.Location = new System.Drawing.Point(0, 0);
-            this.save.Name = "save";
-            this.save.Size = new System.Drawing.Size(84, 24);
-            this.save.TabIndex = 1;
-            this.save.Text = "&Save";
-            this.save.Click += new System.EventHandler(this._Save_Click);
-            // 
-            // cancel
-            // 
-            this.cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cancel.Location = new System.Drawing.Point(90, 0);
-            this.cancel.Name = "cancel";
-            this.cancel.Size = new System.Drawing.Size(84, 24);
-            this.cancel.TabIndex = 0;
-            this.cancel.Text = "&Cancel";
-            // 
-            // FormSetpointsGroup
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.CancelButton = this.cancel;
-            this.ClientSize = new System.Drawing.Size(476, 120);
-            this.Controls.Add(this.save);
-            this.Controls.Add(this.cancel);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "FormSetpointsGroup";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.ResumeLayout(false);
         }
     }
 }

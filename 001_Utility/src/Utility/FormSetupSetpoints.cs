@@ -23,16 +23,19 @@ namespace Utility
             LabelWidth = 240;
         }
 
-        protected override bool OnInitialize()
+        protected override void OnInitialize()
         {
             foreach (CFunction function in CDataSet.DataSet.Device.Functions)
             {
                 CSetpoints group = LoadGroup(function.Name);
-                if (group == null) return false;
+                if (group == null)
+                {
+                    Close();
+                    return;
+                }
                 AddRow(CreateFunctionRow(function, group));
             }
             FinishLayout();
-            return true;
         }
 
         private Control CreateFunctionRow(CFunction function, CSetpoints group)

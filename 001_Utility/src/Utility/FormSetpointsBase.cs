@@ -1,10 +1,10 @@
-namespace M3310
+namespace Utility
 {
 	using System;
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using System.Drawing;
-	using M3310;
+	using BasicControls;
 	using Setpoint;
 	using DeviceDataSet;
 	using Utility;
