@@ -1,4 +1,3 @@
-using IEC61850.TISSUES;
 using IEC61850.SCL;
 
 namespace ALLAVO.UI

@@ -5,7 +5,6 @@ using ALLAVO;
 using System.Collections.Generic;
 using System.Collections;
 using ALLAVOED2;
-using ALLAVO.Name;
 
 namespace ALLAVO.UI.ED2
 {

@@ -1,10 +1,5 @@
 using System.Windows.Forms;
-using ALLAVO.UI.comp;
 using ALLAVO;
-using ALLAVO.Communication;
-using ALLAVO.Util;
-using ALLAVO.Exceptions;
-using IEC61850.SCL;
 using IEC61850.SCL.ED2;
 
 namespace ALLAVO.UI.ED2

@@ -57,7 +57,15 @@ namespace RelayStandIn
             Block(Reg("DEMAND", "CURRENT"), 115);
             Block(Reg("OSCDownload", "DATE"), 40);
             Block(Reg("OSCDownload", "BLOCK"), 4);
-            Block(Reg("METER", "PHASOR"), 12);                  // 6 phasors, real and imaginary
+            // The phasor block: the metered phase currents at 0, -120 and 120 degrees, real and
+            // imaginary word each.
+            string[] currents = { "W1.IA", "W1.IB", "W1.IC", "W2.IA", "W2.IB", "W2.IC" };
+            for (int i = 0; i < currents.Length; i++)
+            {
+                double magnitude = Registers[Reg("METER", currents[i])], angle = -2 * Math.PI / 3 * (i % 3);
+                Registers[Reg("METER", "PHASOR") + 2 * i] = (int)Math.Round(magnitude * Math.Cos(angle)) & 0xFFFF;
+                Registers[Reg("METER", "PHASOR") + 2 * i + 1] = (int)Math.Round(magnitude * Math.Sin(angle)) & 0xFFFF;
+            }
             // 32 target records of 37 words, a page holding those that start below point 200
             for (int n = 0, page = Reg("TARGET", "DATA") >> 8, point = Reg("TARGET", "DATA") & 0xFF; n < 32; n++)
             {

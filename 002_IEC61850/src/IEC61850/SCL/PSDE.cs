@@ -12,9 +12,7 @@ namespace IEC61850.SCL
             // The base constructor receives lnType and iedType, and id and iedType are then set
             // again from the same arguments here.
             id = lnType;
-            // The class name is taken from the CCGR enum member, not from one named after this
-            // class.
-            lnClass = tLNClassEnum.CCGR.ToString();
+            lnClass = tLNClassEnum.PSDE.ToString();
             this.iedType = iedType;
             // Each item is built with its own name plus lnType and iedType, so every one is
             // non-null after construction.

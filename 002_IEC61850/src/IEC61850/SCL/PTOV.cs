@@ -13,8 +13,7 @@ namespace IEC61850.SCL
             : base(lnType, iedType)
         {
             id = lnType;
-            // The class name comes from the CCGR enum member, not from one named after this class.
-            lnClass = tLNClassEnum.CCGR.ToString();
+            lnClass = tLNClassEnum.PTOV.ToString();
             this.iedType = iedType;
             StrField = new ACD("Str", lnType, iedType);
             OpField = new ACT("Op", lnType, iedType);

@@ -13,8 +13,7 @@ namespace IEC61850.SCL
             : base(lnType, iedType)
         {
             id = lnType;
-            // The class name comes from the CCGR enum member, not from one named after this class.
-            lnClass = tLNClassEnum.CCGR.ToString();
+            lnClass = tLNClassEnum.PTRC.ToString();
             this.iedType = iedType;
             StrField = new ACD("Str", lnType, iedType);
             // Tr and Op are both ACT items, and each is told apart only by the name it is created
