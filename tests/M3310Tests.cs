@@ -107,6 +107,7 @@ public class M3310Tests
         string html = null;
         WithDialog<FormAllSettings>(() => FormM3310.ShowSytemDiaglog("All", main), dialog =>
         {
+            Descendants(dialog).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == "Reload").PerformClick();
             var doc = (CAllSetpointsHtmlDoc)typeof(FormAllSettings).GetField("doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
             html = doc.GetDocumentString();
             dialog.Close();

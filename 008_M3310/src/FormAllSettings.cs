@@ -160,7 +160,8 @@ namespace M3310
         private void RefreshFunction( String id )
         {
             HtmlElement ele;
-            if (!doc.ModifyMode)
+            // A browser without an engine (Mono's) has no document to redraw.
+            if (!doc.ModifyMode || browser.Document == null)
             {
                 return;
             }
