@@ -149,11 +149,11 @@ namespace Main
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string fileName = openFileDialog.FileName.ToLower();
+                string fileName = openFileDialog.FileName;
 
                 // Any name containing ".dat" goes the binary route, whichever filter the user
                 // picked.
-                if (fileName.Contains(".dat"))
+                if (fileName.ToLower().Contains(".dat"))
                 {
                     LoadBinaryFile(fileName);
                     return;
