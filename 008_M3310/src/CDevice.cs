@@ -37,26 +37,7 @@ namespace M3310
             DeviceID = 310;
             DeviceName = "M-3310";
             DeviceLabel = "M-3310 Transformer Protection Relay";
-            Functions.SubFunctions = new CFunctions();
-            foreach (object[] entry in m_FunctionTree)
-            {
-                CFunction function = Functions.Add((string)entry[0], new CFunction());
-                function.Name = function.GroupName = (string)entry[0];
-                function.Description = (string)entry[1];
-                function.BitField = (int)entry[2];
-                function.Functions = new CFunctions();
-                for (int i = 3; i < entry.Length; i += 2)
-                {
-                    CFunction sub = function.Functions.Add((string)entry[i], new CFunction());
-                    sub.Name = (string)entry[i];
-                    sub.Description = (string)entry[i + 1];
-                    sub.GroupName = function.Name;
-                    sub.Parent = function;
-                    // the sub-function's bit in the pickup/timeout words (METER FUNC) and targets
-                    sub.BitField = Functions.SubFunctions.Count;
-                    Functions.SubFunctions.Add(sub.Name, sub);
-                }
-            }
+            CFunctionTree.Build(this, m_FunctionTree);
             CIOSetpointAssign.Initialize(6, 8);
 
             // The phasor diagram: the phase currents of both windings, in the order of the relay's
@@ -64,15 +45,7 @@ namespace M3310
             string[] phasors = { "W1 IA", "W1 IB", "W1 IC", "W2 IA", "W2 IB", "W2 IC" };
             System.Drawing.Color[] colors = { System.Drawing.Color.Red, System.Drawing.Color.Green, System.Drawing.Color.Blue };
             for (int i = 0; i < phasors.Length; i++)
-            {
-                CPhasorVector vector = new CPhasorVector();
-                vector.Name = phasors[i];
-                vector.Scale = 0.01f;
-                vector.FormatString = "F2";
-                vector.Unit = "A";
-                vector.Color = colors[i % 3];
-                PhasorVectors.Add(vector.Name, vector);
-            }
+                CFunctionTree.AddPhasor(this, phasors[i], 0.01f, "F2", "A", colors[i % 3]);
         }
 
         /// <summary>

@@ -42,4 +42,11 @@ namespace M3310
     public class CStatusLabel : BasicControls.CStatusLabel
     {
     }
+
+    /// <summary>
+    /// The inverse time curve choice with its time dial (BasicControls.InverseTimeCurves).
+    /// </summary>
+    public class InverseTimeCurves : BasicControls.InverseTimeCurves
+    {
+    }
 }

@@ -24,9 +24,9 @@ namespace M3311
     /// </summary>
     private string[][] m_WindingFunctionGroup = new string[][]
     {
-      new string[] { "50 W1 #1", "50 W1 #2", "50N W1 #1", "50N W1 #2", "50BF W1", "BM W1" }, // W1
-      new string[] { "46 DT W2", "46 IT W2", "50 W2 #1", "50 W2 #2", "50N W2 #1", "50N W2 #2", "50BF W2", "50G W2 #1", "50G W2 #2", "51G W2", "87GD W2", "BM W2" }, // W2
-      new string[] { "46 DT W3", "46 IT W3", "50 W3 #1", "50 W3 #2", "50N W3 #1", "50N W3 #2", "50BF W3", "50G W3 #1", "50G W3 #2", "51G W3", "87GD W3", "BM W3" } // W3
+      new string[] { "F50 W1 #1", "F50 W1 #2", "F50N W1 #1", "F50N W1 #2", "F50BF W1", "BM W1" }, // W1
+      new string[] { "F46 DT W2", "F46 IT W2", "F50 W2 #1", "F50 W2 #2", "F50N W2 #1", "F50N W2 #2", "F50BF W2", "F50G W2 #1", "F50G W2 #2", "F51G W2", "F87GD W2", "BM W2" }, // W2
+      new string[] { "F46 DT W3", "F46 IT W3", "F50 W3 #1", "F50 W3 #2", "F50N W3 #1", "F50N W3 #2", "F50BF W3", "F50G W3 #1", "F50G W3 #2", "F51G W3", "F87GD W3", "BM W3" } // W3
     };
 
     public CWindingInformation()

@@ -305,7 +305,7 @@ namespace M3311
             // inputs_Init
             // 
             this.inputs_Init.Caption = "Input Initiate";
-            this.inputs_Init.CountPerRow = 6U;
+            this.inputs_Init.CountPerRow = 6;
             this.inputs_Init.Location = new System.Drawing.Point(315, 190);
             this.inputs_Init.Name = "inputs_Init";
             this.inputs_Init.Size = new System.Drawing.Size(243, 43);
@@ -372,7 +372,7 @@ namespace M3311
             // 
             // inputs1
             // 
-            this.inputs1.CountPerRow = 6U;
+            this.inputs1.CountPerRow = 6;
             this.inputs1.Location = new System.Drawing.Point(315, 239);
             this.inputs1.Name = "inputs1";
             this.inputs1.Size = new System.Drawing.Size(243, 43);

@@ -98,9 +98,9 @@ namespace M3311
 			{
 				// The disabled-winding setpoint comes from the SYSTEM group, not the 87 group, so
 				// it is fetched and loaded separately before binding reads its value.
-				this.m_DisabledWinding = base.DeviceDataSet.CDataSet.DataSet.SetpointsSet["SYSTEM"]["W_DIS"];
+				this.m_DisabledWinding = DeviceDataSet.CDataSet.DataSet.SetpointsSet["SYSTEM"]["W_DIS"];
 				base.LoadSetpoints("87");
-				base.DeviceDataSet.CDataSet.DataSet.DataFlow.LoadData(this.m_DisabledWinding);
+				DeviceDataSet.CDataSet.DataSet.DataFlow.LoadData(this.m_DisabledWinding);
 				this.BindingSetpoint(null);
 			}
 			catch

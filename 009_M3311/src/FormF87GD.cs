@@ -1,6 +1,5 @@
 using BasicControls;
 using DeviceDataSet;
-using DeviceProgrammer;
 using Setpoint;
 using System;
 using System.ComponentModel;

@@ -331,8 +331,8 @@ namespace M3311
         private void toolStripButton_Reload_Click(object sender, EventArgs e)
         {
             LoadIOSetpoints();
-            for (int i = 0; i < m_FunctionLabels.Length; i++)
-                RefreshLink(m_FunctionLabels[i], io[i].InputSetpoint);
+            for (int i = 0; i < m_SubFunctionLabels.Length; i++)
+                RefreshLink(m_SubFunctionLabels[i], io[i].InputSetpoint);
             io.Refresh();
         }
 

@@ -257,7 +257,7 @@ namespace M3311
                 if (ReadComtradeFile(sender, m_FileName))
                 {
                     protocol.WriteData(spType.Register, 1);
-                    ReadComtradeFile(sender, m_FileName.ToUpper().Replace(".CFG", ".DAT"));
+                    ReadComtradeFile(sender, Path.ChangeExtension(m_FileName, ".DAT"));
                 }
                 
                 // disable lock

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DeviceDataSet;
 using Utility;
+using BasicControls;
 
 namespace M3311
 {

@@ -7,7 +7,7 @@ using Setpoint;
 
 #endregion
 
-namespace M3310
+namespace BasicControls
 {
 	///<summary>
 	///定时限反时限曲线集合

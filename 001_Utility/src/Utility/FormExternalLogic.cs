@@ -7,7 +7,9 @@ namespace Utility
     /// <summary>
     /// The external functions (group EXT), one tab each: the enable/IO word n.E (enable, trip
     /// outputs, blocking inputs), the initiating inputs n.IINIT and outputs n.OINIT, and the delay
-    /// n.DL; n runs from 1 while the group has n.E.
+    /// n.DL; n runs from 1 while the group has n.E. Where the relay has them: the gates n.GATE,
+    /// the initiating function trips n.FINIT, initiate and block via communication n.COMINIT and
+    /// its next word, and the profile n.PROFILE.
     /// </summary>
     public class FormExternalLogic : FormSetpointsGroup
     {
@@ -28,7 +30,12 @@ namespace Utility
                 AddRow(CreateEnableIO(m_Setpoints[n + ".E"], "EXT #" + n));
                 AddOptionalRow(n + ".IINIT");
                 AddOptionalRow(n + ".OINIT");
+                AddOptionalRow(n + ".FINIT");
+                AddOptionalRow(n + ".GATE");
+                AddOptionalRow(n + ".COMINIT");
+                if (m_Setpoints[n + ".COMINIT"] != null) AddRow(CreateOption(m_Setpoints[n + ".COMINIT"].Next, "Block via Comm"));
                 AddOptionalRow(n + ".DL");
+                AddOptionalRow(n + ".PROFILE");
                 height = System.Math.Max(height, BeginRows(this));
             }
             tabs.Size = new Size(RowWidth + 24, height + 30);
@@ -48,6 +55,20 @@ namespace Utility
                 return CreateInputs(setpoint, "Initiating Inputs", true);
             if (setpoint.ID.EndsWith(".OINIT"))
                 return CreateOutputs(setpoint, "Initiating Outputs");
+            if (setpoint.ID.EndsWith(".FINIT"))
+            {
+                BasicControls.FunctionStatus functions = new BasicControls.FunctionStatus();
+                functions.Text = "Initiating Function Trip";
+                functions.Size = new Size(RowWidth, 230);
+                functions.BindingSetpoint(setpoint);
+                return functions;
+            }
+            if (setpoint.ID.EndsWith(".COMINIT"))
+                return CreateOption(setpoint, "Initiate via Comm");
+            if (setpoint.ID.EndsWith(".GATE"))
+                return CreateEdit(setpoint, "Gates (AND bits)");
+            if (setpoint.ID.EndsWith(".PROFILE"))
+                return CreateEdit(setpoint, "Profile (0: none)");
             return CreateEdit(setpoint, "Delay (Cycles)");
         }
     }

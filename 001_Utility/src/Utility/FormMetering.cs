@@ -17,20 +17,27 @@ namespace Utility
     {
         /// <summary>
         /// Rows of this window: METER id, caption, unit, SYSTEM id of the ratio for primary values
-        /// (null: none). Ids the relay does not have are left out.
+        /// (null: none; "A|B": A where the relay has it, else B). Ids the relay does not have are
+        /// left out.
         /// </summary>
         private static readonly string[][] m_Rows = new string[][]
         {
-            new string[] { "W1.IA", "W1 Phase A Current", "A", "CTW1" },
-            new string[] { "W1.IB", "W1 Phase B Current", "A", "CTW1" },
-            new string[] { "W1.IC", "W1 Phase C Current", "A", "CTW1" },
-            new string[] { "W1.IN", "W1 Neutral Current", "A", "CTW1" },
-            new string[] { "W2.IA", "W2 Phase A Current", "A", "CTW2" },
-            new string[] { "W2.IB", "W2 Phase B Current", "A", "CTW2" },
-            new string[] { "W2.IC", "W2 Phase C Current", "A", "CTW2" },
-            new string[] { "W2.IN", "W2 Neutral Current", "A", "CTW2" },
+            new string[] { "W1.IA", "W1 Phase A Current", "A", "CT.W1|CTW1" },
+            new string[] { "W1.IB", "W1 Phase B Current", "A", "CT.W1|CTW1" },
+            new string[] { "W1.IC", "W1 Phase C Current", "A", "CT.W1|CTW1" },
+            new string[] { "W1.IN", "W1 Neutral Current", "A", "CT.W1|CTW1" },
+            new string[] { "W2.IA", "W2 Phase A Current", "A", "CT.W2|CTW2" },
+            new string[] { "W2.IB", "W2 Phase B Current", "A", "CT.W2|CTW2" },
+            new string[] { "W2.IC", "W2 Phase C Current", "A", "CT.W2|CTW2" },
+            new string[] { "W2.IN", "W2 Neutral Current", "A", "CT.W2|CTW2" },
+            new string[] { "W3.IA", "W3 Phase A Current", "A", "CT.W3" },
+            new string[] { "W3.IB", "W3 Phase B Current", "A", "CT.W3" },
+            new string[] { "W3.IC", "W3 Phase C Current", "A", "CT.W3" },
+            new string[] { "W3.IN", "W3 Neutral Current", "A", "CT.W3" },
             new string[] { "IG", "Ground Current", "A", "CTGND" },
-            new string[] { "V", "Voltage", "V", "VABC" },
+            new string[] { "IG2", "W2 Ground Current", "A", "CT.W2G" },
+            new string[] { "IG3", "W3 Ground Current", "A", "CT.W3G" },
+            new string[] { "V", "Voltage", "V", "VABC|VT" },
             new string[] { "VG", "Ground Voltage", "V", "VGND" },
             new string[] { "VHZ", "Volts/Hz", "%", null },
             new string[] { "FREQ", "Frequency", "Hz", null },
@@ -142,7 +149,10 @@ namespace Utility
             {
                 ListViewItem item = list_Values.Items[i];
                 string ratioID = GetRow((CSetpoint)item.Tag)[3];
-                CSetpoint ratio = (ratioID == null || system == null) ? null : system[ratioID];
+                CSetpoint ratio = null;
+                if (ratioID != null && system != null)
+                    foreach (string id in ratioID.Split('|'))
+                        if (ratio == null) ratio = system[id];
                 float factor = 1.0f;
                 if (m_Primary && ratio != null)
                 {

@@ -11,7 +11,7 @@ using Setpoint;
 using DeviceDataSet;
 using Utility;
 
-namespace M3310
+namespace Utility
 {
     /// <summary>
     /// Summary description for FormProfile.

@@ -12,6 +12,27 @@ namespace Utility
     /// </summary>
     public class FormSystemSetup : FormSetpointsGroup
     {
+        /// <summary>
+        /// Transformer and CT connections of a winding (SYSTEM CONNECT 0, standard: CTWn, PTWn).
+        /// </summary>
+        public static string[] strConnection_Standard = { "Y", "Delta AB", "Delta AC" };
+        /// <summary>
+        /// CT phase compensation of a winding (CONNECT 1, custom: CTWn_), in 30 degree steps.
+        /// </summary>
+        public static string[] strCTConnection_Custom = { "0°", "30°", "60°", "90°", "120°", "150°", "180°", "210°", "240°", "270°", "300°", "330°" };
+        /// <summary>
+        /// Transformer connection of a winding (CONNECT 1, custom: PTWn_).
+        /// </summary>
+        public static string[] strPTConnection_Custom = { "Y", "Delta AB", "Delta AC" };
+
+        /// <summary>
+        /// A relay's own system setup: its ids and captions in this order.
+        /// </summary>
+        protected FormSystemSetup(string[] ids, string[] captions)
+            : base("SYSTEM", "Setup System", ids, captions)
+        {
+        }
+
         public FormSystemSetup()
             : base("SYSTEM", "Setup System",
                   new string[] { "ROTATION", "VT", "NV", "NC", "VABC", "VGND", "CTW1", "CTW2", "CTGND",
