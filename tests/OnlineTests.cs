@@ -34,13 +34,13 @@ public class OnlineTests : IDisposable
     }
 
     // Communication › Connect, filled in as a user does.
-    private DialogResult Connect(string protocol, string code)
+    internal static DialogResult Connect(string protocol, string code, string port = Port)
     {
         MainTests.DismissDialogs();
         FormSerialPort form = new FormSerialPort();
         form.Show();
         Application.DoEvents(); // its Load puts back the last connection's settings
-        MainTests.Find<ComboBox>(form, "_combo_Port").SelectedItem = Port;
+        MainTests.Find<ComboBox>(form, "_combo_Port").SelectedItem = port;
         MainTests.Find<ComboBox>(form, "_combo_Protocol").SelectedItem = protocol;
         MainTests.Find<TextBox>(form, "edit_AccessCode").Text = code;
         MainTests.Find<Button>(form, "_Connect").PerformClick();
@@ -49,7 +49,7 @@ public class OnlineTests : IDisposable
     }
 
     // Answers the next file dialog with the path, as a user types it.
-    private static void AnswerFileDialog(string path)
+    internal static void AnswerFileDialog(string path)
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (sender, e) =>
@@ -221,7 +221,7 @@ public class OnlineTests : IDisposable
     }
 
     // The window polls the relay: waits until what it shows is there.
-    private static void WaitFor(Func<bool> shown)
+    internal static void WaitFor(Func<bool> shown)
     {
         DateTime end = DateTime.Now.AddSeconds(5);
         while (DateTime.Now < end && !shown()) Application.DoEvents();

@@ -34,6 +34,16 @@ namespace RelayStandIn
         private readonly Pty m_Line;
         private readonly CSetpointsSet m_Map;
         private readonly List<int> m_Targets = new List<int>();
+        // The layouts that differ between the relays: a target record's size, the words of its
+        // picked-up and operated bits (as many each) and its time text; the oscillograph record's
+        // 128-byte blocks for 4, 1, 2 and 3 partitions.
+        private readonly int m_TargetSize, m_TargetWords, m_TargetTime;
+        private readonly int[] m_OscBlocks;
+        // The COMTRADE pair of the newest record (CFTYPE 0: .cfg, 1: .dat) and the next block of
+        // it that CFREG gives.
+        private byte[] m_Comtrade = new byte[0];
+        private int m_ComtradeBlock;
+        private const int ComtradeChunk = 140;
         private int m_EepromAddress;
         private bool m_Bootloader;
 
@@ -47,6 +57,11 @@ namespace RelayStandIn
             m_Line = line;
             CommCode = commCode;
             m_Map = definition;
+            bool threeWindings = definition["DEMAND"]["DATE"] != null; // the M-3311's layouts
+            m_TargetSize = threeWindings ? 39 : 37;
+            m_TargetWords = threeWindings ? 4 : 2;
+            m_TargetTime = threeWindings ? 27 : 25;
+            m_OscBlocks = threeWindings ? new[] { 183, 495, 339, 235 } : new[] { 206, 512, 338, 254 };
             foreach (CSetpoints group in definition)
                 foreach (CSetpoint setpoint in group)
                     Registers[setpoint.Register] = setpoint.Value & 0xFFFF;
@@ -55,26 +70,41 @@ namespace RelayStandIn
             Registers[2] = version2;
             Registers[Reg("COMACCESS", "LOCK")] = commCode != 0 ? 1 : 0;
             Block(Reg("DEMAND", "CURRENT"), 115);
+            if (threeWindings) Block(Reg("DEMAND", "DATE"), 110);
             Block(Reg("OSCDownload", "DATE"), 40);
             Block(Reg("OSCDownload", "BLOCK"), 4);
-            // The phasor block: the metered phase currents at 0, -120 and 120 degrees, real and
-            // imaginary word each.
-            string[] currents = { "W1.IA", "W1.IB", "W1.IC", "W2.IA", "W2.IB", "W2.IC" };
-            for (int i = 0; i < currents.Length; i++)
+            // The phasor block: the metered phase currents of each winding at 0, -120 and 120
+            // degrees, real and imaginary word each, then the voltage (if metered) at 0 degrees.
+            Block(Reg("METER", "PHASOR"), 40);
+            List<string> currents = new List<string>();
+            for (int w = 1; m_Map["METER"]["W" + w + ".IA"] != null; w++)
+                currents.AddRange(new[] { "W" + w + ".IA", "W" + w + ".IB", "W" + w + ".IC" });
+            if (threeWindings) currents.Add("V");
+            for (int i = 0; i < currents.Count; i++)
             {
-                double magnitude = Registers[Reg("METER", currents[i])], angle = -2 * Math.PI / 3 * (i % 3);
+                double magnitude = Registers[Reg("METER", currents[i])], angle = currents[i] == "V" ? 0 : -2 * Math.PI / 3 * (i % 3);
                 Registers[Reg("METER", "PHASOR") + 2 * i] = (int)Math.Round(magnitude * Math.Cos(angle)) & 0xFFFF;
                 Registers[Reg("METER", "PHASOR") + 2 * i + 1] = (int)Math.Round(magnitude * Math.Sin(angle)) & 0xFFFF;
             }
-            // 32 target records of 37 words, a page holding those that start below point 200
+            // 32 target records, a page holding those that start below point 200; an empty one's
+            // time reads "00"
             for (int n = 0, page = Reg("TARGET", "DATA") >> 8, point = Reg("TARGET", "DATA") & 0xFF; n < 32; n++)
             {
                 m_Targets.Add(page << 8 | point);
-                Block(m_Targets[n], 37);
-                if ((point += 37) >= 200) { page++; point = 0; }
+                Block(m_Targets[n], m_TargetSize);
+                Registers[m_Targets[n] + m_TargetTime] = 0x3030;
+                if ((point += m_TargetSize) >= 200) { page++; point = 0; }
             }
-            for (int i = 0; i < 7; i++) Put(Reg("DEMAND", "CURRENT") + i * 11, 100 * (i + 1), "01-Jan-2026 08:00:00");
-            StoreTarget(0x01, 22, "12-Mar-2026 10:15:30"); // F87T (sub-function 22) operated, output 1
+            if (threeWindings)
+                for (int i = 0; i < 7; i++)
+                {
+                    Registers[Reg("DEMAND", "CURRENT") + i] = 100 * (i + 1);
+                    Text(Reg("DEMAND", "DATE") + 10 * i, "01-Jan-2026 08:00:00");
+                }
+            else
+                for (int i = 0; i < 7; i++) Put(Reg("DEMAND", "CURRENT") + i * 11, 100 * (i + 1), "01-Jan-2026 08:00:00");
+            // F87T operated, output 1
+            StoreTarget(0x01, threeWindings ? 43 : 22, "12-Mar-2026 10:15:30");
             Write(Reg("OSCDownload", "SET"), 1);                // one oscillograph record
         }
 
@@ -103,15 +133,16 @@ namespace RelayStandIn
 
         /// <summary>
         /// The first target record: outputs, the sub-function picked up and operated (its bit in
-        /// words 2-3 and 4-5), the time in words 25-34; METER STATUS bit 3 tells one is stored.
+        /// the picked-up words from word 2 and in the operated words after them), the time text;
+        /// METER STATUS bit 3 tells one is stored.
         /// </summary>
         private void StoreTarget(int outputs, int subFunction, string time)
         {
             int record = m_Targets[0];
             Registers[record] = outputs;
             Registers[record + 2 + subFunction / 16] |= 1 << subFunction % 16;
-            Registers[record + 4 + subFunction / 16] |= 1 << subFunction % 16;
-            Text(record + 25, time);
+            Registers[record + 2 + m_TargetWords + subFunction / 16] |= 1 << subFunction % 16;
+            Text(record + m_TargetTime, time);
             Registers[Reg("METER", "STATUS")] |= 8;
         }
 
@@ -168,6 +199,8 @@ namespace RelayStandIn
             int register = request[2] << 8 | request[3];
             int count = function == 0x03 || function == 0x10 ? request[4] << 8 | request[5] : 1;
             if (function == 0x41) return FileBlock(request, register, request[4] << 8 | request[5], request[6]);
+            if (function == 0x03 && m_Map["OSCDownload"]["CFREG"] != null && register == Reg("OSCDownload", "CFREG"))
+                return Head(ComtradeBlock(count), request);
             if (function != 0x03 && function != 0x05 && function != 0x06 && function != 0x10)
                 return Exception(function, 1);
             for (int i = 0; i < count; i++)
@@ -214,6 +247,61 @@ namespace RelayStandIn
                 Registers[Reg("METER", "IO.1")] = value != 0 ? Registers[Reg("METER", "IO.1")] | bit : Registers[Reg("METER", "IO.1")] & ~bit;
             }
             else if (register == Reg("OSCDownload", "SET")) Oscillograph(value);
+            else if (m_Map["OSCDownload"]["CFTYPE"] != null && register == Reg("OSCDownload", "CFTYPE")) Comtrade(value);
+            else if (m_Map["OSCDownload"]["CFREWIND"] != null && register == Reg("OSCDownload", "CFREWIND")) m_ComtradeBlock = 0;
+        }
+
+        /// <summary>
+        /// The newest record as a COMTRADE file (type 0 .cfg, 1 .dat): 4 analog channels of 40
+        /// samples, sample k of channel c being byte 4k+c of the record; CFBLOCKS and CFSIZE tell
+        /// how many blocks it takes and the size of the first in words.
+        /// </summary>
+        private void Comtrade(int type)
+        {
+            StringBuilder text = new StringBuilder();
+            if (type == 0)
+            {
+                text.Append("RELAY STAND-IN," + Registers[0] + ",1999\r\n4,4A,0D\r\n");
+                for (int c = 1; c <= 4; c++) text.Append(c + ",I" + c + ",,,A,1,0,0,0,255,1,1,S\r\n");
+                text.Append("60\r\n1\r\n960,40\r\n01/01/2026,08:00:00.000000\r\n01/01/2026,08:00:00.041666\r\nASCII\r\n");
+            }
+            else
+                for (int k = 0; k < 40; k++)
+                {
+                    text.Append((k + 1) + "," + (k * 1041));
+                    for (int c = 0; c < 4; c++) text.Append("," + RecordByte(0, (4 * k + c) / 128, (4 * k + c) % 128));
+                    text.Append("\r\n");
+                }
+            if (text.Length % 2 != 0) text.Insert(text.Length - 2, ' ');
+            m_Comtrade = Encoding.ASCII.GetBytes(text.ToString());
+            m_ComtradeBlock = 0;
+            int blocks = (m_Comtrade.Length + ComtradeChunk - 1) / ComtradeChunk;
+            Registers[Reg("OSCDownload", "CFBLOCKS")] = blocks;
+            Registers[Reg("OSCDownload", "CFSIZE")] = BlockWords(0);
+        }
+
+        private int BlockWords(int block)
+        {
+            int left = m_Comtrade.Length - block * ComtradeChunk;
+            return left <= 0 ? 0 : 1 + Math.Min(left, ComtradeChunk) / 2;
+        }
+
+        /// <summary>
+        /// The next block of the COMTRADE file: the size in words of the block after it, then its
+        /// bytes.
+        /// </summary>
+        private byte[] ComtradeBlock(int words)
+        {
+            byte[] reply = new byte[5 + 2 * words];
+            reply[2] = (byte)(2 * words);
+            int next = BlockWords(m_ComtradeBlock + 1);
+            reply[3] = (byte)(next >> 8);
+            reply[4] = (byte)next;
+            int start = m_ComtradeBlock * ComtradeChunk;
+            for (int i = 0; i < 2 * words - 2 && start + i < m_Comtrade.Length && i < ComtradeChunk; i++)
+                reply[5 + i] = m_Comtrade[start + i];
+            m_ComtradeBlock++;
+            return reply;
         }
 
         /// <summary>
@@ -252,8 +340,18 @@ namespace RelayStandIn
                 Registers[Reg("INIT", "CT")] = register == Reg("FACTORY", "CT1A") ? 0 : 1;
             else if (register == Reg("TARGET", "CLEAR"))
             {
-                foreach (int record in m_Targets) Registers[record] = 0;
+                foreach (int record in m_Targets)
+                {
+                    Registers[record] = 0;
+                    Registers[record + m_TargetTime] = 0x3030;
+                }
                 Registers[Reg("METER", "STATUS")] &= ~8;
+            }
+            else if (m_Map["DEMAND"]["DATE"] != null && register >= demand && register < demand + 11)
+            {
+                // one demand value and its time
+                Registers[register] = 0;
+                for (int r = 0; r < 10; r++) Registers[Reg("DEMAND", "DATE") + 10 * (register - demand) + r] = 0;
             }
             else if (register >= demand && register < demand + 115)
             {
@@ -273,7 +371,7 @@ namespace RelayStandIn
         private byte[] FileBlock(byte[] request, int register, int block, int length)
         {
             int slot = register - Reg("OSCDownload", "BLOCK");
-            int[] blocks = { 206, 512, 338, 254 };
+            int[] blocks = m_OscBlocks;
             int part = Registers[Reg("OSCSetup", "PART")];
             if (slot < 0 || slot > 3 || Registers[Reg("OSCDownload", "STATUS") + slot] == 0
                 || block >= blocks[part >= 1 && part <= 3 ? part : 0] || length > 250)

@@ -1,0 +1,14 @@
+namespace M3310
+{
+    /// <summary>
+    /// The M-3311 on its factory firmware (catalogue entry M3310_UTIL): System Type and
+    /// Purchased Functions over Device_Utility.
+    /// </summary>
+    public class FormIPSUtility : Utility.FormUtilityContext
+    {
+        public FormIPSUtility()
+            : base(new Device_Utility(), Resources.Resource.Setpoints_M3310, () => new FormSystemType(), () => new FormPurchasedFunctions())
+        {
+        }
+    }
+}
