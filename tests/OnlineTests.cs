@@ -12,6 +12,7 @@ using RelayStandIn;
 using Setpoint;
 using Utility;
 using Xunit;
+using FormTarget = M3310.FormTarget;
 
 public class OnlineTests : IDisposable
 {

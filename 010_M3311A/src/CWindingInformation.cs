@@ -11,6 +11,11 @@ namespace M3311A
 {
     public class CWindingInformation
     {
+        /// <summary>
+        /// The windings by their index (IsWindingDisabled(int)).
+        /// </summary>
+        public enum EWindings { W1 = 0, W2, W3, W4 }
+
         private int m_DisabledMask;
         public CSetpoint DisabledWinding;
         public CSetpoint TwoWindingOnly;

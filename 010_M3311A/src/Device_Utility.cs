@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace M3311A
 {
-    public class Device_Utility : DeviceDataSet.CDevice
+    public class Device_Utility : CDevice
     {
         public Device_Utility()
         {

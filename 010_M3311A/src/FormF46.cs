@@ -1,4 +1,3 @@
-using CommunicationInterface;
 using System;
 using System.Windows.Forms;
 

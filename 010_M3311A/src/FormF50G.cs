@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BasicControls;
-using CommunicationDll;
 using Setpoint;
 
 namespace M3311A

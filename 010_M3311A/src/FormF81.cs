@@ -3,9 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Setpoint;
-using Basic;
-using Basic.Math;
-using DataCenter;
 using DeviceDataSet;
 using BasicControls;
 

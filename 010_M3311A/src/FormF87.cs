@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Setpoint;
-using CommunicationInterface;
 using BasicControls;
 
 namespace M3311A

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using Communication.Interface;
-using Communication.Database;
-using Communication.Tools;
 using System.ComponentModel;
 using System.Drawing;
-using Device;
 
 namespace M3311A
 {
@@ -153,14 +149,14 @@ namespace M3311A
             this.edit_Delay1 = new BasicControls.EditControl();
             this.edit_Pickup1 = new BasicControls.EditControl();
             this.enable1 = new BasicControls.ButtonEnable();
-            this.inputs1 = new Device.Inputs();
-            this.outputs1 = new Device.Outputs();
+            this.inputs1 = new Inputs();
+            this.outputs1 = new Outputs();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.edit_Pickup2 = new BasicControls.EditControl();
             this.edit_Delay2 = new BasicControls.EditControl();
             this.enable2 = new BasicControls.ButtonEnable();
-            this.inputs2 = new Device.Inputs();
-            this.outputs2 = new Device.Outputs();
+            this.inputs2 = new Inputs();
+            this.outputs2 = new Outputs();
             this.pages = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
+using Utility;
 
 namespace M3311A
 {
@@ -695,8 +696,8 @@ namespace M3311A
 
             doc.BeginSubBlock("CT Correction");
             doc.ShowDifference("W2:", "W2.CTR");
-            doc.ShowDifference("W3:", "W2.CTR");
-            doc.ShowDifference("W4:", "W2.CTR");
+            doc.ShowDifference("W3:", "W3.CTR");
+            doc.ShowDifference("W4:", "W4.CTR");
 
             doc.BeginSubBlock("3I0 Current Summing");
             ShowWindingSumming("W2.W");
@@ -755,7 +756,7 @@ namespace M3311A
             doc.ShowDifference("Delay:", "1.DL");
             if (TCMType != null)
             {
-                doc.ShowDifference("Drop Delay:", "1.DL");
+                doc.ShowDifference("Drop Delay:", "1.DRDL");
 
                 if (TCMType.Length > 0)
                 {

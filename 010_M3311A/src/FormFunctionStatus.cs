@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Setpoint;
 using Utility;
 using DeviceDataSet;
-using FormDeviceBase;
 using BasicControls;
 namespace M3311A
 {

@@ -46,6 +46,29 @@ namespace BasicControls
             m_Loading = false;
         }
 
+        /// <summary>
+        /// Greys out the boxes whose bits are set in the mask (a word per 16 sub-functions); the
+        /// others follow their sub-function.
+        /// </summary>
+        public void SetDisableMask(int[] mask)
+        {
+            foreach (CheckBox check in Controls)
+            {
+                CFunction function = (CFunction)check.Tag;
+                int word = function.BitField / 16;
+                bool disabled = word < mask.Length && (mask[word] & (1 << function.BitField % 16)) != 0;
+                check.Enabled = function.Enabled && !disabled;
+            }
+        }
+
+        /// <summary>
+        /// Enables or greys out the box of the sub-function at this index.
+        /// </summary>
+        public void SetEnable(int index, bool enable)
+        {
+            if (index >= 0 && index < Controls.Count) Controls[index].Enabled = enable;
+        }
+
         private void check_CheckedChanged(object sender, EventArgs e)
         {
             if (m_Loading) return;

@@ -16,7 +16,9 @@ namespace DeviceDataSet
             CIOAssign.Initialize(inputCount, outputCount);
             m_InputsBitMask = new int[inputCount];
             m_OutputsBitMask = new int[outputCount];
-            for (int i = 0; i < inputCount; i++) m_InputsBitMask[i] = 1 << (8 + i);
+            // inputs past the regular ones from bit 16 (the next word), see BasicControls.Inputs
+            for (int i = 0; i < inputCount; i++)
+                m_InputsBitMask[i] = 1 << (i < CIOExt.RegularInputsCount ? 8 + i : 16 + i - CIOExt.RegularInputsCount);
             for (int i = 0; i < outputCount; i++) m_OutputsBitMask[i] = 1 << i;
         }
 

@@ -14,7 +14,15 @@ namespace Utility
     public class FormExternalLogic : FormSetpointsGroup
     {
         public FormExternalLogic()
-            : base("EXT", "External Functions", null, null)
+            : this("EXT", "External Functions")
+        {
+        }
+
+        /// <summary>
+        /// The same dialog over another group of external functions.
+        /// </summary>
+        protected FormExternalLogic(string group, string title)
+            : base(group, title, null, null)
         {
         }
 

@@ -104,6 +104,22 @@ namespace Utility
             m_Instance.BringToFront();
         }
 
+        /// <summary>
+        /// Shows the window of this kind in the MDI main form parent, a new one when there is
+        /// none, and brings it to the front.
+        /// </summary>
+        protected static T ShowInstance<T>(T instance, Form parent) where T : FormMetering, new()
+        {
+            if (instance == null)
+            {
+                instance = new T();
+                instance.MdiParent = parent;
+                instance.Show();
+            }
+            instance.BringToFront();
+            return instance;
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

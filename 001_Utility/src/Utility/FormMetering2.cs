@@ -31,13 +31,7 @@ namespace Utility
         /// </summary>
         public static void ShowForm(System.Windows.Forms.Form parent)
         {
-            if (m_Instance2 == null)
-            {
-                m_Instance2 = new FormMetering2();
-                m_Instance2.MdiParent = parent;
-                m_Instance2.Show();
-            }
-            m_Instance2.BringToFront();
+            m_Instance2 = ShowInstance(m_Instance2, parent);
         }
 
         protected override void OnClosedInstance()

@@ -32,13 +32,7 @@ namespace Utility
         /// </summary>
         public static void ShowForm(System.Windows.Forms.Form parent)
         {
-            if (m_Instance3 == null)
-            {
-                m_Instance3 = new FormPhasorCompensation();
-                m_Instance3.MdiParent = parent;
-                m_Instance3.Show();
-            }
-            m_Instance3.BringToFront();
+            m_Instance3 = ShowInstance(m_Instance3, parent);
         }
 
         protected override void OnClosedInstance()

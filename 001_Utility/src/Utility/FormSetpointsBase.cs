@@ -109,12 +109,29 @@ namespace Utility
 			if(!m_AccessControl.IsLocalMode && 
 				MessageBox.Show(null as System.Windows.Forms.IWin32Window, " Do you really want to save to the device?   ", 
 				"Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
+			if(!OnBeforeSave()) return false;
 			if(!CDataSet.DataSet.DataFlow.SaveData(setpoints))
 			{
 				CMessages.ShowSaveSetpointsErrorMessage();
 				return false;
 			}
 							
+			return OnAfterSave();
+		}
+
+		/// <summary>
+		/// Runs before SaveSetpoints writes a group; false cancels the write.
+		/// </summary>
+		protected virtual bool OnBeforeSave()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Runs after SaveSetpoints wrote a group; false reports the save as failed.
+		/// </summary>
+		protected virtual bool OnAfterSave()
+		{
 			return true;
 		}
 

@@ -189,7 +189,9 @@ namespace Utility
             if (baseZero) inputs.SetBitGroupBaseZero();
             inputs.Caption = caption;
             inputs.Size = new Size(RowWidth, 44);
-            inputs.BindingSetpoint(setpoint);
+            // inputs past the regular ones sit in the next word
+            if (inputs.ChecksCount > CIOExt.RegularInputsCount) inputs.BindingSetpoint(setpoint, setpoint.Next);
+            else inputs.BindingSetpoint(setpoint);
             return inputs;
         }
 
@@ -205,7 +207,8 @@ namespace Utility
 
         /// <summary>
         /// A function enable/IO word: the Enable button (bit 15) with the output and blocking input
-        /// boxes of the same word, greyed out while the function is disabled.
+        /// boxes, bound through BindingIO (a relay may spread them over more words), greyed out
+        /// while the function is disabled.
         /// </summary>
         protected Control CreateEnableIO(CSetpoint setpoint, string caption)
         {
@@ -226,10 +229,7 @@ namespace Utility
             group.Controls.Add(outputs);
             group.Controls.Add(inputs);
 
-            enable.BindingSetpoint(setpoint);
-            outputs.BindingSetpoint(setpoint);
-            inputs.BindingSetpoint(setpoint);
-            enable.Associate(outputs, inputs);
+            BindingIO(enable, inputs, outputs, setpoint);
             return group;
         }
 

@@ -6,7 +6,7 @@ using Utility;
 using DeviceDataSet;
 using BasicControls;
 
-namespace M3311B
+namespace Utility
 {
     //
     // Compare setpoint and output it to the steam
@@ -173,6 +173,14 @@ namespace M3311B
         //
         // constructor
         //
+        /// <summary>
+        /// A file's set against the relay's own (the open context's) set.
+        /// </summary>
+        public CFileDifference(WebBrowser browser, CSetpointsSet fileSet)
+            : this(browser, fileSet, CDataSet.DataSet.SetpointsSet)
+        {
+        }
+
         public CFileDifference(WebBrowser browser, CSetpointsSet spSet, CSetpointsSet spSet1)
             : base(browser)
         {

@@ -1,4 +1,4 @@
-namespace M3311
+namespace Utility
 {
     partial class FormTarget
     {
@@ -67,8 +67,8 @@ namespace M3311
             this.meterList = new BasicControls.ExListView();
             this.columnHeader3 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeader5 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
-            this.outputs1 = new M3311.Outputs();
-            this.inputs1 = new M3311.Inputs();
+            this.outputs1 = new BasicControls.Outputs();
+            this.inputs1 = new BasicControls.Inputs();
             this.targetList = new BasicControls.ExListView();
             this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeader2 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
@@ -337,8 +337,8 @@ namespace M3311
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.GroupBox group_Target;
-        private Outputs outputs1;
-        private Inputs inputs1;
+        private BasicControls.Outputs outputs1;
+        private BasicControls.Inputs inputs1;
         private BasicControls.ExListView meterList;
         private System.Windows.Forms.ColumnHeader columnHeader3;
         private System.Windows.Forms.ColumnHeader columnHeader5;

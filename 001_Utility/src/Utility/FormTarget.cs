@@ -7,7 +7,7 @@ using Setpoint;
 using DeviceDataSet;
 using Utility;
 
-namespace M3311
+namespace Utility
 {
     public partial class FormTarget : System.Windows.Forms.Form
     {
