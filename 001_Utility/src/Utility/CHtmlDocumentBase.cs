@@ -120,7 +120,9 @@ namespace Utility
 			if (m_Browser != null)
 			{
 				m_Browser.DocumentText = m_Block.ToString();
-				m_Block.Length         = 0;
+				// A browser without an engine (Mono's) holds no document: the text stays here,
+				// readable through GetDocumentString.
+				if (m_Browser.Document != null) m_Block.Length = 0;
 			}
 		}
 

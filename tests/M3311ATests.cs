@@ -1,0 +1,83 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BasicControls;
+using DeviceDataSet;
+using Main;
+using M3311A;
+using Setpoint;
+using Utility;
+using Xunit;
+
+public class M3311ATests
+{
+    // File › New › M-3311A, as the main window opens it.
+    private static FormMain NewFile()
+    {
+        FormMain main = new FormMain(new string[0]);
+        main.Show();
+        FormFileNew fileNew = new FormFileNew();
+        fileNew.Show();
+        MainTests.Find<ComboBox>(fileNew, "combo_UnitType").SelectedIndex = 2;
+        MainTests.Find<Button>(fileNew, "_Save").PerformClick();
+        Assert.Equal(DialogResult.OK, fileNew.DialogResult);
+        return main;
+    }
+
+    private static CSetpoints Group(string key) => CDataSet.DataSet.SetpointsSet[key];
+
+    [Fact]
+    public void GroundDifferentialSavedAndReopenedOutOfRangeRefused()
+    {
+        FormMain main = NewFile();
+        Assert.IsType<CDeviceTCMCCM>(CDataSet.DataSet.Device);
+        var dialogs = MainTests.DismissDialogs();
+        DialogResult result = M3310Tests.WithDialog<FormF87GD>(() => FormM3311A.ShowFunctionDiaglog("87GD", main), dialog =>
+        {
+            EditControl ct = MainTests.Find<EditControl>(dialog, "edit_CT1");
+            M3311Tests.Type(ct, "9.99"); // 0.10-7.99
+            Assert.False(dialog.ValidateChildren());
+            M3311Tests.Type(ct, "2.50");
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal(DialogResult.OK, result);
+        Assert.Contains("Error", dialogs);
+
+        string file = Path.Combine(Path.GetTempPath(), "m3311a-test.ips");
+        Assert.True(CSetpointsFile.Save(file));
+        CDeviceContext.DeviceContext.SwitchContextToMain();
+        new FormMain(new string[0]);
+        Assert.True(FormFileNew.LoadFile(file));
+        Assert.Equal(250, Group("87GD")["W2.CTR"].Value);
+    }
+
+    [Fact]
+    public void FileCompareMarksTheValueThatDiffers()
+    {
+        FormMain main = NewFile();
+        string file = Path.Combine(Path.GetTempPath(), "m3311a-compare.ips");
+        Assert.True(CSetpointsFile.Save(file));
+        Group("87GD")["W3.CTR"].Value = 321; // the open file differs from the saved one here
+        string html = null;
+        OnlineTests.AnswerFileDialog(file);
+        M3310Tests.WithDialog<FormFileCompare>(() => new FormFileCompare().ShowDialog(main), dialog =>
+        {
+            html = ((CFileDifference)typeof(FormFileCompare).GetField("doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
+            dialog.Close();
+        });
+        Assert.Contains("3.21", html);
+        Assert.Contains("<DIV class='D3'>1.00", html);
+    }
+
+    [Fact]
+    public void UnpurchasedVoltageFunctionIsDisabled()
+    {
+        NewFile();
+        CFunctions functions = CDataSet.DataSet.Device.Functions;
+        Assert.False(functions["59G"].Enabled); // not in the base set (0x9FFC000E)
+        Assert.True(functions["TCM"].Enabled);
+        Assert.Equal(77, functions.SubFunctions.Count);
+        Assert.False(functions.SubFunctions["59G #1"].Enabled);
+    }
+}
