@@ -118,6 +118,14 @@ namespace M3311A
         }
 
         /// <summary>
+        /// The relay's setpoint definitions.
+        /// </summary>
+        public override CSetpointsSet CreateSetpointsSet()
+        {
+            return CreateSetpointsSetFromString(Resources.Resource.Setpoints_M3311A);
+        }
+
+        /// <summary>
         /// The purchase gate: a function is activated only when its bit is set in FUNC (bits
         /// 0-15) and FUNC.Next (bits 16-31); an unpurchased function stays disabled with all its
         /// sub-functions.

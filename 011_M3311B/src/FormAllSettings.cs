@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DeviceDataSet;
-using Activation;
 using Setpoint;
 using Utility;
 

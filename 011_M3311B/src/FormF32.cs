@@ -57,10 +57,10 @@ namespace M3311B
             // to missing or partial setpoints.
             try
             {
-                this.LoadSetpoints(id: "32");
+                this.LoadSetpoints("32");
                 // Binding must follow LoadSetpoints, because every key below is read from
                 // m_Setpoints.
-                this.BindingSetpoint(id: null);
+                this.BindingSetpoint(null);
             }
             catch
             {
@@ -74,28 +74,28 @@ namespace M3311B
         /// </summary>
         protected override void BindingSetpoint(string id)
         {
-            base.BindingIO(enable: this.enable1, inputs: this.inputs1, outputs: this.outputs1, id: "1.E");
-            this.edit_Pickup1.BindingSetpoint(setpoint: base.m_Setpoints["1.PU"]);
-            this.edit_Delay1.BindingSetpoint(setpoint: base.m_Setpoints["1.DL"]);
+            base.BindingIO(this.enable1, this.inputs1, this.outputs1, "1.E");
+            this.edit_Pickup1.BindingSetpoint(base.m_Setpoints["1.PU"]);
+            this.edit_Delay1.BindingSetpoint(base.m_Setpoints["1.DL"]);
             // The target LED setpoint has no key of its own. It is reached through Next from the
             // power setpoint, so the order of setpoints after "1.POW" must keep the LED setting
             // right behind it.
-            CSetpoint set = this.option_Power1.BindingSetpoint(setpoint: base.m_Setpoints["1.POW"]);
-            this.option_LED1.BindingSetpoint(setpoint: set.Next);
-            base.BindingIO(enable: this.enable2, inputs: this.inputs2, outputs: this.outputs2, id: "2.E");
-            this.edit_Pickup2.BindingSetpoint(setpoint: base.m_Setpoints["2.PU"]);
-            this.edit_Delay2.BindingSetpoint(setpoint: base.m_Setpoints["2.DL"]);
-            set = this.option_Power2.BindingSetpoint(setpoint: base.m_Setpoints["2.POW"]);
-            this.option_LED2.BindingSetpoint(setpoint: set.Next);
-            base.BindingIO(enable: this.enable3, inputs: this.inputs3, outputs: this.outputs3, id: "3.E");
-            this.edit_Pickup3.BindingSetpoint(setpoint: base.m_Setpoints["3.PU"]);
-            this.edit_Delay3.BindingSetpoint(setpoint: base.m_Setpoints["3.DL"]);
-            set = this.option_Power3.BindingSetpoint(setpoint: base.m_Setpoints["3.POW"]);
+            CSetpoint set = this.option_Power1.BindingSetpoint(base.m_Setpoints["1.POW"]);
+            this.option_LED1.BindingSetpoint(set.Next);
+            base.BindingIO(this.enable2, this.inputs2, this.outputs2, "2.E");
+            this.edit_Pickup2.BindingSetpoint(base.m_Setpoints["2.PU"]);
+            this.edit_Delay2.BindingSetpoint(base.m_Setpoints["2.DL"]);
+            set = this.option_Power2.BindingSetpoint(base.m_Setpoints["2.POW"]);
+            this.option_LED2.BindingSetpoint(set.Next);
+            base.BindingIO(this.enable3, this.inputs3, this.outputs3, "3.E");
+            this.edit_Pickup3.BindingSetpoint(base.m_Setpoints["3.PU"]);
+            this.edit_Delay3.BindingSetpoint(base.m_Setpoints["3.DL"]);
+            set = this.option_Power3.BindingSetpoint(base.m_Setpoints["3.POW"]);
             // Element 3 binds the LED setpoint from the one that follows its power setpoint, like
             // elements 1 and 2. Its direction option is then looked up by its own key, "3.DIR", so
             // the value returned here is not used.
-            set = this.option_LED3.BindingSetpoint(setpoint: set.Next);
-            this.option_Dir3.BindingSetpoint(setpoint: base.m_Setpoints["3.DIR"]);
+            set = this.option_LED3.BindingSetpoint(set.Next);
+            this.option_Dir3.BindingSetpoint(base.m_Setpoints["3.DIR"]);
         }
 
         private void _Save_Click(object sender, EventArgs e)

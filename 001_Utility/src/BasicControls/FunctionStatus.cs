@@ -69,6 +69,15 @@ namespace BasicControls
             if (index >= 0 && index < Controls.Count) Controls[index].Enabled = enable;
         }
 
+        /// <summary>
+        /// Enables or greys out the box of the sub-function of this name.
+        /// </summary>
+        public void SetEnable(string name, bool enable)
+        {
+            foreach (CheckBox check in Controls)
+                if (check.Text == name) check.Enabled = enable;
+        }
+
         private void check_CheckedChanged(object sender, EventArgs e)
         {
             if (m_Loading) return;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace M3311A
+namespace Utility
 {
     public class MeteringBox : Label
     {
