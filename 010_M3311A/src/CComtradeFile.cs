@@ -46,8 +46,10 @@ namespace M3311A
         {
             int type = windingType >= 0 && windingType < m_PostSize.Length ? windingType : 0;
             int channels = 3 * m_Windings[type];
-            int posts = Math.Max(0, (Math.Min(length, record.Length) - HeadSize) / m_PostSize[type]);
             CDeviceBase device = CDataSet.DataSet.Device;
+            // whole cycles only: the downloaded length is rounded up to whole 128-byte blocks
+            int cycle = m_PostSize[type] * device.SamplingRate;
+            int posts = Math.Max(0, (Math.Min(length, record.Length) - HeadSize) / cycle * device.SamplingRate);
             int rate = device.SamplingRate * device.NominalFrequency;
             CultureInfo invariant = CultureInfo.InvariantCulture;
 

@@ -21,6 +21,16 @@ namespace M3311A
         bool bEnableRetrieve;
         int m_SelectedIndex;
 
+        public FormOscRetrieve()
+        {
+            InitializeComponent();
+            this.Font = CDeviceContext.SystemFont;
+            // Modbus reads the blocks through the relay's fixed register window (OnDownloading).
+            m_DataFlow = CDataSet.DataSet.DataFlow as CCommDataFlow;
+            bEnableRetrieve = m_DataFlow != null;
+            button_Retrieve.Enabled = bEnableRetrieve;
+        }
+
         #region Windows Form Designer generated code
         private System.ComponentModel.IContainer components = null;
         protected System.Windows.Forms.Button _Cancel;

@@ -11,10 +11,12 @@ namespace RelayStandIn
     public static class Program
     {
         /// <summary>
-        /// RelayStandIn LINK DEFINITION [id=310] [ver=100,0] [lock=CODE] [pass=P1,P2,P3]: links a
+        /// RelayStandIn LINK DEFINITION [id=310] [ver=100,0] [lock=CODE] [pass=P1,P2,P3]
+        /// [extlock=TEXT] [extpass=T1,T2,T3]: links a
         /// new line as LINK (e.g. /dev/ttyS5) and answers as the relay whose setpoint definition
         /// file is DEFINITION, with that device id, firmware (VER words), communication access code
-        /// (0: unlocked) and level passwords (9999: none asked).
+        /// (0: unlocked) and level passwords (9999: none asked); the M-3311A's extended ones are
+        /// text (extlock: its text communication code, extpass: the text passwords, then enabled).
         /// </summary>
         public static void Main(string[] args)
         {
@@ -31,6 +33,9 @@ namespace RelayStandIn
                 string[] pass = options["pass"].Split(',');
                 for (int i = 0; i < 3; i++) relay.Registers[relay.Reg("ACCESS", "PASS" + (i + 1))] = int.Parse(pass[i]);
             }
+            if (options.ContainsKey("extlock") || options.ContainsKey("extpass"))
+                relay.SetExtendedAccess(options.ContainsKey("extlock") ? options["extlock"] : null,
+                    (options.ContainsKey("extpass") ? options["extpass"] : "9999,9999,9999").Split(','));
             line.Link(args[0]);
             Console.WriteLine("Relay " + options["id"] + " on " + args[0] + " (" + line.SlavePath + ")");
             relay.Serve();

@@ -8,7 +8,7 @@ namespace RelayStandIn
     using System.Text;
     using Setpoint;
 
-    public class Relay
+    public partial class Relay
     {
         /// <summary>
         /// The register map: a register that is not here is refused (exception 02).
@@ -71,7 +71,10 @@ namespace RelayStandIn
             Registers[Reg("COMACCESS", "LOCK")] = commCode != 0 ? 1 : 0;
             Block(Reg("DEMAND", "CURRENT"), 115);
             if (threeWindings) Block(Reg("DEMAND", "DATE"), 110);
-            Block(Reg("OSCDownload", "DATE"), 40);
+            m_Numbered = m_Map["OSCDownload"]["RECNUM"] != null;
+            m_DemandDate = m_Numbered ? 6 : 10;
+            if (m_Numbered) Numbered();
+            else Block(Reg("OSCDownload", "DATE"), 40);
             Block(Reg("OSCDownload", "BLOCK"), 4);
             // The phasor block: the metered phase currents of each winding at 0, -120 and 120
             // degrees, real and imaginary word each, then the voltage (if metered) at 0 degrees.
@@ -99,7 +102,8 @@ namespace RelayStandIn
                 for (int i = 0; i < 7; i++)
                 {
                     Registers[Reg("DEMAND", "CURRENT") + i] = 100 * (i + 1);
-                    Text(Reg("DEMAND", "DATE") + 10 * i, "01-Jan-2026 08:00:00");
+                    if (m_Numbered) DemandDate(Reg("DEMAND", "DATE") + 6 * i);
+                    else Text(Reg("DEMAND", "DATE") + 10 * i, "01-Jan-2026 08:00:00");
                 }
             else
                 for (int i = 0; i < 7; i++) Put(Reg("DEMAND", "CURRENT") + i * 11, 100 * (i + 1), "01-Jan-2026 08:00:00");
@@ -125,10 +129,10 @@ namespace RelayStandIn
             Text(register + 1, time);
         }
 
-        private void Text(int register, string time)
+        private void Text(int register, string time, int words = 10)
         {
-            byte[] text = Encoding.ASCII.GetBytes(time.PadRight(20));
-            for (int i = 0; i < 10; i++) Registers[register + i] = text[2 * i] << 8 | text[2 * i + 1];
+            byte[] text = Encoding.ASCII.GetBytes(time.PadRight(2 * words));
+            for (int i = 0; i < words; i++) Registers[register + i] = text[2 * i] << 8 | text[2 * i + 1];
         }
 
         /// <summary>
@@ -199,6 +203,7 @@ namespace RelayStandIn
             int register = request[2] << 8 | request[3];
             int count = function == 0x03 || function == 0x10 ? request[4] << 8 | request[5] : 1;
             if (function == 0x41) return FileBlock(request, register, request[4] << 8 | request[5], request[6]);
+            if (function == 0x03 && m_Numbered && register == OscWindow) return Head(OscWindowBlock(count), request);
             if (function == 0x03 && m_Map["OSCDownload"]["CFREG"] != null && register == Reg("OSCDownload", "CFREG"))
                 return Head(ComtradeBlock(count), request);
             if (function != 0x03 && function != 0x05 && function != 0x06 && function != 0x10)
@@ -213,6 +218,7 @@ namespace RelayStandIn
                 for (int i = 0; i < count; i++)
                 {
                     int value = register + i == Reg("CALIBRATION", "DATA") ? Eeprom[m_EepromAddress] : Registers[register + i];
+                    if (m_Numbered && register == Reg("SERDownload", "DATA")) value = EventWord(i, count);
                     reply[3 + 2 * i] = (byte)(value >> 8);
                     reply[4 + 2 * i] = (byte)value;
                 }
@@ -223,6 +229,7 @@ namespace RelayStandIn
             if (function == 0x10)
                 for (int i = 0; i < count; i++)
                     Write(register + i, request[7 + 2 * i] << 8 | request[8 + 2 * i]);
+            if (m_Numbered) Written(register, count);
             // writes and commands are answered with their own register and value (count)
             byte[] echo = Head(new byte[8], request);
             Array.Copy(request, 2, echo, 2, 4);
@@ -246,6 +253,7 @@ namespace RelayStandIn
                 int bit = 1 << (register - Reg("IOTEST", "OUT"));
                 Registers[Reg("METER", "IO.1")] = value != 0 ? Registers[Reg("METER", "IO.1")] | bit : Registers[Reg("METER", "IO.1")] & ~bit;
             }
+            else if (register == Reg("OSCDownload", "SET") && m_Numbered) NumberedOscillograph(value);
             else if (register == Reg("OSCDownload", "SET")) Oscillograph(value);
             else if (m_Map["OSCDownload"]["CFTYPE"] != null && register == Reg("OSCDownload", "CFTYPE")) Comtrade(value);
             else if (m_Map["OSCDownload"]["CFREWIND"] != null && register == Reg("OSCDownload", "CFREWIND")) m_ComtradeBlock = 0;
@@ -333,7 +341,7 @@ namespace RelayStandIn
             if (register == Reg("FACTORY", "RESET"))
             {
                 // restart: locked again while a code is set, one more CPU reset counted
-                Registers[Reg("COMACCESS", "LOCK")] = CommCode != 0 ? 1 : 0;
+                Registers[Reg("COMACCESS", "LOCK")] = CommCode != 0 || !string.IsNullOrEmpty(ExtCode) ? 1 : 0;
                 Registers[Reg("STATUS", "CPURESET")]++;
             }
             else if (register == Reg("FACTORY", "CT1A") || register == Reg("FACTORY", "CT5A"))
@@ -347,11 +355,11 @@ namespace RelayStandIn
                 }
                 Registers[Reg("METER", "STATUS")] &= ~8;
             }
-            else if (m_Map["DEMAND"]["DATE"] != null && register >= demand && register < demand + 11)
+            else if (m_Map["DEMAND"]["DATE"] != null && register >= demand && register < demand + (m_Numbered ? 15 : 11))
             {
                 // one demand value and its time
                 Registers[register] = 0;
-                for (int r = 0; r < 10; r++) Registers[Reg("DEMAND", "DATE") + 10 * (register - demand) + r] = 0;
+                for (int r = 0; r < m_DemandDate; r++) Registers[Reg("DEMAND", "DATE") + m_DemandDate * (register - demand) + r] = 0;
             }
             else if (register >= demand && register < demand + 115)
             {
@@ -373,8 +381,8 @@ namespace RelayStandIn
             int slot = register - Reg("OSCDownload", "BLOCK");
             int[] blocks = m_OscBlocks;
             int part = Registers[Reg("OSCSetup", "PART")];
-            if (slot < 0 || slot > 3 || Registers[Reg("OSCDownload", "STATUS") + slot] == 0
-                || block >= blocks[part >= 1 && part <= 3 ? part : 0] || length > 250)
+            bool stored = m_Numbered ? slot >= 0 && slot < m_OscDates.Count : slot >= 0 && slot <= 3 && Registers[Reg("OSCDownload", "STATUS") + slot] != 0;
+            if (!stored || block >= (m_Numbered ? OscBlocks() : blocks[part >= 1 && part <= 3 ? part : 0]) || length > 250)
                 return Exception(0x41, 2);
             byte[] reply = new byte[5 + length];
             reply[2] = (byte)length;
