@@ -166,6 +166,18 @@ public class M3311AOnlineTests : IDisposable
         Assert.Equal(2, tries); // the wrong one kept the dialog open
         Assert.Equal(3, CDataSet.DataSet.Device.AccessControl.AccessLevel);
         Assert.IsType<CDeviceTCMCCM>(CDataSet.DataSet.Device); // FormMainExtPassword's
+
+        string level3 = null; // Tools › User Access Codes shows and changes the text codes
+        M3310Tests.WithDialog<FormAccessCodeExt>(() => FormM3311A.ShowToolsDialog("ACCESS", m_Main), dialog =>
+        {
+            TextBox[] codes = dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<TextBox>()).ToArray();
+            level3 = codes[2].Text;
+            codes[0].Text = "uno";
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        Assert.Equal("Level3!", level3);
+        int pass4 = relay.Reg("ACCESSEXT", "PASS4");
+        Assert.Equal(new[] { 'u' << 8 | 'n', 'o' << 8, 0 }, new[] { relay.Registers[pass4], relay.Registers[pass4 + 1], relay.Registers[pass4 + 2] });
     }
 
     [Fact]

@@ -5,13 +5,43 @@ using Utility;
 namespace M3311A
 {
     /// <summary>
-    /// The extended communication access code (COMACCESS with its COMACCESSEXT words merged, as
-    /// FormMainExtPassword sets them up).
+    /// Text access codes: each code is ten words of two characters (the first in the high byte,
+    /// zero after the text), as the relay compares them with the code typed at the prompt.
     /// </summary>
-    public class FormCommAccessExt : FormSetpointsGroup
+    public class FormTextCodes : FormSetpointsGroup
+    {
+        protected FormTextCodes(string group, string title, string[] ids, string[] captions)
+            : base(group, title, ids, captions)
+        {
+        }
+
+        protected override Control CreateControl(CSetpoint setpoint, string caption)
+        {
+            if (setpoint.ID == "EXTPASSENA") return CreateOption(setpoint, caption);
+            int[] words = new int[10];
+            CSetpoint word = setpoint;
+            for (int i = 0; i < 10; i++, word = word.Next) words[i] = word.Value;
+            TextBox text = new TextBox();
+            text.MaxLength = 20;
+            text.Width = 200;
+            text.Text = DeviceDataSet.CDeviceBase.inttoStr(words, 0);
+            text.TextChanged += delegate
+            {
+                CSetpoint w = setpoint;
+                for (int i = 0; i < 20; i += 2, w = w.Next)
+                    w.Value = (i < text.Text.Length ? text.Text[i] << 8 : 0) | (i + 1 < text.Text.Length ? text.Text[i + 1] : 0);
+            };
+            return CreateLabelled(text, caption);
+        }
+    }
+
+    /// <summary>
+    /// The extended communication access code (COMACCESSEXT EXTCODE, a text code).
+    /// </summary>
+    public class FormCommAccessExt : FormTextCodes
     {
         public FormCommAccessExt()
-            : base("COMACCESSEXT", "Communication Access Code", null, null)
+            : base("COMACCESSEXT", "Communication Access Code", new string[] { "EXTCODE" }, new string[] { "Access Code" })
         {
         }
     }
@@ -20,10 +50,11 @@ namespace M3311A
     /// The extended user access codes (ACCESSEXT: the text passwords of levels 1 to 3 and their
     /// enable).
     /// </summary>
-    public class FormAccessCodeExt : FormSetpointsGroup
+    public class FormAccessCodeExt : FormTextCodes
     {
         public FormAccessCodeExt()
-            : base("ACCESSEXT", "User Access Codes", null, null)
+            : base("ACCESSEXT", "User Access Codes", new string[] { "PASS4", "PASS5", "PASS6", "EXTPASSENA" },
+                  new string[] { "Level 1 Access Code", "Level 2 Access Code", "Level 3 Access Code", "Text Access Codes" })
         {
         }
     }
