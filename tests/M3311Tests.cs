@@ -147,6 +147,24 @@ public class M3311OnlineTests : IDisposable
     }
 
     [Fact]
+    public void PhaseDiagramShowsTheThirdWindingAndMeteringGoesOn()
+    {
+        Relay relay = Connect("MODBUS");
+        lock (relay.Registers)
+        {
+            relay.Registers[relay.Reg("METER", "PHASOR") + 12] = 300; // W3 IA: 3 + 4j A
+            relay.Registers[relay.Reg("METER", "PHASOR") + 13] = 400;
+        }
+        FormM3311.DoMisc("PHASE", m_Main);
+        FormM3311.DoMisc("METER2", m_Main); // opened after the diagram, it must still be read
+        ListViewItem phasor = MainTests.Find<ListView>(m_Main.MdiChildren.OfType<FormPhaseDiagram>().First(), "_List_Vector").Items[6];
+        ListViewItem w3 = MainTests.Find<ListView>(m_Main.MdiChildren.OfType<FormMetering2>().First(), "list_Values").Items[0];
+        OnlineTests.WaitFor(() => phasor.SubItems[1].Text.StartsWith("5") && w3.SubItems[1].Text != "-");
+        Assert.Equal("5.00  A", phasor.SubItems[1].Text);
+        Assert.NotEqual("-", w3.SubItems[1].Text);
+    }
+
+    [Fact]
     public void OscillographRecordRetrievedAsComtrade()
     {
         Connect("ALVOLIA");

@@ -182,7 +182,7 @@ namespace M3311
 
 		void RefreshFunction(string id)
 		{
-			if (!doc.ModifyMode)
+			if (!doc.ModifyMode || browser.Document == null) // a browser without an engine (Mono's) has no document to redraw
 				return;
 			HtmlElement ele = browser.Document.GetElementById(id);
 

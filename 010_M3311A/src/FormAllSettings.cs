@@ -200,7 +200,7 @@ namespace M3311A
 		 /// </summary>
 		 void RefreshFunction( string id )
 		 {
-			 if( !doc.ModifyMode )
+			 if( !doc.ModifyMode || browser.Document == null ) // a browser without an engine (Mono's) has no document to redraw
 				 return;
 
 			 HtmlElement ele = browser.Document.GetElementById( id );
