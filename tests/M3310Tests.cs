@@ -13,14 +13,14 @@ using Xunit;
 
 public class M3310Tests
 {
-    // File › New with the first unit type (M-3310), as the main window opens it.
-    internal static FormMain NewFile()
+    // File › New with a unit type (0: M-3310, 1: M-3311, 2: M-3311A), as the main window opens it.
+    internal static FormMain NewFile(int unitType = 0)
     {
         FormMain main = new FormMain(new string[0]);
         main.Show();
         FormFileNew fileNew = new FormFileNew();
         fileNew.Show();
-        MainTests.Find<ComboBox>(fileNew, "combo_UnitType").SelectedIndex = 0;
+        MainTests.Find<ComboBox>(fileNew, "combo_UnitType").SelectedIndex = unitType;
         MainTests.Find<Button>(fileNew, "_Save").PerformClick();
         Assert.Equal(DialogResult.OK, fileNew.DialogResult);
         return main;

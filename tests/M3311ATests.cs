@@ -12,18 +12,7 @@ using Xunit;
 
 public class M3311ATests
 {
-    // File › New › M-3311A, as the main window opens it.
-    private static FormMain NewFile()
-    {
-        FormMain main = new FormMain(new string[0]);
-        main.Show();
-        FormFileNew fileNew = new FormFileNew();
-        fileNew.Show();
-        MainTests.Find<ComboBox>(fileNew, "combo_UnitType").SelectedIndex = 2;
-        MainTests.Find<Button>(fileNew, "_Save").PerformClick();
-        Assert.Equal(DialogResult.OK, fileNew.DialogResult);
-        return main;
-    }
+    private static FormMain NewFile() => M3310Tests.NewFile(2);
 
     private static CSetpoints Group(string key) => CDataSet.DataSet.SetpointsSet[key];
 

@@ -15,18 +15,7 @@ using Xunit;
 
 public class M3311Tests
 {
-    // File › New › M-3311, as the main window opens it.
-    internal static FormMain NewFile()
-    {
-        FormMain main = new FormMain(new string[0]);
-        main.Show();
-        FormFileNew fileNew = new FormFileNew();
-        fileNew.Show();
-        MainTests.Find<ComboBox>(fileNew, "combo_UnitType").SelectedIndex = 1;
-        MainTests.Find<Button>(fileNew, "_Save").PerformClick();
-        Assert.Equal(DialogResult.OK, fileNew.DialogResult);
-        return main;
-    }
+    private static FormMain NewFile() => M3310Tests.NewFile(1);
 
     internal static void Type(EditControl edit, string text) => edit.Controls.OfType<TextBox>().First().Text = text;
 
