@@ -96,10 +96,7 @@ namespace M3311A
 
             CSetpoints system = spsSet["SYSTEM"];
             if (!dataFlow.LoadData(system)) return false;
-            CWindingInformation.Winding.BindingSetpoint(system["W_DIS"], system["W_DIS"].Next, system["SUMMING"]);
-            CWindingInformation.Winding.UpdateWindingInformation();
-            int vx = system["Vx"].Value;
-            AnalogChannels[0].Name = PhasorVectors[PhasorVectors.Count - 1].Name = m_Voltage_Name[vx >= 0 && vx < m_Voltage_Name.Length ? vx : 0];
+            BindingWindings(init, system);
 
             CStringCollection settings = spsSet.Settings["SYSTEM"];
             settings["SN"] = init["SN"].Value.ToString();
@@ -118,11 +115,34 @@ namespace M3311A
         }
 
         /// <summary>
+        /// The windings (SYSTEM W_DIS, its next word: two windings only, SUMMING) and what the
+        /// voltage input measures (SYSTEM Vx).
+        /// </summary>
+        protected virtual void BindingWindings(CSetpoints init, CSetpoints system)
+        {
+            CWindingInformation.Winding.BindingSetpoint(system["W_DIS"], system["W_DIS"].Next, system["SUMMING"]);
+            CWindingInformation.Winding.UpdateWindingInformation();
+            int vx = system["Vx"].Value;
+            AnalogChannels[0].Name = PhasorVectors[PhasorVectors.Count - 1].Name = m_Voltage_Name[vx >= 0 && vx < m_Voltage_Name.Length ? vx : 0];
+        }
+
+        /// <summary>
         /// The relay's setpoint definitions.
         /// </summary>
         public override CSetpointsSet CreateSetpointsSet()
         {
             return CreateSetpointsSetFromString(Resources.Resource.Setpoints_M3311A);
+        }
+
+        /// <summary>
+        /// A function tree whose trip circuit monitor has the four elements.
+        /// </summary>
+        protected static object[][] WithFourElementTCM(object[][] functionTree)
+        {
+            object[][] tree = (object[][])functionTree.Clone();
+            int tcm = System.Array.FindIndex(tree, row => (string)row[0] == "TCM");
+            tree[tcm] = new object[] { "TCM", tree[tcm][1], tree[tcm][2], "TCM #1", "TCM #1", "CCM #1", "CCM #1", "TCM #2", "TCM #2", "CCM #2", "CCM #2" };
+            return tree;
         }
 
         /// <summary>
@@ -145,19 +165,11 @@ namespace M3311A
     /// </summary>
     public class CDeviceTCMCCM : CDevice
     {
-        private static readonly object[][] m_TCMCCMFunctionTree = WithFourElementTCM();
+        private static readonly object[][] m_TCMCCMFunctionTree = WithFourElementTCM(m_FunctionTree);
 
         public CDeviceTCMCCM()
             : base(m_TCMCCMFunctionTree)
         {
-        }
-
-        private static object[][] WithFourElementTCM()
-        {
-            object[][] tree = (object[][])m_FunctionTree.Clone();
-            int tcm = System.Array.FindIndex(tree, row => (string)row[0] == "TCM");
-            tree[tcm] = new object[] { "TCM", tree[tcm][1], tree[tcm][2], "TCM #1", "TCM #1", "CCM #1", "CCM #1", "TCM #2", "TCM #2", "CCM #2", "CCM #2" };
-            return tree;
         }
 
         public override bool Initialize(CSetpointsSet spsSet, CDataFlow dataFlow, CSetpointsSet fileSetpointsSet)

@@ -29,7 +29,7 @@ namespace M3311A
             return BindingThreeWords(enable, input, output, io);
         }
 
-        internal static CSetpoint BindingThreeWords(BasicControls.ButtonEnable enable, BasicControls.Inputs input, BasicControls.Outputs output, CSetpoint io)
+        public static CSetpoint BindingThreeWords(BasicControls.ButtonEnable enable, BasicControls.Inputs input, BasicControls.Outputs output, CSetpoint io)
         {
             enable.BindingSetpoint(io);
             input.BindingSetpoint(io, io.Next);

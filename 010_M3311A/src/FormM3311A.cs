@@ -270,7 +270,7 @@ namespace M3311A
         private void FunctionMenuItem_Click(object sender, EventArgs e)
         {
             string functionName = ((ToolStripItem)sender).Tag as string;
-            ShowFunctionDiaglog(functionName, DeviceDataSet.CDeviceContext.DeviceContext.MainForm);
+            ShowFunctionDialog(functionName, DeviceDataSet.CDeviceContext.DeviceContext.MainForm);
         }
 
         private void SystemMenuItem_Click(object sender, EventArgs e)
@@ -281,7 +281,7 @@ namespace M3311A
         private void MiscMenuItem_Click(object sender, EventArgs e)
         {
             string functionName = ((ToolStripItem)sender).Tag as string;
-            DoMisc(functionName, DeviceDataSet.CDeviceContext.DeviceContext.MainForm);
+            DoMiscCommand(functionName, DeviceDataSet.CDeviceContext.DeviceContext.MainForm);
         }
         private void MenuItem_Tools_Click(object sender, EventArgs e)
         {
@@ -467,7 +467,21 @@ namespace M3311A
         /// Dispatches setup, record and view commands by Tag. Retrieve and clear commands run
         /// directly and return None; view and setup commands return the dialog result.
         /// </summary>
-        public DialogResult ShowSystemDiaglog(string functionName, Form parent)
+        /// <summary>
+        /// The menus' function dialogs and Monitor commands; a relay built on this context may
+        /// open its own.
+        /// </summary>
+        protected virtual DialogResult ShowFunctionDialog(string functionName, Form parent)
+        {
+            return ShowFunctionDiaglog(functionName, parent);
+        }
+
+        protected virtual void DoMiscCommand(string functionName, Form parent)
+        {
+            DoMisc(functionName, parent);
+        }
+
+        public virtual DialogResult ShowSystemDiaglog(string functionName, Form parent)
         {
             switch (functionName)
             {

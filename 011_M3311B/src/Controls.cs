@@ -52,4 +52,18 @@ namespace M3311B
             return value >= 9 && value <= 11 ? ieee[value - 9] : BasicControls.InverseTimeCurves.GetCurveType(value);
         }
     }
+
+    /// <summary>
+    /// System Type of the factory context (the M-3311A's dialog).
+    /// </summary>
+    public class FormSystemType : M3311A.FormSystemType
+    {
+    }
+
+    /// <summary>
+    /// Purchased Functions of the factory context (the M-3311A's dialog over this device).
+    /// </summary>
+    public class FormPurchasedFunctions : M3311A.FormPurchasedFunctions
+    {
+    }
 }

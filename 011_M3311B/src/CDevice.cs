@@ -1,0 +1,125 @@
+using System;
+using Setpoint;
+using DeviceDataSet;
+
+namespace M3311B
+{
+    /// <summary>
+    /// The M-3311B (id 205): the M-3311A's device for two or three windings, with directional
+    /// power (32), phase overvoltage (59) and the 59X of the second voltage input. Its windings
+    /// follow INIT WD and VOL and SYSTEM W_DIS, SUMMING, VTPCONFIG and the word after it.
+    /// </summary>
+    public class CDevice : M3311A.CDevice
+    {
+        /// <summary>
+        /// Top functions in the order File › Compare lists them; purchase bit = place in the list
+        /// (FUNC bits 0-15, FUNC.Next from bit 16). The base unit lacks the voltage functions 24,
+        /// 27, 32, 59, 59X and 81.
+        /// </summary>
+        protected static new readonly object[][] m_FunctionTree =
+        {
+            new object[] { "24", "Volts/Hz Overexcitation", 0, "24 DT1", "DT1", "24 DT2", "DT2", "24 IT", "IT" },
+            new object[] { "27", "Phase Undervoltage", 1, "27 #1", "#1", "27 #2", "#2", "27 #3", "#3" },
+            new object[] { "32", "Directional Power", 2, "32 #1", "#1", "32 #2", "#2", "32 #3", "#3" },
+            new object[] { "46", "Negative Sequence Overcurrent", 3, "46 DT W2", "DT W2", "46 IT W2", "IT W2", "46 DT W3", "DT W3", "46 IT W3", "IT W3" },
+            new object[] { "49", "Thermal Overload", 4, "49", "#1" },
+            new object[] { "50", "Instantaneous Phase Overcurrent", 5, "50 W1 #1", "W1 #1", "50 W1 #2", "W1 #2", "50 W2 #1", "W2 #1", "50 W2 #2", "W2 #2", "50 W3 #1", "W3 #1", "50 W3 #2", "W3 #2" },
+            new object[] { "50BF", "Breaker Failure", 6, "50BF W1", "W1", "50BF W2", "W2", "50BF W3", "W3" },
+            new object[] { "50G", "Instantaneous Ground Overcurrent", 7, "50G W2 #1", "W2 #1", "50G W2 #2", "W2 #2", "50G W3 #1", "W3 #1", "50G W3 #2", "W3 #2" },
+            new object[] { "50N", "Instantaneous Residual Overcurrent", 8, "50N W1 #1", "W1 #1", "50N W1 #2", "W1 #2", "50N W2 #1", "W2 #1", "50N W2 #2", "W2 #2", "50N W3 #1", "W3 #1", "50N W3 #2", "W3 #2" },
+            new object[] { "51", "Inverse Time Phase Overcurrent", 9, "51 W1", "W1", "51 W2", "W2", "51 W3", "W3" },
+            new object[] { "51G", "Inverse Time Ground Overcurrent", 10, "51G W2", "W2", "51G W3", "W3" },
+            new object[] { "51N", "Inverse Time Residual Overcurrent", 11, "51N W1", "W1", "51N W2", "W2", "51N W3", "W3" },
+            new object[] { "59", "Phase Overvoltage", 12, "59 #1", "#1", "59 #2", "#2", "59 #3", "#3" },
+            new object[] { "59X", "Multipurpose Overvoltage", 13, "59X #1", "#1", "59X #2", "#2", "59X #3", "#3" },
+            new object[] { "81", "Over/Under Frequency", 14, "81 #1", "#1", "81 #2", "#2", "81 #3", "#3", "81 #4", "#4" },
+            new object[] { "87", "Phase Differential", 15, "87H", "87H", "87T", "87T" },
+            new object[] { "87GD", "Ground Differential", 16, "87GD W2 #1", "W2 #1", "87GD W2 #2", "W2 #2", "87GD W3 #1", "W3 #1", "87GD W3 #2", "W3 #2" },
+            new object[] { "TF", "Through Fault", 17, "TF", "TF" },
+            new object[] { "TCM", "Trip Circuit Monitoring", 18, "TCM #1", "TCM #1" },
+            new object[] { "IPSlogic", "IPSlogic", 19, "IPS #1", "#1", "IPS #2", "#2", "IPS #3", "#3", "IPS #4", "#4", "IPS #5", "#5", "IPS #6", "#6" },
+            new object[] { "BM", "Breaker Monitoring", 20, "BM W1", "W1", "BM W2", "W2", "BM W3", "W3" },
+        };
+
+        public CDevice()
+            : this(m_FunctionTree)
+        {
+        }
+
+        protected CDevice(object[][] functionTree)
+            : base(functionTree)
+        {
+            DeviceID = 205;
+            DeviceName = "M-3311B";
+            DeviceLabel = "M-3311B Transformer Protection Relay";
+            new CWindingInformation();
+            // the phase diagram reads 15 phasors and adds two of its own (3I0)
+            foreach (string name in new[] { "IG2", "IG3", "VX", "3I0 W2", "3I0 W3" })
+                CFunctionTree.AddPhasor(this, name, name[0] == 'V' ? 0.1f : 0.01f, "F2", name[0] == 'V' ? "V" : "A", System.Drawing.Color.Gray);
+        }
+
+        public override CSetpointsSet CreateSetpointsSet()
+        {
+            return CreateSetpointsSetFromString(Resources.Resource.Setpoints_M3311B);
+        }
+
+        /// <summary>
+        /// The windings and voltages; a change of the second VT's configuration tells the
+        /// listeners "VX".
+        /// </summary>
+        protected override void BindingWindings(CSetpoints init, CSetpoints system)
+        {
+            CWindingInformation winding = CWindingInformation.Winding;
+            winding.WindingConfig = init["WD"];
+            winding.VoltageSelection = init["VOL"];
+            winding.ExcludedWinding = system["W_DIS"];
+            winding.WindingSumming = system["SUMMING"];
+            winding.VTPhaseConfig = system["VTPCONFIG"];
+            winding.VTXConfig = system["VTPCONFIG"].Next;
+            winding.UpdateWindingInformation();
+            winding.VTXConfig.OnSetpointChanged = delegate
+            {
+                if (OnUpdataeDeviceData != null) OnUpdataeDeviceData(this, "VX");
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// The functions a file of this firmware has, activated by the purchase mask.
+        /// </summary>
+        public override void GenerateFunctions(string strDeviceFirmware, int iVersion, string strSubfolder, long purchasedfunctions)
+        {
+            foreach (CFunction function in Functions)
+                function.Activated = (purchasedfunctions & (1L << function.BitField)) != 0;
+        }
+
+        public override string[] GetCompleteFunctionList()
+        {
+            return Array.ConvertAll(m_FunctionTree, row => (string)row[0]);
+        }
+    }
+
+    /// <summary>
+    /// The M-3311B with the four-element trip and close circuit monitor (SYSTEM TCMCCM set).
+    /// </summary>
+    public class CDeviceTCMCCM : CDevice
+    {
+        public CDeviceTCMCCM()
+            : base(WithFourElementTCM(m_FunctionTree))
+        {
+        }
+
+        public override bool Initialize(CSetpointsSet spsSet, CDataFlow dataFlow, CSetpointsSet fileSetpointsSet)
+        {
+            spsSet.Settings["SYSTEM"]["TCMCCM"] = "1";
+            return base.Initialize(spsSet, dataFlow, fileSetpointsSet);
+        }
+    }
+
+    /// <summary>
+    /// The device of the factory context (FormIPSUtility).
+    /// </summary>
+    public class Device_Utility : CDevice
+    {
+    }
+}
