@@ -83,4 +83,49 @@ public class M3311BTests : IDisposable
         });
         Assert.Equal(140, shown);
     }
+
+    [Fact]
+    public void FileCompareNamesTheDifferingValuesAndClonesABlock()
+    {
+        M3310Tests.NewFile(3);
+        string reference = Path.Combine(Path.GetTempPath(), "m3311b-reference.ips"), edit = Path.Combine(Path.GetTempPath(), "m3311b-edit.ips");
+        Assert.True(CSetpointsFile.Save(reference));
+        Group("27")["2.PU"].Value = 85;
+        Group("59X")["1.PU"].Value = 155;
+        Assert.True(CSetpointsFile.Save(edit));
+        CDeviceContext.DeviceContext.SwitchContextToMain();
+
+        var dialogs = MainTests.DismissDialogs();
+        System.Collections.Generic.Queue<string> answers = new System.Collections.Generic.Queue<string>(new[] { edit, reference });
+        System.Windows.Forms.Timer files = new System.Windows.Forms.Timer { Interval = 50 };
+        files.Tick += (sender, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("CommonDialog"));
+            if (dialog == null || answers.Count == 0) return;
+            Control[] all = Descendants(dialog).ToArray();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        };
+        files.Start();
+        string html = null;
+        int cloned = 0;
+        FormMain main = new FormMain(new string[0]);
+        ToolStripItem compare = (ToolStripItem)typeof(FormMain).GetField("MenuItem_Compare", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+        M3310Tests.WithDialog<FormMainFileCompare>(() => { compare.PerformClick(); return DialogResult.None; }, dialog =>
+        {
+            CFileDifference doc = (CFileDifference)typeof(FormMainFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+            html = doc.GetDocumentString();
+            Assert.True(doc.CopySetpointsOver("59X")); // clone mode: the reference block over the edit one
+            cloned = CDataSet.DataSet.SetpointsSet["59X"]["1.PU"].Value;
+            dialog.Close();
+        });
+        files.Stop();
+        Assert.Contains("<DIV class='D2'>85</DIV>", html);
+        Assert.Contains("<DIV class='D2'>155</DIV>", html);
+        Assert.Equal(110, cloned);
+        Assert.Empty(dialogs); // every block printed
+    }
+
+    private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 }

@@ -33,6 +33,7 @@ namespace Main
         private ToolStripMenuItem fileMenu;
         private ToolStripMenuItem MenuItem_New;
         private ToolStripMenuItem MenuItem_Open;
+        private ToolStripMenuItem MenuItem_Compare;
         private ToolStripMenuItem MenuItem_Exit;
         private ToolStripMenuItem communicationMenu;
         private ToolStripMenuItem MenuItem_Connect;
@@ -108,6 +109,9 @@ namespace Main
                 new FormFileNew().ShowDialog(this);
             else if (sender == MenuItem_Open)
                 FormFileNew.OpenFile();
+            else if (sender == MenuItem_Compare)
+                // two M-3311B (or M-3311A) settings files, without a relay context
+                ((Form)Activator.CreateInstance(Type.GetType("M3311B.FormMainFileCompare,M-3311B", true), 0)).ShowDialog(this);
             else if (sender == MenuItem_Exit)
                 Close();
             else if (sender == MenuItem_Connect)
@@ -122,6 +126,7 @@ namespace Main
             this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_New = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_Open = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem_Compare = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_Exit = new System.Windows.Forms.ToolStripMenuItem();
             this.communicationMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_Connect = new System.Windows.Forms.ToolStripMenuItem();
@@ -143,6 +148,7 @@ namespace Main
             this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuItem_New,
             this.MenuItem_Open,
+            this.MenuItem_Compare,
             new System.Windows.Forms.ToolStripSeparator(),
             this.MenuItem_Exit});
             this.fileMenu.Name = "fileMenu";
@@ -153,6 +159,9 @@ namespace Main
             this.MenuItem_Open.Name = "MenuItem_Open";
             this.MenuItem_Open.Text = "&Open...";
             this.MenuItem_Open.Click += new System.EventHandler(this.MenuItem_Click);
+            this.MenuItem_Compare.Name = "MenuItem_Compare";
+            this.MenuItem_Compare.Text = "&Compare...";
+            this.MenuItem_Compare.Click += new System.EventHandler(this.MenuItem_Click);
             this.MenuItem_Exit.Name = "MenuItem_Exit";
             this.MenuItem_Exit.Text = "E&xit";
             this.MenuItem_Exit.Click += new System.EventHandler(this.MenuItem_Click);

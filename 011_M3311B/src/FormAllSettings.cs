@@ -241,6 +241,7 @@ namespace M3311B
             m_List.Add("SYSTEM", new PrintFunction(PrintSystem));
             m_List.Add("24", new PrintFunction(PrintF24));
             m_List.Add("27", new PrintFunction(PrintF27));
+            m_List.Add("32", new PrintFunction(PrintF32));
             m_List.Add("46", new PrintFunction(PrintF46));
             m_List.Add("49", new PrintFunction(PrintF49));
             // overcurrent function

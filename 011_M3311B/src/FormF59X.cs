@@ -143,6 +143,7 @@ namespace M3311B
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);
+            if (e1 == null) return; // the load failed: nothing is bound
             // Same test as in enable_Click: the prompt applies only when at least one of the three
             // stages has its enable bit set.
             bool enable = ((e1.Value & (1 << CFunction.SetpointEnableBitField)) != 0) || ((e2.Value & (1 << CFunction.SetpointEnableBitField)) != 0) || ((e3.Value & (1 << CFunction.SetpointEnableBitField)) != 0);

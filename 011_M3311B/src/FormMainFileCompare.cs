@@ -363,7 +363,7 @@ namespace M3311B
                 // This loads "<name>.dll" from the application folder. Assembly.GetType returns
                 // null for an unknown type name, and load errors are caught. Callers therefore get
                 // null in both cases.
-                return Assembly.LoadFrom(Application.StartupPath + "\\" + assemblyName + ".dll").GetType(typeName);
+                return Assembly.LoadFrom(Path.Combine(Application.StartupPath, assemblyName + ".dll")).GetType(typeName);
             }
             catch
             {
@@ -662,14 +662,12 @@ namespace M3311B
             doc.EndFile();
             doc.EndHtml();
 
-            if (!clear && m_ipsNewFile.Contains(".ips"))
+            if (!clear && m_ipsNewFile.ToLower().Contains(".ips"))
             {
                 // browser_Navigating is already subscribed in InitializeComponent, so from here on
                 // every navigation raises it twice. The m_displayOnce toggle in that handler lets
                 // only one call of each pair act. The subscription is added only on the first
-                // build (clear false), so later ClearDoc(true) rebuilds do not add more. The
-                // ".ips" test is case-sensitive: an edit path ending in ".IPS" keeps only the
-                // designer subscription.
+                // build (clear false), so later ClearDoc(true) rebuilds do not add more.
                 browser.Navigating += new WebBrowserNavigatingEventHandler(browser_Navigating);
                 // The designer leaves AllowNavigation false until this point.
                 browser.AllowNavigation = true;
@@ -1814,18 +1812,20 @@ namespace M3311B
             doc.ShowDifference("Pickup", "2.PU");
             doc.ShowDifference("Time Delay", "2.DL");
             doc.ShowInputsOutputs("2", dispdevice1);
-            doc.BeginSubBlock(((CDigitalChannel)functions[1]).Name, "2");
-            doc.ShowFunctionDisableEnable(functions[1], "Function Enable:", "2.E", new string[] { "Disable", "Enable" });
-            doc.ShowDifference("Pickup", "2.PU");
-            doc.ShowDifference("Time Delay", "2.DL");
-            doc.ShowInputsOutputs("2", dispdevice1);
+            doc.BeginSubBlock(((CDigitalChannel)functions[2]).Name, "3");
+            doc.ShowFunctionDisableEnable(functions[2], "Function Enable:", "3.E", new string[] { "Disable", "Enable" });
+            doc.ShowDifference("Pickup", "3.PU");
+            doc.ShowDifference("Time Delay", "3.DL");
+            doc.ShowInputsOutputs("3", dispdevice1);
 
-            // ZEROSEQVOL is looked up in the reference file, and its row is shown only when that
-            // lookup returns an entry. The cast to object makes the null test a reference
-            // comparison, so no == overload on CSetpoint is involved.
-            CSetpoints setpoints = ((CCollection<CSetpoints>)m_FileSetpointsSet)[id];
+            // ZEROSEQVOL (group 59X_ZSEQ) is looked up in the reference file, and its row is shown
+            // only when that lookup returns an entry. The cast to object makes the null test a
+            // reference comparison, so no == overload on CSetpoint is involved.
+            CSetpoints setpoints = ((CCollection<CSetpoints>)m_FileSetpointsSet)["59X_ZSEQ"];
             if ((object)((CCollection<CSetpoint>)setpoints)["ZEROSEQVOL"] != null)
             {
+                doc.Setpoints = m_FileSetpointsSet1["59X_ZSEQ"];
+                doc.FileSetpoints = setpoints;
                 doc.ShowSelection("Zero Sequence Voltage Selection:", "ZEROSEQVOL", new string[] { "VG", "3Vo" }, 0);
             }
 
