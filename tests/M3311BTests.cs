@@ -82,6 +82,19 @@ public class M3311BTests : IDisposable
             dialog.Close();
         });
         Assert.Equal(140, shown);
+
+        lock (relay.Registers)
+        {
+            relay.Registers[relay.Reg("METER", "PHASOR") + 8] = 300; // W1 IA: 3 + 4j A
+            relay.Registers[relay.Reg("METER", "PHASOR") + 9] = 400;
+        }
+        ToolStripItem phase = Items(m_Main.MainMenuStrip.Items).First(i => (string)i.Tag == "PHASE"); // Monitor › Phasor Diagram
+        phase.PerformClick();
+        Form diagram = m_Main.MdiChildren.OfType<M3311B.FormPhaseDiagram>().First();
+        Control w1ia = (Control)((System.Array)typeof(M3311B.FormPhaseDiagram).GetField("m_Metering", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(diagram)).GetValue(4);
+        OnlineTests.WaitFor(() => w1ia.Text.StartsWith("5"));
+        Assert.StartsWith("5.00", w1ia.Text);
+        foreach (Form child in m_Main.MdiChildren) child.Close();
     }
 
     [Fact]
@@ -125,6 +138,9 @@ public class M3311BTests : IDisposable
         Assert.Equal(110, cloned);
         Assert.Empty(dialogs); // every block printed
     }
+
+    private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
+        items.OfType<ToolStripMenuItem>().SelectMany(i => new ToolStripItem[] { i }.Concat(Items(i.DropDownItems)));
 
     private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
         parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));

@@ -53,9 +53,16 @@ namespace M3311B
             DeviceName = "M-3311B";
             DeviceLabel = "M-3311B Transformer Protection Relay";
             new CWindingInformation();
-            // the phase diagram reads 15 phasors and adds two of its own (3I0)
-            foreach (string name in new[] { "IG2", "IG3", "VX", "3I0 W2", "3I0 W3" })
-                CFunctionTree.AddPhasor(this, name, name[0] == 'V' ? 0.1f : 0.01f, "F2", name[0] == 'V' ? "V" : "A", System.Drawing.Color.Gray);
+            // in the order of the phase diagram's boxes: it reads the first 15 and computes the two
+            // 3I0 itself
+            PhasorVectors = new CCollection<CPhasorVector>();
+            System.Drawing.Color[] colors = { System.Drawing.Color.Red, System.Drawing.Color.Green, System.Drawing.Color.Blue, System.Drawing.Color.Purple };
+            string[] names = { "VA", "VB", "VC", "VX", "W1 IA", "W1 IB", "W1 IC", "W2 IA", "W2 IB", "W2 IC", "W3 IA", "W3 IB", "W3 IC", "IG2", "IG3", "3I0 W2", "3I0 W3" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                bool voltage = i < 4;
+                CFunctionTree.AddPhasor(this, names[i], voltage ? 0.1f : 0.01f, voltage ? "F1" : "F2", voltage ? "V" : "A", colors[i < 4 ? i : (i - 4) % 3]);
+            }
         }
 
         public override CSetpointsSet CreateSetpointsSet()
