@@ -130,13 +130,17 @@ public class M3311BTests : IDisposable
             html = doc.GetDocumentString();
             Assert.True(doc.CopySetpointsOver("59X")); // clone mode: the reference block over the edit one
             cloned = CDataSet.DataSet.SetpointsSet["59X"]["1.PU"].Value;
+            ((ToolStripItem)typeof(FormMainFileCompare).GetField("toolStripMenuItem_Save", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).PerformClick();
             dialog.Close();
         });
         files.Stop();
         Assert.Contains("<DIV class='D2'>85</DIV>", html);
         Assert.Contains("<DIV class='D2'>155</DIV>", html);
         Assert.Equal(110, cloned);
-        Assert.Empty(dialogs); // every block printed
+        Assert.Equal(new[] { "Save" }, dialogs); // every block printed; Save wrote the edit side
+        CSetpointsSet saved = new CSetpointsSet();
+        Assert.True(CArchive.LoadSetpointsSet(saved, edit));
+        Assert.Equal("110", saved["59X"]["1.PU"].Value.ToString());
     }
 
     private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
