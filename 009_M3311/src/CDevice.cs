@@ -40,7 +40,7 @@ namespace M3311
         /// <summary>
         /// The voltage input's configuration (SYSTEM VTCONFIG): what the one VT measures.
         /// </summary>
-        private static readonly string[] m_VoltageNames = { "VA", "VB", "VC", "VAB", "VBC", "VCA", "VG" };
+        internal static readonly string[] m_VoltageNames = { "VA", "VB", "VC", "VAB", "VBC", "VCA", "VG" };
 
         public CDevice()
         {
