@@ -29,10 +29,10 @@ public class CommunicationTests
     }
 
     // The M-3310's setpoint definitions, the stand-in's register map.
-    internal static CSetpointsSet Definition()
+    internal static CSetpointsSet Definition(string file = "Setpoints_M3310.xml")
     {
         CSetpointsSet definition = new CSetpointsSet();
-        CArchive.LoadSetpointsSetFromString(definition, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setpoints_M3310.xml")));
+        CArchive.LoadSetpointsSetFromString(definition, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)));
         return definition;
     }
 

@@ -30,16 +30,9 @@ public class M3311AOnlineTests : IDisposable
     }
 
     // An M-3311A stand-in (firmware 01.00.00, 01.10.00 or the factory 00.01.00) on a new line.
-    private static Relay Start(int version)
-    {
-        CSetpointsSet definition = new CSetpointsSet();
-        CArchive.LoadSetpointsSetFromString(definition, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setpoints_M3311A.xml")));
-        Pty line = new Pty();
-        line.Link(Port);
-        return new Relay(line, definition, 179, version, 0, 0);
-    }
+    private static Relay Start(int version) => OnlineTests.NewRelay("Setpoints_M3311A.xml", 179, version, Port);
 
-    private static void Serve(Relay relay) => new Thread(relay.Serve) { IsBackground = true }.Start();
+    private static void Serve(Relay relay) => OnlineTests.Serve(relay);
 
     private Relay Connect(string protocol, int version = 100)
     {
@@ -51,7 +44,7 @@ public class M3311AOnlineTests : IDisposable
 
     private ToolStripItem Menu(string tag) => Items(m_Main.MainMenuStrip.Items).First(i => (string)i.Tag == tag);
 
-    private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
+    internal static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
         items.OfType<ToolStripMenuItem>().SelectMany(i => new ToolStripItem[] { i }.Concat(Items(i.DropDownItems)));
 
     // Clicks the menu item and acts on the dialog it ends in.

@@ -61,12 +61,7 @@ public class M3311BTests : IDisposable
     [Fact]
     public void OvervoltageWrittenOnlineIsReadBackFromTheRelay()
     {
-        CSetpointsSet definition = new CSetpointsSet();
-        CArchive.LoadSetpointsSetFromString(definition, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setpoints_M3311B.xml")));
-        Pty line = new Pty();
-        line.Link(Port);
-        Relay relay = new Relay(line, definition, 205, 208, 0, 0); // firmware 02.08.00
-        new Thread(relay.Serve) { IsBackground = true }.Start();
+        Relay relay = OnlineTests.Serve(OnlineTests.NewRelay("Setpoints_M3311B.xml", 205, 208, Port)); // firmware 02.08.00
         Assert.Equal(DialogResult.OK, OnlineTests.Connect("MODBUS", "", Port));
         M3310Tests.WithDialog<FormF59X>(() => FormM3311B.ShowFunctionDiaglog("59X", m_Main), dialog =>
         {
@@ -88,7 +83,7 @@ public class M3311BTests : IDisposable
             relay.Registers[relay.Reg("METER", "PHASOR") + 8] = 300; // W1 IA: 3 + 4j A
             relay.Registers[relay.Reg("METER", "PHASOR") + 9] = 400;
         }
-        ToolStripItem phase = Items(m_Main.MainMenuStrip.Items).First(i => (string)i.Tag == "PHASE"); // Monitor › Phasor Diagram
+        ToolStripItem phase = M3311AOnlineTests.Items(m_Main.MainMenuStrip.Items).First(i => (string)i.Tag == "PHASE"); // Monitor › Phasor Diagram
         phase.PerformClick();
         Form diagram = m_Main.MdiChildren.OfType<M3311B.FormPhaseDiagram>().First();
         Control w1ia = (Control)((System.Array)typeof(M3311B.FormPhaseDiagram).GetField("m_Metering", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(diagram)).GetValue(4);
@@ -115,7 +110,7 @@ public class M3311BTests : IDisposable
         {
             Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("CommonDialog"));
             if (dialog == null || answers.Count == 0) return;
-            Control[] all = Descendants(dialog).ToArray();
+            Control[] all = OnlineTests.Descendants(dialog).ToArray();
             all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
             all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
         };
@@ -142,10 +137,4 @@ public class M3311BTests : IDisposable
         Assert.True(CArchive.LoadSetpointsSet(saved, edit));
         Assert.Equal("110", saved["59X"]["1.PU"].Value.ToString());
     }
-
-    private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
-        items.OfType<ToolStripMenuItem>().SelectMany(i => new ToolStripItem[] { i }.Concat(Items(i.DropDownItems)));
-
-    private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
-        parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 }

@@ -91,12 +91,7 @@ public class M3311OnlineTests : IDisposable
     // An M-3311 stand-in (firmware 01.00.00 or the factory 00.01.00) on a new line, connected.
     private Relay Connect(string protocol, int version = 100)
     {
-        CSetpointsSet definition = new CSetpointsSet();
-        CArchive.LoadSetpointsSetFromString(definition, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setpoints_M3311.xml")));
-        Pty line = new Pty();
-        line.Link(Port);
-        Relay relay = new Relay(line, definition, 311, version, 0, 0);
-        new Thread(relay.Serve) { IsBackground = true }.Start();
+        Relay relay = OnlineTests.Serve(OnlineTests.NewRelay("Setpoints_M3311.xml", 311, version, Port));
         Assert.Equal(DialogResult.OK, OnlineTests.Connect(protocol, "", Port));
         return relay;
     }

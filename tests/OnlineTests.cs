@@ -25,11 +25,18 @@ public class OnlineTests : IDisposable
     }
 
     // A relay stand-in on a new line, seen by the program as one of its serial ports.
-    private static Relay StartRelay(int commCode)
+    private static Relay StartRelay(int commCode) => Serve(NewRelay("Setpoints_M3310.xml", 310, 100, Port, commCode));
+
+    // The stand-in of the relay of this definition file on a new line, not answering yet.
+    internal static Relay NewRelay(string definitionFile, int id, int version, string port, int commCode = 0)
     {
         Pty line = new Pty();
-        line.Link(Port);
-        Relay relay = new Relay(line, CommunicationTests.Definition(), 310, 100, 0, commCode);
+        line.Link(port);
+        return new Relay(line, CommunicationTests.Definition(definitionFile), id, version, 0, commCode);
+    }
+
+    internal static Relay Serve(Relay relay)
+    {
         new Thread(relay.Serve) { IsBackground = true }.Start();
         return relay;
     }
@@ -65,7 +72,7 @@ public class OnlineTests : IDisposable
         timer.Start();
     }
 
-    private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
+    internal static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent) =>
         parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
     public void Dispose()
