@@ -100,6 +100,8 @@ public class M3311BTests : IDisposable
         Assert.True(CSetpointsFile.Save(reference));
         Group("27")["2.PU"].Value = 85;
         Group("59X")["1.PU"].Value = 155;
+        Group("51")["W1.TD"].Value = 250;
+        Group("51")["W2.O"].Value = 1 << 2; // output 3
         Assert.True(CSetpointsFile.Save(edit));
         CDeviceContext.DeviceContext.SwitchContextToMain();
 
@@ -131,6 +133,8 @@ public class M3311BTests : IDisposable
         files.Stop();
         Assert.Contains("<DIV class='D2'>85</DIV>", html);
         Assert.Contains("<DIV class='D2'>155</DIV>", html);
+        Assert.Matches("Time Dial</DIV>\\s*<DIV class='D2'>2.50</DIV>", html);
+        Assert.Matches("Outputs:</DIV>\\s*<DIV class='D2'>3</DIV>", html);
         Assert.Equal(110, cloned);
         Assert.Equal(new[] { "Save" }, dialogs); // every block printed; Save wrote the edit side
         CSetpointsSet saved = new CSetpointsSet();

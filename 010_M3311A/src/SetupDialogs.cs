@@ -174,6 +174,8 @@ namespace M3311A
                     return CreateCombo(setpoint, caption, strCTConnection_Custom);
                 case "PTW1_": case "PTW2_": case "PTW3_": case "PTW4_":
                     return CreateCombo(setpoint, caption, strPTConnection_Custom);
+                case "INACT": // inputs 1-6 in bits 8-13, as the reports read them
+                    return CreateInputs(setpoint, caption, false);
             }
             return base.CreateControl(setpoint, caption);
         }

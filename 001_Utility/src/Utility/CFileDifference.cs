@@ -1740,8 +1740,8 @@ namespace Utility
             Setpoint = Setpoints[id];
             FileSetpoint = FileSetpoints[id];
 
-            current = (Setpoint.Value & 0x3F) | (Setpoint.Next.Value << 16);
-            file = (FileSetpoint.Value & 0x3F) | (FileSetpoint.Next.Value << 16);
+            current = (Setpoint.Value & 0x3F00) | (Setpoint.Next.Value << 16);
+            file = (FileSetpoint.Value & 0x3F00) | (FileSetpoint.Next.Value << 16);
 
             if (current != file)
             {
