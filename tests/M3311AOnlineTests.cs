@@ -133,6 +133,24 @@ public class M3311AOnlineTests : IDisposable
     }
 
     [Fact]
+    public void PrimaryMeteringScalesEachWindingByItsCtRatio()
+    {
+        Relay relay = Connect("MODBUS");
+        lock (relay.Registers)
+        {
+            relay.Registers[relay.Reg("METER", "W1.IA")] = 321;
+            relay.Registers[relay.Reg("SYSTEM", "CTRW3")] = 200;
+            relay.Registers[relay.Reg("SYSTEM", "CTRW4")] = 50;
+        }
+        Menu("P").PerformClick(); // Monitor › Primary Metering & Status
+        ListViewItem[] rows = MainTests.Find<ListView>(m_Main.MdiChildren.OfType<FormMetering>().First(), "list_Values").Items
+            .Cast<ListViewItem>().Where(i => i.Text.EndsWith("Phase A Current")).ToArray();
+        OnlineTests.WaitFor(() => rows.All(i => i.SubItems[1].Text != "-"));
+        // secondary 3.21 A times CT ratio 100, 5.00 A times 200 and 50
+        Assert.Equal(new[] { "321.00", "500.00", "1000.00", "250.00" }, rows.Select(i => i.SubItems[1].Text));
+    }
+
+    [Fact]
     public void WrongExtendedPasswordRefusedTheRightOneAccepted()
     {
         Relay relay = Start(110); // firmware 01.10.00: FormMainExtPassword

@@ -17,28 +17,33 @@ namespace Utility
     {
         /// <summary>
         /// Rows of this window: METER id, caption, unit, SYSTEM id of the ratio for primary values
-        /// (null: none; "A|B": A where the relay has it, else B). Ids the relay does not have are
+        /// (null: none; "A|B": the first of them the relay has). Ids the relay does not have are
         /// left out.
         /// </summary>
         private static readonly string[][] m_Rows = new string[][]
         {
-            new string[] { "W1.IA", "W1 Phase A Current", "A", "CT.W1|CTW1" },
-            new string[] { "W1.IB", "W1 Phase B Current", "A", "CT.W1|CTW1" },
-            new string[] { "W1.IC", "W1 Phase C Current", "A", "CT.W1|CTW1" },
-            new string[] { "W1.IN", "W1 Neutral Current", "A", "CT.W1|CTW1" },
-            new string[] { "W2.IA", "W2 Phase A Current", "A", "CT.W2|CTW2" },
-            new string[] { "W2.IB", "W2 Phase B Current", "A", "CT.W2|CTW2" },
-            new string[] { "W2.IC", "W2 Phase C Current", "A", "CT.W2|CTW2" },
-            new string[] { "W2.IN", "W2 Neutral Current", "A", "CT.W2|CTW2" },
-            new string[] { "W3.IA", "W3 Phase A Current", "A", "CT.W3" },
-            new string[] { "W3.IB", "W3 Phase B Current", "A", "CT.W3" },
-            new string[] { "W3.IC", "W3 Phase C Current", "A", "CT.W3" },
-            new string[] { "W3.IN", "W3 Neutral Current", "A", "CT.W3" },
+            new string[] { "W1.IA", "W1 Phase A Current", "A", "CT.W1|CTRW1|CTW1" },
+            new string[] { "W1.IB", "W1 Phase B Current", "A", "CT.W1|CTRW1|CTW1" },
+            new string[] { "W1.IC", "W1 Phase C Current", "A", "CT.W1|CTRW1|CTW1" },
+            new string[] { "W1.IN", "W1 Neutral Current", "A", "CT.W1|CTRW1|CTW1" },
+            new string[] { "W2.IA", "W2 Phase A Current", "A", "CT.W2|CTRW2|CTW2" },
+            new string[] { "W2.IB", "W2 Phase B Current", "A", "CT.W2|CTRW2|CTW2" },
+            new string[] { "W2.IC", "W2 Phase C Current", "A", "CT.W2|CTRW2|CTW2" },
+            new string[] { "W2.IN", "W2 Neutral Current", "A", "CT.W2|CTRW2|CTW2" },
+            new string[] { "W3.IA", "W3 Phase A Current", "A", "CT.W3|CTRW3" },
+            new string[] { "W3.IB", "W3 Phase B Current", "A", "CT.W3|CTRW3" },
+            new string[] { "W3.IC", "W3 Phase C Current", "A", "CT.W3|CTRW3" },
+            new string[] { "W3.IN", "W3 Neutral Current", "A", "CT.W3|CTRW3" },
+            new string[] { "W4.IA", "W4 Phase A Current", "A", "CTRW4" },
+            new string[] { "W4.IB", "W4 Phase B Current", "A", "CTRW4" },
+            new string[] { "W4.IC", "W4 Phase C Current", "A", "CTRW4" },
+            new string[] { "W4.IN", "W4 Neutral Current", "A", "CTRW4" },
             new string[] { "IG", "Ground Current", "A", "CTGND" },
-            new string[] { "IG2", "W2 Ground Current", "A", "CT.W2G" },
-            new string[] { "IG3", "W3 Ground Current", "A", "CT.W3G" },
+            new string[] { "IG2", "W2 Ground Current", "A", "CT.W2G|CTRG2" },
+            new string[] { "IG3", "W3 Ground Current", "A", "CT.W3G|CTRG3" },
+            new string[] { "IG4", "W4 Ground Current", "A", "CTRG4" },
             new string[] { "V", "Voltage", "V", "VABC|VT" },
-            new string[] { "VG", "Ground Voltage", "V", "VGND" },
+            new string[] { "VG", "Ground Voltage", "V", "VGND|VXR|VGR" },
             new string[] { "VHZ", "Volts/Hz", "%", null },
             new string[] { "FREQ", "Frequency", "Hz", null },
         };

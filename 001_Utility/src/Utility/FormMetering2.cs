@@ -11,6 +11,7 @@ namespace Utility
             new string[] { "W1.I2", "W1 Negative Sequence Current", "A", null },
             new string[] { "W2.I2", "W2 Negative Sequence Current", "A", null },
             new string[] { "W3.I2", "W3 Negative Sequence Current", "A", null },
+            new string[] { "W4.I2", "W4 Negative Sequence Current", "A", null },
             new string[] { "IDA", "Phase A Differential Current", "PU", null },
             new string[] { "IDB", "Phase B Differential Current", "PU", null },
             new string[] { "IDC", "Phase C Differential Current", "PU", null },

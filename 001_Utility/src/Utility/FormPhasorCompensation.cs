@@ -18,6 +18,9 @@ namespace Utility
             new string[] { "W3.CA", "W3 Phase A Compensated Current", "PU", null },
             new string[] { "W3.CB", "W3 Phase B Compensated Current", "PU", null },
             new string[] { "W3.CC", "W3 Phase C Compensated Current", "PU", null },
+            new string[] { "W4.CA", "W4 Phase A Compensated Current", "PU", null },
+            new string[] { "W4.CB", "W4 Phase B Compensated Current", "PU", null },
+            new string[] { "W4.CC", "W4 Phase C Compensated Current", "PU", null },
         };
 
         private static FormPhasorCompensation m_Instance3;
