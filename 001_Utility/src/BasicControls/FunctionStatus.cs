@@ -30,6 +30,7 @@ namespace BasicControls
             SuspendLayout();
             Controls.Clear();
             int perRow = 5, width = (Width - 12) / perRow, i = 0;
+            int height = Math.Min(20, (Height - 22) / ((subFunctions.Count - 1) / perRow + 1)); // every row inside the box
             foreach (CFunction function in subFunctions)
             {
                 CheckBox check = new CheckBox();
@@ -37,7 +38,7 @@ namespace BasicControls
                 check.Tag = function;
                 check.Enabled = function.Enabled;
                 check.Checked = function.CheckBit(mask);
-                check.Bounds = new Rectangle(8 + (i % perRow) * width, 18 + (i / perRow) * 20, width, 20);
+                check.Bounds = new Rectangle(8 + (i % perRow) * width, 18 + (i / perRow) * height, width, height);
                 check.CheckedChanged += check_CheckedChanged;
                 Controls.Add(check);
                 i++;
