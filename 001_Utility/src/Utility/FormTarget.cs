@@ -42,7 +42,7 @@ namespace Utility
                 if (df == null) return;
 
                 CSetpoints setpoints = CDataSet.DataSet.SetpointsSet["METER"];
-                int sequence = df.LoadData(setpoints["IO"].Register + 2);
+                int sequence = df.LoadData(setpoints["STATUS"].Register);
                 // A negative value means the read failed.
                 if (sequence < 0)
                 {
@@ -50,8 +50,8 @@ namespace Utility
                     return;
                 }
 
-                // Bit 3 of the word two registers past METER IO tells whether any target is
-                // stored. When it is clear, there is nothing to clear.
+                // Bit 3 of METER STATUS, the word after METER IO's words, tells whether any target
+                // is stored. When it is clear, there is nothing to clear.
                 if ((sequence & 8) == 0)
                 {
                     CMessages.ShowInformationMessage(" No target available.    ", "Targets");
