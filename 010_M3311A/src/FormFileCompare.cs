@@ -48,8 +48,8 @@ namespace M3311A
             // The file is picked and checked before anything is downloaded. A cancel or a rejected
             // file therefore costs no device traffic.
             if (!LoadFile()) {
-                // Disposing from Load closes the form before it is ever shown.
-                Dispose();
+                // Closing from Load ends the form before it is ever shown.
+                Close();
                 return;
             }
             m_SetpointsSet = DeviceDataSet.CDataSet.DataSet.SetpointsSet;
@@ -62,7 +62,7 @@ namespace M3311A
 
             if (!LoadAllSetpoints())
             {
-                Dispose();
+                Close();
                 return;
             }
 
@@ -110,7 +110,7 @@ namespace M3311A
                 }
             }
             catch {
-                Dispose();
+                Close();
                 return;
             }
 

@@ -5,8 +5,8 @@ namespace M3311B
 {
     /// <summary>
     /// A settings file for File › Compare: the definition set of the device that the compare
-    /// created (M-3311B, or M-3311A for its files), with the file's values loaded into it. The
-    /// trip circuit monitor group is seen as TCM, as FormMainExtPassword names it when it saves.
+    /// created (M-3311B, or M-3311A for its files) as a context keeps it, with the file's values
+    /// and SYSTEM lines (serial number, user lines, ...) loaded into it, so a Save keeps them.
     /// </summary>
     public class CSetpointFileFC
     {
@@ -21,15 +21,7 @@ namespace M3311B
         public void CreateSetpointsSet(string ipsFile, string deviceName, string firmware)
         {
             FileName = ipsFile;
-            m_SetpointsSet = CDataSet.DataSet.Device.CreateSetpointsSet();
-            CSetpoints tcm = m_SetpointsSet["TCMCCM"];
-            if (tcm != null)
-            {
-                tcm.ID = "TCM";
-                m_SetpointsSet.Remove("TCM");
-                m_SetpointsSet.Add("TCM", tcm);
-                m_SetpointsSet.Remove("TCMCCM");
-            }
+            m_SetpointsSet = FormM3311B.ContextSetpointsSet();
         }
 
         /// <summary>
@@ -40,6 +32,7 @@ namespace M3311B
             CSetpointsSet file = new CSetpointsSet();
             if (!CArchive.LoadSetpointsSet(file, ipsFile)) return null;
             if (!CDataSet.DataSet.Device.LoadValueFromSetpointsSet(m_SetpointsSet, file)) return null;
+            m_SetpointsSet.Settings["SYSTEM"].CopyFrom(file.Settings["SYSTEM"]);
             m_SetpointsSet.Settings["SYSTEM"]["FIRMWARE"] = firmware;
             return m_SetpointsSet;
         }

@@ -27,8 +27,17 @@ namespace M3311B
         protected override void OnInitialize()
         {
             CDataSet.DataSet.Device = new CDeviceTCMCCM();
-            CSetpointsSet set = CDataSet.DataSet.SetpointsSet = CDataSet.DataSet.Device.CreateSetpointsSet();
+            CDataSet.DataSet.SetpointsSet = ContextSetpointsSet();
             CDataSet.DataSet.Device.OnDeviceInitialized += OnDeviceInitialized;
+        }
+
+        /// <summary>
+        /// The device's definitions as this context keeps them: TCMCCM seen as TCM, the extended
+        /// access words in COMACCESS and ACCESS.
+        /// </summary>
+        internal static CSetpointsSet ContextSetpointsSet()
+        {
+            CSetpointsSet set = CDataSet.DataSet.Device.CreateSetpointsSet();
             CSetpoints tcm = set["TCMCCM"];
             tcm.ID = "TCM";
             set.Remove("TCM");
@@ -36,6 +45,7 @@ namespace M3311B
             set.Remove("TCMCCM");
             foreach (CSetpoint setpoint in set["COMACCESSEXT"]) set["COMACCESS"].Add(setpoint.ID, setpoint);
             foreach (CSetpoint setpoint in set["ACCESSEXT"]) set["ACCESS"].Add(setpoint.ID, setpoint);
+            return set;
         }
 
         public static new DialogResult ShowFunctionDiaglog(string functionName, Form parent)
@@ -65,6 +75,10 @@ namespace M3311B
             {
                 case "All":
                     return new FormAllSettings().ShowDialog(parent);
+                case "ALL":
+                case "PREVIEWALL":
+                    new FormAllSettings(functionName == "ALL");
+                    return DialogResult.None;
                 case "Demand":
                     return new FormDemand().ShowDialog(parent);
             }

@@ -195,7 +195,7 @@ namespace M3311B
             int fileCount = 0;
             OpenFileDialog dlgOpen = new OpenFileDialog();
             dlgOpen.Title = "Open - File to Edit or Both Files.";
-            dlgOpen.Filter = "Setting files (*.ips)|*.IPS";
+            dlgOpen.Filter = "Setting files (*.ips)|*.ips";
             dlgOpen.InitialDirectory = Directory.GetCurrentDirectory();
             dlgOpen.RestoreDirectory = true;
             dlgOpen.Multiselect = true;
@@ -243,7 +243,7 @@ namespace M3311B
             {
                 OpenFileDialog dlgReference = new OpenFileDialog();
                 dlgReference.Title = "Open - Reference File or Older File";
-                dlgReference.Filter = "Setting files (*.ips)|*.IPS";
+                dlgReference.Filter = "Setting files (*.ips)|*.ips";
                 dlgReference.InitialDirectory = Path.GetDirectoryName(m_ipsFile1);
                 if (dlgReference.ShowDialog(this) == DialogResult.OK)
                 {
