@@ -93,6 +93,27 @@ public class M3311BTests : IDisposable
     }
 
     [Fact]
+    public void EventsRetrievedFromTheRelayThroughTheMenu()
+    {
+        OnlineTests.Serve(OnlineTests.NewRelay("Setpoints_M3311B.xml", 205, 208, Port));
+        Assert.Equal(DialogResult.OK, OnlineTests.Connect("MODBUS", "", Port));
+        string file = Path.Combine(Path.GetTempPath(), "m3311b-events.evt");
+        File.Delete(file);
+        OnlineTests.AnswerFileDialog(file);
+        int rows = 0;
+        ToolStripItem retrieve = M3311AOnlineTests.Items(m_Main.MainMenuStrip.Items).First(i => (string)i.Tag == "SERRetr"); // Sequence of Events › Retrieve
+        M3310Tests.WithDialog<M3311A.FormSERView>(() => { retrieve.PerformClick(); return DialogResult.None; }, dialog =>
+        {
+            rows = MainTests.Find<ListView>(dialog, "listEvent").Items.Count;
+            dialog.Close();
+        });
+        CCollectionBase events = new CCollectionBase();
+        Assert.True(CArchive.LoadObjects(file, events, "SER", "205"));
+        Assert.Equal(3, ((CCollectionBase)events["DATA"]).Count); // the stand-in's three records
+        Assert.Equal(6, rows); // each event and its one function line
+    }
+
+    [Fact]
     public void FileCompareNamesTheDifferingValuesAndClonesABlock()
     {
         M3310Tests.NewFile(3);

@@ -113,10 +113,10 @@ namespace M3311A
 
               
                 m_Events = new CCollectionBase();
-                // The record template comes from an embedded resource and is keyed by device ID,
-                // so the file written later carries the same key.
+                // The record template comes from an embedded resource keyed by the M-3311A's ID,
+                // which the M-3311B shares; the file written later carries the device's own ID.
                 CArchive.LoadObjectsFromString(Resource.SER_M3311A, m_Events, "SER", 
-                    CDataSet.DataSet.Device.DeviceID.ToString());
+                    "179");
                 // This fills the SYSTEM and STRUCT sections that the saved file needs. Its result
                 // is not checked.
                 this.InitializeCollection(m_Events);
@@ -498,7 +498,7 @@ namespace M3311A
                
                 m_Events = new CCollectionBase();
                 CArchive.LoadObjectsFromString(Resource.TF_M3311A, m_Events, "THROUGHFAULT", 
-                    CDataSet.DataSet.Device.DeviceID.ToString());
+                    "179");
 
                 DialogWorker worker = new DialogWorker();
                 worker.OnWorking += new DialogWorker.Delegate_Download(this.RetrieveEvents);
@@ -512,6 +512,7 @@ namespace M3311A
                 {
                     // ERROR
                     CMessages.ShowErrorMessage(" Failed to download the through fault records.    ");
+                    return;
                 }
                 else if (res == DialogResult.Cancel)
                 {

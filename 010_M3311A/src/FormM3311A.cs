@@ -539,6 +539,10 @@ namespace M3311A
                 case "All":
                     FormAllSettings falls = new FormAllSettings();
                     return falls.ShowDialog(parent);
+                case "ALL":
+                case "PREVIEWALL":
+                    new FormAllSettings(functionName == "ALL");
+                    break;
                 case "About":
                     FormAbout fa = new FormAbout();
                     return fa.ShowDialog(parent);
@@ -740,17 +744,15 @@ namespace M3311A
             string command = (sender as ToolStripItem).Tag as string;
             // The bool passed to each form selects printing (true) or preview (false); the form
             // object is not kept. The Print Preview parent item has no Tag, so a click on it
-            // matches no case.
+            // matches no case. All Setpoints goes through the context's own ShowSystemDiaglog.
             switch (command)
             {
                 case "ALL":
-                    new FormAllSettings(true);
+                case "PREVIEWALL":
+                    ShowSystemDiaglog(command, this);
                     break;
                 case "IO":
                     new FormIOMap(true);
-                    break;
-                case "PREVIEWALL":
-                    new FormAllSettings(false);
                     break;
                 case "PREVIEWIO":
                     new FormIOMap(false);
