@@ -41,6 +41,33 @@ public class M3311ATests
         Assert.Equal(250, Group("87GD")["W2.CTR"].Value);
     }
 
+    // Relay › Setup › Setup System: the V.T. Ratio typed there is saved into the file and shown again.
+    [Fact]
+    public void SetupSystemVTRatioSavedAndReadBack()
+    {
+        string shown = null;
+        void SetupSystem(System.Action<TextBox> act) => M3310Tests.WithDialog<M3311A.FormSystemSetup>(() =>
+        {
+            M3311AOnlineTests.Items(CDeviceContext.DeviceContext.MainForm.MainMenuStrip.Items).First(i => (string)i.Tag == "SYSTEM").PerformClick();
+            return DialogResult.None;
+        }, dialog =>
+        {
+            act(OnlineTests.Descendants(dialog).OfType<EditControl>().First(e => e.Caption == "V.T. Ratio:").Controls.OfType<TextBox>().First());
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        NewFile();
+        SetupSystem(vt => vt.Text = "250.0");
+        Assert.Equal(2500, Group("SYSTEM")["VT"].Value);
+
+        string file = Path.Combine(Path.GetTempPath(), "m3311a-system.ips");
+        Assert.True(CSetpointsFile.Save(file));
+        CDeviceContext.DeviceContext.SwitchContextToMain();
+        new FormMain(new string[0]);
+        Assert.True(FormFileNew.LoadFile(file));
+        SetupSystem(vt => shown = vt.Text);
+        Assert.Equal("250.0", shown);
+    }
+
     [Fact]
     public void FileCompareMarksTheValueThatDiffers()
     {

@@ -35,6 +35,8 @@ namespace M3311
                     return CreateCombo(setpoint, caption, new string[] { "None", "W1", "W2", "W3" });
                 case "VTCONFIG":
                     return CreateCombo(setpoint, caption, CDevice.m_VoltageNames);
+                case "VT":
+                    return CreateEdit(setpoint, caption);
                 case "CONNECT":
                     return CreateCombo(setpoint, caption, new string[] { "Standard", "Custom" });
                 case "CTW1": case "CTW2": case "CTW3": case "PTW1": case "PTW2": case "PTW3":

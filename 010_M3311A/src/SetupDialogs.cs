@@ -166,6 +166,8 @@ namespace M3311A
                     return CreateCombo(setpoint, caption, m_Windings);
                 case "TWOW":
                     return CreateOption(setpoint, caption);
+                case "VT":
+                    return CreateEdit(setpoint, caption);
                 case "CONNECT":
                     return CreateCombo(setpoint, caption, new string[] { "Standard", "Custom" });
                 case "CTW1": case "CTW2": case "CTW3": case "CTW4": case "PTW1": case "PTW2": case "PTW3": case "PTW4":
