@@ -156,6 +156,11 @@ namespace M3311A
         {
         }
 
+        protected FormSystemSetup(string[] ids, string[] captions)
+            : base(ids, captions)
+        {
+        }
+
         protected override Control CreateControl(CSetpoint setpoint, string caption)
         {
             switch (setpoint.ID)

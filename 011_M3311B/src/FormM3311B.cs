@@ -8,7 +8,7 @@ namespace M3311B
     /// The M-3311B's context (catalogue M3311B): the M-3311A's menus and dialogs over the
     /// M-3311B's device (with the four-element trip circuit monitor and the extended access words,
     /// as FormMainExtPassword sets them up), and its own dialogs where it has them: 27, 32, 59X, 59,
-    /// All Setpoints, Demand, Phase Diagram and Function Status.
+    /// Setup System, All Setpoints, Demand, Phase Diagram and Function Status.
     /// </summary>
     public class FormM3311B : M3311A.FormM3311A
     {
@@ -60,6 +60,8 @@ namespace M3311B
                     return new FormF59().ShowDialog(parent);
                 case "59X":
                     return new FormF59X().ShowDialog(parent);
+                case "SYSTEM":
+                    return new FormSystemSetup().ShowDialog(parent);
             }
             return M3311A.FormM3311A.ShowFunctionDiaglog(functionName, parent);
         }
