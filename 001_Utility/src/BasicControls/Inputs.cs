@@ -32,6 +32,8 @@ namespace BasicControls
         /// </summary>
         public Inputs(int count)
         {
+            // Two rows hold every input, as the dialogs are sized for two.
+            m_CountPerRow = Math.Max(m_CountPerRow, (count + 1) / 2);
             CreateNumberedChecks(count, i => GetBit(i, false), "Blocking Inputs");
         }
 

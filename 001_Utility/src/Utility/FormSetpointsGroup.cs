@@ -188,7 +188,7 @@ namespace Utility
             Inputs inputs = new Inputs();
             if (baseZero) inputs.SetBitGroupBaseZero();
             inputs.Caption = caption;
-            inputs.Size = new Size(RowWidth, 44);
+            inputs.Size = new Size(RowWidth, 56);
             // inputs past the regular ones sit in the next word
             if (inputs.ChecksCount > CIOExt.RegularInputsCount) inputs.BindingSetpoint(setpoint, setpoint.Next);
             else inputs.BindingSetpoint(setpoint);
@@ -275,7 +275,7 @@ namespace Utility
         }
 
         /// <summary>
-        /// Puts Save and Cancel below the rows and fits the dialog around them.
+        /// Puts Save and Cancel below the rows and fits the dialog around them (or scrolls them).
         /// </summary>
         protected void FinishLayout()
         {
@@ -284,7 +284,10 @@ namespace Utility
             {
                 if (control != save && control != cancel && control.Right + 8 > width) width = control.Right + 8;
             }
-            ClientSize = new Size(width, m_Top + 40);
+            // Rows taller than the screen scroll inside a height that fits it.
+            int height = Math.Min(m_Top + 40, Screen.FromControl(this).WorkingArea.Height - 60);
+            AutoScroll = height < m_Top + 40;
+            ClientSize = new Size(AutoScroll ? width + SystemInformation.VerticalScrollBarWidth : width, height);
             save.Location = new Point(width - 182, m_Top + 8);
             cancel.Location = new Point(width - 92, m_Top + 8);
             // The rows come first in the tab order.
