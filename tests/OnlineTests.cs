@@ -94,6 +94,30 @@ public class OnlineTests : IDisposable
     }
 
     [Fact]
+    public void ConnectDialogAfterACommandLineConnectShowsItsPortAndConnects()
+    {
+        StartRelay(0);
+        MainTests.DismissDialogs();
+        FormMain commandLine = new FormMain(new[] { Port, "9600", "8", "0", "0", "False", "MODBUS", "1", "0", "" });
+        commandLine.Show();
+        Application.DoEvents();
+        Assert.Contains(Port, commandLine.Text);
+        commandLine.Close();
+        CDataSet.DataSet.DataFlow = null;
+
+        FormMain main = new FormMain(new string[0]); // started again in the same folder
+        main.Show();
+        FormSerialPort form = new FormSerialPort();
+        form.Show();
+        Application.DoEvents();
+        Assert.Equal(Port, MainTests.Find<ComboBox>(form, "_combo_Port").Text);
+        Assert.Equal("9600", MainTests.Find<ComboBox>(form, "_combo_Baud").Text);
+        MainTests.Find<Button>(form, "_Connect").PerformClick();
+        Assert.Equal(DialogResult.OK, form.DialogResult);
+        Assert.Contains(Port, main.Text);
+    }
+
+    [Fact]
     public void SetpointWrittenOnlineLandsInTheRelay()
     {
         Relay relay = StartRelay(0);

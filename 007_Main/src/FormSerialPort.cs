@@ -195,7 +195,17 @@ namespace Main
 
             if (Connect(pDataFlow, strPassword))
             {
-                // SaveSettings stores the dialog's control values, not these arguments.
+                // SaveSettings stores the dialog's control values: the dialog was never shown, so
+                // its settings are loaded and these arguments put in them first.
+                FormSerialPort_Load(this, EventArgs.Empty);
+                _combo_Port.Text = args[(int)E_parameters.Port];
+                _combo_Baud.Text = args[(int)E_parameters.BaudeRate];
+                _combo_Data.Text = args[(int)E_parameters.Datalength];
+                _combo_Parity.SelectedIndex = Convert.ToInt16(args[(int)E_parameters.Parity]);
+                _combo_Stop.SelectedIndex = Convert.ToInt16(args[(int)E_parameters.StopBit]);
+                check_EchoCancel.Checked = Convert.ToBoolean(args[(int)E_parameters.Echo_Cancel]);
+                _combo_Protocol.Text = args[(int)E_parameters.Protocol];
+                _num_Address.Value = Convert.ToInt16(args[(int)E_parameters.Device_addr]);
                 SaveSettings();
                 DialogResult = DialogResult.OK;
             }

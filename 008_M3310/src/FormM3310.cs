@@ -361,7 +361,9 @@ namespace M3310
 
         private void MenuItem_Exit_Click(object sender, EventArgs e)
         {            
-                // Child forms are closed before the main form itself.
+                // Child forms are closed before the main form itself, after the data flow that
+                // polls for them.
+                if (CDataSet.DataSet.DataFlow != null) CDataSet.DataSet.DataFlow.Close();
                 CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
                 CDeviceContext.DeviceContext.MainForm.Close();       
         }

@@ -444,6 +444,7 @@ namespace M3311
 
         private void MenuItem_Exit_Click(object sender, EventArgs e)
         {
+            if (CDataSet.DataSet.DataFlow != null) CDataSet.DataSet.DataFlow.Close();
             CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
             CDeviceContext.DeviceContext.MainForm.Close();
         }

@@ -673,6 +673,7 @@ namespace M3311A
 
         private void MenuItem_Exit_Click(object sender, EventArgs e)
         {
+            if (DeviceDataSet.CDataSet.DataSet.DataFlow != null) DeviceDataSet.CDataSet.DataSet.DataFlow.Close();
             DeviceDataSet.CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
             DeviceDataSet.CDeviceContext.DeviceContext.MainForm.Close();
         }

@@ -18,9 +18,11 @@ namespace RelayStandIn
         public readonly List<int[]> ThroughFaults = new List<int[]>();
 
         /// <summary>
-        /// The extended communication access code (text; null: none).
+        /// The extended communication access code, text in COMACCESSEXT EXTCODE where the program
+        /// reads and writes it ("": none; null: the relay has none).
         /// </summary>
-        public string ExtCode;
+        public string ExtCode => m_Map["COMACCESSEXT"] == null ? null
+            : Encoding.ASCII.GetString(Pack(Words(Reg("COMACCESSEXT", "EXTCODE"), 10))).TrimEnd('\0');
 
         /// <summary>
         /// The register window that shows the selected oscillograph block over Modbus: the block
@@ -132,7 +134,7 @@ namespace RelayStandIn
                 m_OscSlot = register - Reg("OSCDownload", "BLOCK");
                 m_OscBlock = value;
             }
-            else if (register == Reg("COMACCESSEXT", "EXTUNLOCK") && ExtCode != null && count == 10
+            else if (register == Reg("COMACCESSEXT", "EXTUNLOCK") && !string.IsNullOrEmpty(ExtCode) && count == 10
                 && Encoding.ASCII.GetString(Pack(Words(register, 10))).TrimEnd('\0') == ExtCode)
                 Registers[Reg("COMACCESS", "LOCK")] = 0;
             else if (register == Reg("ACCESSEXT", "EXTPASSENA")) Registers[Reg("ACCESSEXT", "EXTPASSENAREAD")] = value;
@@ -164,11 +166,12 @@ namespace RelayStandIn
         /// </summary>
         public void SetExtendedAccess(string code, string[] passwords)
         {
-            ExtCode = code;
-            for (int n = 0; n < 3; n++)
+            int[] registers = { Reg("COMACCESSEXT", "EXTCODE"), Reg("ACCESSEXT", "PASS4"), Reg("ACCESSEXT", "PASS5"), Reg("ACCESSEXT", "PASS6") };
+            string[] codes = { code ?? "", passwords[0], passwords[1], passwords[2] };
+            for (int n = 0; n < 4; n++)
             {
-                byte[] text = Encoding.ASCII.GetBytes(passwords[n].PadRight(20, '\0'));
-                for (int i = 0; i < 10; i++) Registers[Reg("ACCESSEXT", "PASS" + (n + 4)) + i] = text[2 * i] << 8 | text[2 * i + 1];
+                byte[] text = Encoding.ASCII.GetBytes(codes[n].PadRight(20, '\0'));
+                for (int i = 0; i < 10; i++) Registers[registers[n] + i] = text[2 * i] << 8 | text[2 * i + 1];
             }
             Registers[Reg("ACCESSEXT", "EXTPASSENA")] = Registers[Reg("ACCESSEXT", "EXTPASSENAREAD")] = 1;
             Registers[Reg("COMACCESS", "LOCK")] = string.IsNullOrEmpty(code) && CommCode == 0 ? 0 : 1;

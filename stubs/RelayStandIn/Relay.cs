@@ -17,9 +17,10 @@ namespace RelayStandIn
         public int Address = 1;
 
         /// <summary>
-        /// The communication access code: while it is not 0 the relay starts locked.
+        /// The communication access code, in COMACCESS CODE where the program reads and writes it:
+        /// while it is not 0 the relay starts locked.
         /// </summary>
-        public int CommCode;
+        public int CommCode { get { return Registers[Reg("COMACCESS", "CODE")]; } set { Registers[Reg("COMACCESS", "CODE")] = value; } }
 
         /// <summary>
         /// The calibration EEPROM behind the CALIBRATION ADDRESS/DATA registers.
@@ -55,7 +56,6 @@ namespace RelayStandIn
         public Relay(Pty line, CSetpointsSet definition, int id, int version, int version2, int commCode)
         {
             m_Line = line;
-            CommCode = commCode;
             m_Map = definition;
             bool threeWindings = definition["DEMAND"]["DATE"] != null; // the M-3311's layouts
             m_TargetSize = threeWindings ? 39 : 37;
@@ -68,6 +68,7 @@ namespace RelayStandIn
             Registers[0] = id;
             Registers[1] = version;
             Registers[2] = version2;
+            CommCode = commCode;
             Registers[Reg("COMACCESS", "LOCK")] = commCode != 0 ? 1 : 0;
             Block(Reg("DEMAND", "CURRENT"), 115);
             if (threeWindings) Block(Reg("DEMAND", "DATE"), 110);
@@ -243,7 +244,6 @@ namespace RelayStandIn
         {
             Registers[register] = value;
             if (register == Reg("COMACCESS", "UNLOCK") && value == CommCode) Registers[Reg("COMACCESS", "LOCK")] = 0;
-            else if (register == Reg("COMACCESS", "CODE")) CommCode = value; // from the next restart
             else if (register == Reg("FACTORY", "FREQ")) Registers[Reg("INIT", "FREQ")] = value;
             else if (register == Reg("PROFILE", "COPY")) Registers[register] = 0; // copied at once
             else if (register == Reg("CALIBRATION", "ADDRESS")) m_EepromAddress = value % Eeprom.Length;

@@ -118,9 +118,10 @@ namespace DeviceDataSet
         public override bool Lock { get { return m_CommTask.Lock; } set { m_CommTask.Lock = value; } }
         public override void Close()
         {
-            if (Connection != null) Connection.Close();
-
+            // The task stops before the connection it reads over is closed.
             m_CommTask.Close();
+
+            if (Connection != null) Connection.Close();
 
             base.Close();
         }

@@ -36,7 +36,8 @@ namespace DeviceDataSet
 
         /// <summary>
         /// Phasors in the order of the relay's phasor block (METER PHASOR, real and imaginary word
-        /// each): name, scale of a unit, format, unit, colour.
+        /// each): name, scale of a unit, format, unit, colour. The voltages are scaled in a group
+        /// of their own (CVectorsGraph scales each group on its own), apart from the currents.
         /// </summary>
         public static void AddPhasor(CDeviceBase device, string name, float scale, string format, string unit, System.Drawing.Color color)
         {
@@ -46,6 +47,7 @@ namespace DeviceDataSet
             vector.FormatString = format;
             vector.Unit = unit;
             vector.Color = color;
+            vector.GroupIndex = unit == "V" ? 1 : 0;
             device.PhasorVectors.Add(vector.Name, vector);
         }
     }
