@@ -93,8 +93,8 @@ namespace Main
         }
 
         /// <summary>
-        /// A relay's Exit closes the window while its data flow may still poll: close it, or its
-        /// thread keeps the program running.
+        /// A relay's Exit closes its data flow before its windows; a window closed otherwise may
+        /// leave the data flow polling: close it, or its thread keeps the program running.
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
