@@ -68,6 +68,29 @@ public class M3311ATests
         Assert.Equal("250.0", shown);
     }
 
+    // Relay › Setup › IPSlogic: initiating inputs ticked in IPSlogic #1 are the ones All Setpoints prints.
+    [Fact]
+    public void IPSlogicInitiatingInputsArePrintedByAllSetpoints()
+    {
+        FormMain main = NewFile();
+        M3310Tests.WithDialog<FormIPSLogic>(() => FormM3311A.ShowFunctionDiaglog("IPSlogic", main), dialog =>
+        {
+            BasicControls.Inputs inputs = OnlineTests.Descendants(dialog).OfType<BasicControls.Inputs>().First(i => i.Caption == "Initiating Inputs"); // IPSlogic #1
+            foreach (CheckBox check in inputs.Checks.Where(c => c.Text == "2" || c.Text == "7")) check.Checked = true;
+            MainTests.Find<Button>(dialog, "save").PerformClick();
+        });
+        string html = null;
+        M3310Tests.WithDialog<FormAllSettings>(() => {
+            M3311AOnlineTests.Items(main.MainMenuStrip.Items).First(i => (string)i.Tag == "All").PerformClick(); // Relay › Setup › Display All Setpoints
+            return DialogResult.None;
+        }, dialog =>
+        {
+            html = ((CAllSetpointsHtmlDoc)typeof(FormAllSettings).GetField("doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
+            dialog.Close();
+        });
+        Assert.Contains("Initiating Inputs:</TD><TD width='25%'>2,7</TD>", html);
+    }
+
     [Fact]
     public void FileCompareMarksTheValueThatDiffers()
     {

@@ -58,6 +58,21 @@ public class M3311BTests : IDisposable
         Assert.Equal(-250, (short)Group("32")["2.PU"].Value);
     }
 
+    // The M-3311B has three windings: its 51 dialog (the M-3311A's) blocks the Winding 4 tab.
+    [Fact]
+    public void InverseTimeDialogBlocksTheWindingTheRelayLacks()
+    {
+        FormMain main = M3310Tests.NewFile(3);
+        string[] chosen = null;
+        M3310Tests.WithDialog<M3311A.FormF51>(() => FormM3311B.ShowFunctionDiaglog("51", main), dialog =>
+        {
+            TabControl pages = OnlineTests.Descendants(dialog).OfType<TabControl>().First();
+            chosen = new[] { 3, 2, 1, 0 }.Select(i => { pages.SelectedIndex = i; return (string)pages.SelectedTab.Tag; }).ToArray();
+            dialog.Close();
+        });
+        Assert.Equal(new[] { "W1", "W3", "W2", "W1" }, chosen);
+    }
+
     [Fact]
     public void OvervoltageWrittenOnlineIsReadBackFromTheRelay()
     {

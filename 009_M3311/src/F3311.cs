@@ -29,6 +29,8 @@ namespace M3311
 		public FormF51()
 		{
 			InitializeComponent();
+			// the tabs of the windings that are disabled or that the relay lacks are greyed
+			CWindingInformation.Winding.CheckTabpages(pages);
 		}
 
         protected override void OnInitialize()

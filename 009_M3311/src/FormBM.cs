@@ -44,6 +44,8 @@ namespace M3311
 		public FormBM()
 		{
 			InitializeComponent();
+			// the tabs of the windings that are disabled or that the relay lacks are greyed
+			CWindingInformation.Winding.CheckTabpages(pages);
 			inputs_Init.SetBitGroupBaseZero();
 			Font = CDeviceContext.SystemFont;
 		}

@@ -31,6 +31,8 @@ namespace M3311
         public FormF46()
         {
             InitializeComponent();
+            // the tabs of the windings that are disabled or that the relay lacks are greyed
+            CWindingInformation.Winding.CheckTabpages(pages);
         }
 
         //---------------------------------------------------------------------------------

@@ -33,6 +33,8 @@ namespace M3311
          // Required for Windows Form Designer support
          //
          InitializeComponent();
+         // the tabs of the windings that are disabled or that the relay lacks are greyed
+         CWindingInformation.Winding.CheckTabpages(pages);
       }
 
       protected override void OnInitialize()

@@ -12,6 +12,8 @@ namespace M3311
         public FormF50BF()
         {
             InitializeComponent();
+            // the tabs of the windings that are disabled or that the relay lacks are greyed
+            CWindingInformation.Winding.CheckTabpages(pages);
 
             inputs_Init.SetBitGroupBaseZero();
         }

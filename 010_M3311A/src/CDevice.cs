@@ -135,6 +135,15 @@ namespace M3311A
         }
 
         /// <summary>
+        /// Greys and blocks the tabs of a dialog (Tag W1-W4) whose winding is disabled or that
+        /// the relay lacks.
+        /// </summary>
+        public virtual void CheckTabpages(System.Windows.Forms.TabControl pages)
+        {
+            CWindingInformation.Winding.CheckTabpages(pages);
+        }
+
+        /// <summary>
         /// A function tree whose trip circuit monitor has the four elements.
         /// </summary>
         protected static object[][] WithFourElementTCM(object[][] functionTree)

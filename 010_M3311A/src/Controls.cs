@@ -72,6 +72,15 @@ namespace M3311A
         {
             return FormSetpointsBase.BindingThreeWords(enable, input, output, io);
         }
+
+        /// <summary>
+        /// Initiating inputs 1-6 sit in bits 8-13 of IINIT, as 50BF, BM and All Setpoints read them.
+        /// </summary>
+        protected override Control CreateControl(CSetpoint setpoint, string caption)
+        {
+            if (setpoint.ID.EndsWith(".IINIT")) return CreateInputs(setpoint, "Initiating Inputs", false);
+            return base.CreateControl(setpoint, caption);
+        }
     }
 
     /// <summary>

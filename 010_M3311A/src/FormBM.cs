@@ -34,6 +34,8 @@ namespace M3311A
 		public FormBM()
 		{
 			InitializeComponent();
+			// the tabs of the windings that are disabled or that the relay lacks are greyed
+			((CDevice)DeviceDataSet.CDataSet.DataSet.Device).CheckTabpages(pages);
 		}
 
         private void option_Timing_ControlChanged(Control control)

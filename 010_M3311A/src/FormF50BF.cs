@@ -30,6 +30,8 @@ namespace M3311A
         public FormF50BF()
         {
             InitializeComponent();
+            // the tabs of the windings that are disabled or that the relay lacks are greyed
+            ((CDevice)DeviceDataSet.CDataSet.DataSet.Device).CheckTabpages(pages);
         }
 
         protected override void OnInitialize()

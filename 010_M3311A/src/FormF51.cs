@@ -62,6 +62,8 @@ namespace M3311A
             FormBorderStyle = FormBorderStyle.FixedDialog;
             Text = "51: Inverse Time Phase Overcurrent";
             ResumeLayout(false);
+            // the tabs of the windings that are disabled or that the relay lacks are greyed
+            ((CDevice)DeviceDataSet.CDataSet.DataSet.Device).CheckTabpages(pages);
         }
 
         protected override void OnInitialize()

@@ -46,6 +46,8 @@ namespace M3311A
         public FormF87GD()
         {
             InitializeComponent();
+            // the tabs of the windings that are disabled or that the relay lacks are greyed
+            ((CDevice)DeviceDataSet.CDataSet.DataSet.Device).CheckTabpages(pages);
         }
 
         /// <summary>

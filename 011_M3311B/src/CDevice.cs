@@ -92,6 +92,14 @@ namespace M3311B
         }
 
         /// <summary>
+        /// The M-3311B's own windings: W4, which it lacks, is blocked too.
+        /// </summary>
+        public override void CheckTabpages(System.Windows.Forms.TabControl pages)
+        {
+            CWindingInformation.Winding.CheckTabpages(pages);
+        }
+
+        /// <summary>
         /// The functions a file of this firmware has, activated by the purchase mask.
         /// </summary>
         public override void GenerateFunctions(string strDeviceFirmware, int iVersion, string strSubfolder, long purchasedfunctions)

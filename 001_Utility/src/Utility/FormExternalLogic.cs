@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using DeviceDataSet;
 using Setpoint;
 
 namespace Utility
@@ -59,7 +60,7 @@ namespace Utility
         protected override Control CreateControl(CSetpoint setpoint, string caption)
         {
             if (setpoint.ID.EndsWith(".IINIT"))
-                // Initiating inputs are numbered from bit 0 of their word.
+                // Initiating inputs are numbered from bit 0 of their word (the M-3310, M-3311).
                 return CreateInputs(setpoint, "Initiating Inputs", true);
             if (setpoint.ID.EndsWith(".OINIT"))
                 return CreateOutputs(setpoint, "Initiating Outputs");
@@ -67,7 +68,8 @@ namespace Utility
             {
                 BasicControls.FunctionStatus functions = new BasicControls.FunctionStatus();
                 functions.Text = "Initiating Function Trip";
-                functions.Size = new Size(RowWidth, 230);
+                // 20 px a row of five names, so that every name is drawn
+                functions.Size = new Size(RowWidth, 22 + 20 * ((CDataSet.DataSet.Device.Functions.SubFunctions.Count + 4) / 5));
                 functions.BindingSetpoint(setpoint);
                 return functions;
             }

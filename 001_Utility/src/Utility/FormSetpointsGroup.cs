@@ -200,7 +200,8 @@ namespace Utility
             Outputs outputs = new Outputs();
             outputs.EnableEmptyWarning = false;
             outputs.Caption = caption;
-            outputs.Size = new Size(RowWidth, 44);
+            // a second row of boxes where the relay has more outputs than one row holds
+            outputs.Size = new Size(RowWidth, outputs.ChecksCount > outputs.CountPerRow ? 56 : 44);
             outputs.BindingSetpoint(setpoint);
             return outputs;
         }
