@@ -107,6 +107,54 @@ public class M3311BTests : IDisposable
         foreach (Form child in m_Main.MdiChildren) child.Close();
     }
 
+    // Monitor › Demand: each row is scaled by the CT ratio of the winding that it names.
+    [Fact]
+    public void DemandRowsAreScaledByTheirOwnWindingRatio()
+    {
+        Relay relay = OnlineTests.Serve(OnlineTests.NewRelay("Setpoints_M3311B.xml", 205, 208, Port));
+        lock (relay.Registers)
+        {
+            for (int w = 1; w <= 3; w++) relay.Registers[relay.Reg("SYSTEM", "CTRW" + w)] = 100 * w;
+            for (int channel = 0; channel < 11; channel++) relay.Registers[relay.Reg("DEMAND", "CURRENT") + channel] = 100 * (channel + 1); // the maxima
+        }
+        Assert.Equal(DialogResult.OK, OnlineTests.Connect("MODBUS", "", Port));
+        string[] rows = null;
+        ToolStripItem demand = M3311AOnlineTests.Items(m_Main.MainMenuStrip.Items).First(i => (string)i.Tag == "Demand");
+        M3310Tests.WithDialog<FormDemand>(() => { demand.PerformClick(); return DialogResult.None; }, dialog =>
+        {
+            rows = MainTests.Find<ListView>(dialog, "_List").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text).ToArray();
+            dialog.Close();
+        });
+        Assert.Equal(new[] { "IA W1 10.00", "IB W1 40.00", "IC W1 70.00", "IA W2 40.00", "IB W2 100.00", "IC W2 160.00",
+            "IA W3 90.00", "IB W3 180.00", "IC W3 270.00", "IG W2 100.00", "IG W3 110.00" }, rows);
+    }
+
+    // File › Compare in the M-3311B's context: the open file against a saved one, over the M-3311B's groups.
+    [Fact]
+    public void ContextFileCompareNamesADifferingUndervoltagePickup()
+    {
+        FormMain main = M3310Tests.NewFile(3);
+        CSetpoint purchased = Group("INIT")["FUNC"];
+        purchased.Value = 0xFFFF; // every function bought, as a relay's file may hold
+        purchased.Next.Value = 0x1F;
+        ((M3311A.CDevice)CDataSet.DataSet.Device).ActivateFunctions(purchased);
+        string file = Path.Combine(Path.GetTempPath(), "m3311b-context.ips");
+        Assert.True(CSetpointsFile.Save(file));
+        Group("27")["2.PU"].Value = 85;
+        Group("51")["W3.TD"].Value = 250;
+        OnlineTests.AnswerFileDialog(file);
+        string html = null;
+        ToolStripItem compare = M3311AOnlineTests.Items(main.MainMenuStrip.Items).First(i => (string)i.Tag == "COMPARE");
+        M3310Tests.WithDialog<M3311B.FormFileCompare>(() => { compare.PerformClick(); return DialogResult.None; }, dialog =>
+        {
+            html = ((CFileDifference)typeof(M3311A.FormFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
+            dialog.Close();
+        });
+        Assert.Contains("<DIV class='D2'>85</DIV>", html);
+        Assert.Matches("Time Dial</DIV>\\s*<DIV class='D2'>2.50</DIV>", html);
+        Assert.DoesNotContain("W4", html);
+    }
+
     [Fact]
     public void EventsRetrievedFromTheRelayThroughTheMenu()
     {

@@ -420,10 +420,10 @@ namespace M3310
             if (MessageBox.Show(" Do you really want to disconnect?    ", "Communication",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            // Child forms are closed while the data flow is still open. DataFlow is set to null
-            // only after the context switch, so none of these steps sees a null DataFlow.
-            CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
+            // The data flow that polls for the child forms is closed before them. DataFlow is set
+            // to null only after the context switch, so none of these steps sees a null DataFlow.
             CDataSet.DataSet.DataFlow.Close();
+            CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
             CDeviceContext.DeviceContext.SwitchContextToMain();
             CDataSet.DataSet.DataFlow = null;
         }

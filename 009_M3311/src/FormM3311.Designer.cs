@@ -278,9 +278,9 @@ namespace M3311
         {
             if (MessageBox.Show(" Do you really want to disconnect?    ", "Communication", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                CDataSet.DataSet.DataFlow.Close();
                 CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
 
-                CDataSet.DataSet.DataFlow.Close();
                 CDeviceContext.DeviceContext.SwitchContextToMain();
                 CDataSet.DataSet.DataFlow = null;
             }

@@ -20,8 +20,8 @@ namespace M3311A
         bool m_bFirstLoad = true;
         /// <summary>
         /// Maps a list row to a device channel index. That index selects the date block, the
-        /// max-current entry, the CT ratio and the reset register offset. For example, row 1 uses
-        /// index 3, date ints 18–23 and CURRENT.Register + 3.
+        /// max-current entry and the reset register offset. For example, row 1 uses index 3, date
+        /// ints 18–23 and CURRENT.Register + 3.
         /// </summary>
         int[] m_ItemOffset = new int[] { 0, 3, 6, 9, 1, 4, 7, 10, 2, 5, 8, 11, 12, 13, 14 };
         /// <summary>
@@ -124,8 +124,8 @@ namespace M3311A
                     }
                     setpoint = setpoint.Next;
                     // Ratio = Value / Scale; for example, Value 2000 with Scale 10 gives 200.
-                    // Channel indices 0–2, 3–5, 6–8 and 9–11 each share one setpoint, while 12, 13
-                    // and 14 each have their own.
+                    // Rows 0–2, 3–5, 6–8 and 9–11 (W1 to W4) each share one setpoint, while 12, 13
+                    // and 14 (the ground CTs) each have their own.
                     m_CTRatio[0] = (float)setpoint.Value / (float)setpoint.Scale;
                     m_CTRatio[1] = (float)setpoint.Value / (float)setpoint.Scale;
                     m_CTRatio[2] = (float)setpoint.Value / (float)setpoint.Scale;
@@ -194,8 +194,8 @@ namespace M3311A
 
                         // Primary amps = raw * CT ratio / 1000. For example, raw 1500 with ratio
                         // 200 gives "300.00".
-                        item.SubItems.Add(((float)(demand[m_MeteringOffset[i]] * m_CTRatio[m_ItemOffset[i]]) / 1000.0f).ToString("F2"));
-                        item.SubItems.Add(((float)(metering[m_ItemOffset[i]] * m_CTRatio[m_ItemOffset[i]])/ 1000.0f).ToString("F2"));
+                        item.SubItems.Add(((float)(demand[m_MeteringOffset[i]] * m_CTRatio[i]) / 1000.0f).ToString("F2"));
+                        item.SubItems.Add(((float)(metering[m_ItemOffset[i]] * m_CTRatio[i])/ 1000.0f).ToString("F2"));
                         item.SubItems.Add(dateTime.IsValid ? dateTime.ToString() : " ");
 
                         item.SubItems[1].ForeColor = Color.DarkGreen;
@@ -210,8 +210,8 @@ namespace M3311A
                     {
                         ListViewItem item = this._List.Items[i];
                         dateTime.CreateFromBinaryDeviceDate_DD_MM_YY(amounts, m_ItemOffset[i] * 6, 6);
-                        item.SubItems[1].Text = ((float)(demand[m_MeteringOffset[i]] * m_CTRatio[m_ItemOffset[i]])/1000f).ToString("F2");
-                        item.SubItems[2].Text = ((float)(metering[m_ItemOffset[i]] * m_CTRatio[m_ItemOffset[i]])/1000f).ToString("F2");
+                        item.SubItems[1].Text = ((float)(demand[m_MeteringOffset[i]] * m_CTRatio[i])/1000f).ToString("F2");
+                        item.SubItems[2].Text = ((float)(metering[m_ItemOffset[i]] * m_CTRatio[i])/1000f).ToString("F2");
                         item.SubItems[3].Text = dateTime.IsValid ? dateTime.ToString() : " ";
                     }
                 }

@@ -11,7 +11,7 @@ namespace M3311A
         /// <summary>
         /// Created only after both sets are loaded, so every print method assumes it is non-null.
         /// </summary>
-        CFileDifference doc;
+        protected CFileDifference doc;
         DeviceDataSet.CFunctions m_Functions;
 
         /// <summary>
@@ -24,12 +24,12 @@ namespace M3311A
         /// entries fixes both the download order and the order of blocks in the report. Every key
         /// must name a group in m_SetpointsSet, or OnDownloading fails on it.
         /// </summary>
-        Setpoint.CCollection<PrintFunction> m_List;
+        protected Setpoint.CCollection<PrintFunction> m_List;
         /// <summary>
         /// Set only after a complete successful download.
         /// </summary>
         bool m_Loaded;
-        Setpoint.CSetpointsSet m_FileSetpointsSet;
+        protected Setpoint.CSetpointsSet m_FileSetpointsSet;
         Setpoint.CSetpointsSet m_SetpointsSet;
         string m_FileName;
         /// <summary>
@@ -265,7 +265,10 @@ namespace M3311A
             return true;
         }
 
-        void GenerateFunctionList() {
+        /// <summary>
+        /// The M-3311A's groups; a relay built on this context lists its own.
+        /// </summary>
+        protected virtual void GenerateFunctionList() {
             m_List = new Setpoint.CCollection<PrintFunction>();
 
             m_List.Add("SYSTEM", PrintSystem);

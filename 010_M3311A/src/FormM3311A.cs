@@ -286,7 +286,7 @@ namespace M3311A
         private void MenuItem_Tools_Click(object sender, EventArgs e)
         {
             string functionName = ((ToolStripItem)sender).Tag as string;
-            ShowToolsDialog(functionName, DeviceDataSet.CDeviceContext.DeviceContext.MainForm);
+            ShowContextToolsDialog(functionName, DeviceDataSet.CDeviceContext.DeviceContext.MainForm);
         }
 
         private void OnCommunicationTimeoutStatusChanged(object sender, EventArgs e)
@@ -349,10 +349,10 @@ namespace M3311A
             {
                 return;
             }
-            // Child forms are closed while the data flow is still open. The flow is then closed,
-            // and the reference is cleared only after the context has switched back.
-            DeviceDataSet.CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
+            // The data flow that polls for the child forms is closed before them, and the
+            // reference is cleared only after the context has switched back.
             DeviceDataSet.CDataSet.DataSet.DataFlow.Close();
+            DeviceDataSet.CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
             DeviceDataSet.CDeviceContext.DeviceContext.SwitchContextToMain();
             DeviceDataSet.CDataSet.DataSet.DataFlow = null;
             GC.Collect();
@@ -474,6 +474,14 @@ namespace M3311A
         protected virtual DialogResult ShowFunctionDialog(string functionName, Form parent)
         {
             return ShowFunctionDiaglog(functionName, parent);
+        }
+
+        /// <summary>
+        /// The Tools dialogs and File › Compare; a relay built on this context may open its own.
+        /// </summary>
+        protected virtual DialogResult ShowContextToolsDialog(string functionName, Form parent)
+        {
+            return ShowToolsDialog(functionName, parent);
         }
 
         protected virtual void DoMiscCommand(string functionName, Form parent)

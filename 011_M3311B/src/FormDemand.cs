@@ -19,7 +19,8 @@ namespace M3311B
         CSetpoints m_Setpoints;
         CCommDataFlow m_DataFlow;
         /// <summary>
-        /// Indexed by channel number, not by list row.
+        /// Indexed by list row, as the rows name their windings: W1, W2, W3 three rows each, then
+        /// the ground CTs of W2 and W3.
         /// </summary>
         float[] m_CTRatio = new float[11];          // CT channel ratios
         /// <summary>
@@ -134,8 +135,8 @@ namespace M3311B
                     }
 
                     // The five setpoints after VT hold the CT ratios. The first three are each
-                    // shared by channels 0 to 2, 3 to 5 and 6 to 8, and the last two go to
-                    // channels 9 and 10.
+                    // shared by rows 0 to 2, 3 to 5 and 6 to 8, and the last two go to rows 9
+                    // and 10.
                     sp = sp.Next;
                     // A Value of 4000 with a Scale of 10 gives a ratio of 400.
                     m_CTRatio[0] = (float)sp.Value / (float)sp.Scale;
@@ -205,8 +206,8 @@ namespace M3311B
                         dt.CreateFromBinaryDeviceDate_DD_MM_YY(data, m_ChannelIndex[i] * 6, 6);
                         // Raw value times CT ratio, divided by 1000. A raw 2500 at ratio 400 shows
                         // as "1000.00".
-                        item.SubItems.Add(((float)(currentFlags[m_MeteringIndex[i]] * m_CTRatio[m_ChannelIndex[i]]) / 1000.0f).ToString("F2"));
-                        item.SubItems.Add(((float)(currents[m_ChannelIndex[i]] * m_CTRatio[m_ChannelIndex[i]]) / 1000.0f).ToString("F2"));
+                        item.SubItems.Add(((float)(currentFlags[m_MeteringIndex[i]] * m_CTRatio[i]) / 1000.0f).ToString("F2"));
+                        item.SubItems.Add(((float)(currents[m_ChannelIndex[i]] * m_CTRatio[i]) / 1000.0f).ToString("F2"));
                         item.SubItems.Add(dt.IsValid ? dt.ToString() : " ");
 
                         item.SubItems[1].ForeColor = Color.DarkGreen;    // For current
@@ -223,8 +224,8 @@ namespace M3311B
                     {
                         ListViewItem item = _List.Items[i];
                         dt.CreateFromBinaryDeviceDate_DD_MM_YY(data, m_ChannelIndex[i] * 6, 6);
-                        item.SubItems[1].Text = ((float)(currentFlags[m_MeteringIndex[i]] * m_CTRatio[m_ChannelIndex[i]]) / 1000.0f).ToString("F2");
-                        item.SubItems[2].Text = ((float)(currents[m_ChannelIndex[i]] * m_CTRatio[m_ChannelIndex[i]]) / 1000.0f).ToString("F2");
+                        item.SubItems[1].Text = ((float)(currentFlags[m_MeteringIndex[i]] * m_CTRatio[i]) / 1000.0f).ToString("F2");
+                        item.SubItems[2].Text = ((float)(currents[m_ChannelIndex[i]] * m_CTRatio[i]) / 1000.0f).ToString("F2");
                         item.SubItems[3].Text = dt.IsValid ? dt.ToString() : " ";
                     }
                 }

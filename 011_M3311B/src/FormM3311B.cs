@@ -8,7 +8,7 @@ namespace M3311B
     /// The M-3311B's context (catalogue M3311B): the M-3311A's menus and dialogs over the
     /// M-3311B's device (with the four-element trip circuit monitor and the extended access words,
     /// as FormMainExtPassword sets them up), and its own dialogs where it has them: 27, 32, 59X, 59,
-    /// Setup System, All Setpoints, Demand, Phase Diagram and Function Status.
+    /// Setup System, All Setpoints, Demand, Phase Diagram, Function Status and File › Compare.
     /// </summary>
     public class FormM3311B : M3311A.FormM3311A
     {
@@ -85,6 +85,12 @@ namespace M3311B
                     return new FormDemand().ShowDialog(parent);
             }
             return base.ShowSystemDiaglog(functionName, parent);
+        }
+
+        protected override DialogResult ShowContextToolsDialog(string functionName, Form parent)
+        {
+            if (functionName == "COMPARE") return new FormFileCompare().ShowDialog(parent);
+            return base.ShowContextToolsDialog(functionName, parent);
         }
 
         protected override void DoMiscCommand(string functionName, Form parent)

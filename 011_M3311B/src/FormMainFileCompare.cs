@@ -1078,6 +1078,35 @@ namespace M3311B
             doc.EndBlock();
         }
 
+        /// <summary>
+        /// 32: three elements (pickup in PU, signed), each over- or underpower with its LED; the
+        /// third also senses real or reactive power.
+        /// </summary>
+        private void PrintF32(string id, int profile)
+        {
+            CFunction function = ((CCollection<CFunction>)m_fs)[id];
+            if (!function.Enabled)
+            {
+                return;
+            }
+
+            CCollection<CFunction> functions = function.Functions;
+            doc.BeginBlock(id, id + ": " + function.Description);
+            for (int element = 1; element <= 3; element++)
+            {
+                doc.BeginSubBlock(((CDigitalChannel)functions[element - 1]).Name, element.ToString());
+                doc.ShowFunctionDisableEnable(functions[element - 1], "Function Enable:", element + ".E", new string[] { "Disable", "Enable" });
+                doc.ShowSignedDifference("Pickup:", element + ".PU");
+                doc.ShowDifference("Time Delay:", element + ".DL");
+                doc.ShowSelection("Selection:", element + ".POW", new string[] { "Overpower", "Underpower" }, 0);
+                doc.ShowSelection("Power LED:", element + ".LED", new string[] { "Disabled", "Enabled" }, 0);
+                doc.ShowInputsOutputs(element.ToString(), dispdevice1);
+            }
+
+            doc.ShowSelection("Power Sensing:", "3.DIR", new string[] { "Real", "Reactive" }, 0);
+            doc.EndBlock();
+        }
+
         private void PrintF27Winding4(string id, int profile)
         {
             CFunction function = ((CCollection<CFunction>)m_fs)[id];
@@ -2298,6 +2327,26 @@ namespace M3311B
             doc.EndBlock();
         }
 
+        /// <summary>
+        /// The M-3311B's blocks for File › Compare in its own context: they print the context's
+        /// set (the relay's or the open file's) against fileSet, into the Document they find
+        /// when they run.
+        /// </summary>
+        internal CCollection<PrintFunction> ContextBlocks(CSetpointsSet fileSet)
+        {
+            m_FileSetpointsSet = fileSet;
+            m_FileSetpointsSet1 = CDataSet.DataSet.SetpointsSet;
+            m_fs = CDataSet.DataSet.Device.Functions;
+            dispdevice1 = m_FileSetpointsSet1.Settings["SYSTEM"]["DNUMBER"];
+            GenerateFunctionList();
+            return m_ListFileCompare;
+        }
+
+        internal CFileDifference Document
+        {
+            set { doc = value; }
+        }
+
         private bool IsFunctionUsed(funcEnum idx)
         {
             return m_FunctionIsUsed[(int)idx];
@@ -2313,6 +2362,7 @@ namespace M3311B
             m_ListFileCompare.Add("SYSTEM", new PrintFunction(PrintSystem));
             m_ListFileCompare.Add("24", new PrintFunction(PrintF24));
             m_ListFileCompare.Add("27", new PrintFunction(PrintF27));
+            m_ListFileCompare.Add("32", new PrintFunction(PrintF32));
             m_ListFileCompare.Add("46", new PrintFunction(PrintF46));
             m_ListFileCompare.Add("49", new PrintFunction(PrintF49));
             m_ListFileCompare.Add("50", new PrintFunction(PrintF50));
