@@ -68,19 +68,24 @@ public class M3311ATests
         Assert.Equal("250.0", shown);
     }
 
-    // Relay › Setup › IPSlogic: initiating inputs ticked in IPSlogic #1 are the ones All Setpoints prints.
+    // Relay › Setup › IPSlogic on a 01.10.00 file: the inputs, the function trip and the 87H/T phase
+    // ticked in IPSlogic #1 are the ones All Setpoints prints (TF is no phase).
     [Fact]
-    public void IPSlogicInitiatingInputsArePrintedByAllSetpoints()
+    public void IPSlogicInitiatingInputsFunctionsAndPhaseArePrintedByAllSetpoints()
     {
         FormMain main = NewFile();
         M3310Tests.WithDialog<FormIPSLogic>(() => FormM3311A.ShowFunctionDiaglog("IPSlogic", main), dialog =>
         {
-            BasicControls.Inputs inputs = OnlineTests.Descendants(dialog).OfType<BasicControls.Inputs>().First(i => i.Caption == "Initiating Inputs"); // IPSlogic #1
+            var boxes = OnlineTests.Descendants(dialog).ToList(); // IPSlogic #1's come first
+            BasicControls.Inputs inputs = boxes.OfType<BasicControls.Inputs>().First(i => i.Caption == "Initiating Inputs");
             foreach (CheckBox check in inputs.Checks.Where(c => c.Text == "2" || c.Text == "7")) check.Checked = true;
+            boxes.OfType<FunctionStatus>().First().Controls.Cast<CheckBox>().First(c => c.Text == "TF").Checked = true;
+            boxes.OfType<ChecksGroup>().First(g => g.Caption == "Initiating 87H/T Phase").Checks[1].Checked = true; // B
             MainTests.Find<Button>(dialog, "save").PerformClick();
         });
         string html = null;
-        M3310Tests.WithDialog<FormAllSettings>(() => {
+        M3310Tests.WithDialog<FormAllSettings>(() =>
+        {
             M3311AOnlineTests.Items(main.MainMenuStrip.Items).First(i => (string)i.Tag == "All").PerformClick(); // Relay › Setup › Display All Setpoints
             return DialogResult.None;
         }, dialog =>
@@ -89,6 +94,8 @@ public class M3311ATests
             dialog.Close();
         });
         Assert.Contains("Initiating Inputs:</TD><TD width='25%'>2,7</TD>", html);
+        Assert.Contains("Initiating Function Trip:</TD><TD colSpan='3'>TF</TD>", html);
+        Assert.Contains("Initiating 87H/T Phase:</TD><TD width='25%'>B </TD>", html);
     }
 
     [Fact]

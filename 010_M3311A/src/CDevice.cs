@@ -179,6 +179,9 @@ namespace M3311A
         public CDeviceTCMCCM()
             : base(m_TCMCCMFunctionTree)
         {
+            // Bits 76-78 of a function mask are the 87H/T phases A-C (FINIT4 bits 12-14, as All
+            // Setpoints and File › Compare read them), so TF, the 77th sub-function, sits past them.
+            Functions.SubFunctions["TF"].BitField = 79;
         }
 
         public override bool Initialize(CSetpointsSet spsSet, CDataFlow dataFlow, CSetpointsSet fileSetpointsSet)

@@ -79,7 +79,20 @@ namespace M3311A
         protected override Control CreateControl(CSetpoint setpoint, string caption)
         {
             if (setpoint.ID.EndsWith(".IINIT")) return CreateInputs(setpoint, "Initiating Inputs", false);
-            return base.CreateControl(setpoint, caption);
+            Control control = base.CreateControl(setpoint, caption);
+            if (!setpoint.ID.EndsWith(".FINIT") || DeviceDataSet.CDataSet.DataSet.Device.DeviceID != 179) return control;
+            // Under the function mask, the 87H/T phases A-C that initiate: bits 12-14 of FINIT4,
+            // past the sub-functions, where All Setpoints and File › Compare read them.
+            BasicControls.ChecksGroup phases = new BasicControls.ChecksGroup();
+            phases.Checks = System.Array.ConvertAll(new[] { "A", "B", "C" }, phase => new CheckBox { Text = phase, TabIndex = 12 + phase[0] - 'A' });
+            phases.Caption = "Initiating 87H/T Phase";
+            phases.Bounds = new System.Drawing.Rectangle(0, control.Height + 4, control.Width, 40);
+            phases.BindingSetpoint(m_Setpoints[setpoint.ID + "4"]);
+            Panel row = new Panel();
+            row.Size = new System.Drawing.Size(control.Width, phases.Bottom);
+            row.Controls.Add(control);
+            row.Controls.Add(phases);
+            return row;
         }
     }
 
