@@ -41,7 +41,8 @@ public class M3311ATests
         Assert.Equal(250, Group("87GD")["W2.CTR"].Value);
     }
 
-    // Relay › Setup › Setup System: the V.T. Ratio typed there is saved into the file and shown again.
+    // Relay › Setup › Setup System: the V.T. Ratio typed there is saved into the file and shown again;
+    // the disabled winding saved there greys its tab in 51 at once.
     [Fact]
     public void SetupSystemVTRatioSavedAndReadBack()
     {
@@ -52,12 +53,21 @@ public class M3311ATests
             return DialogResult.None;
         }, dialog =>
         {
-            act(OnlineTests.Descendants(dialog).OfType<EditControl>().First(e => e.Caption == "V.T. Ratio:").Controls.OfType<TextBox>().First());
+            var all = OnlineTests.Descendants(dialog).ToList();
+            act(all.OfType<EditControl>().First(e => e.Caption == "V.T. Ratio:").Controls.OfType<TextBox>().First());
+            all.OfType<ComboBox>().First(c => c.Parent.Controls[0].Text == "Disabled Winding:").SelectedItem = "W3";
             MainTests.Find<Button>(dialog, "save").PerformClick();
         });
-        NewFile();
+        FormMain main = NewFile();
         SetupSystem(vt => vt.Text = "250.0");
         Assert.Equal(2500, Group("SYSTEM")["VT"].Value);
+        bool w3 = true;
+        M3310Tests.WithDialog<FormF51>(() => FormM3311A.ShowFunctionDiaglog("51", main), dialog =>
+        {
+            w3 = OnlineTests.Descendants(dialog).OfType<TabPage>().First(page => (string)page.Tag == "W3").Enabled;
+            dialog.Close();
+        });
+        Assert.False(w3);
 
         string file = Path.Combine(Path.GetTempPath(), "m3311a-system.ips");
         Assert.True(CSetpointsFile.Save(file));
@@ -68,34 +78,45 @@ public class M3311ATests
         Assert.Equal("250.0", shown);
     }
 
-    // Relay › Setup › IPSlogic on a 01.10.00 file: the inputs, the function trip and the 87H/T phase
-    // ticked in IPSlogic #1 are the ones All Setpoints prints (TF is no phase).
-    [Fact]
-    public void IPSlogicInitiatingInputsFunctionsAndPhaseArePrintedByAllSetpoints()
+    // Relay › Setup › IPSlogic on an M-3311A (01.10.00) and an M-3311B file: the inputs, the function
+    // trip and the 87H/T phase ticked in IPSlogic #1 are the ones All Setpoints prints (TF and BM W1
+    // are no phase).
+    [Theory]
+    [InlineData(2, "TF")]
+    [InlineData(3, "BM W1")]
+    public void IPSlogicInitiatingInputsFunctionsAndPhaseArePrintedByAllSetpoints(int unitType, string function)
     {
-        FormMain main = NewFile();
+        FormMain main = M3310Tests.NewFile(unitType);
         M3310Tests.WithDialog<FormIPSLogic>(() => FormM3311A.ShowFunctionDiaglog("IPSlogic", main), dialog =>
         {
+            Assert.Equal("IPSlogic #1", OnlineTests.Descendants(dialog).OfType<TabControl>().First().TabPages[0].Text);
             var boxes = OnlineTests.Descendants(dialog).ToList(); // IPSlogic #1's come first
             BasicControls.Inputs inputs = boxes.OfType<BasicControls.Inputs>().First(i => i.Caption == "Initiating Inputs");
             foreach (CheckBox check in inputs.Checks.Where(c => c.Text == "2" || c.Text == "7")) check.Checked = true;
-            boxes.OfType<FunctionStatus>().First().Controls.Cast<CheckBox>().First(c => c.Text == "TF").Checked = true;
+            boxes.OfType<FunctionStatus>().First().Controls.Cast<CheckBox>().First(c => c.Text == function).Checked = true;
             boxes.OfType<ChecksGroup>().First(g => g.Caption == "Initiating 87H/T Phase").Checks[1].Checked = true; // B
             MainTests.Find<Button>(dialog, "save").PerformClick();
         });
+        string html = unitType == 2 ? AllSetpoints<FormAllSettings>(main) : AllSetpoints<M3311B.FormAllSettings>(main);
+        Assert.Contains("Initiating Inputs:</TD><TD width='25%'>2,7</TD>", html);
+        Assert.Contains("Initiating Function Trip:</TD><TD colSpan='3'>" + function + "</TD>", html);
+        Assert.Contains("Initiating 87H/T Phase:</TD><TD width='25%'>B </TD>", html);
+    }
+
+    // Relay › Setup › Display All Setpoints: the report's text.
+    private static string AllSetpoints<T>(FormMain main) where T : Form
+    {
         string html = null;
-        M3310Tests.WithDialog<FormAllSettings>(() =>
+        M3310Tests.WithDialog<T>(() =>
         {
-            M3311AOnlineTests.Items(main.MainMenuStrip.Items).First(i => (string)i.Tag == "All").PerformClick(); // Relay › Setup › Display All Setpoints
+            M3311AOnlineTests.Items(main.MainMenuStrip.Items).First(i => (string)i.Tag == "All").PerformClick();
             return DialogResult.None;
         }, dialog =>
         {
-            html = ((CAllSetpointsHtmlDoc)typeof(FormAllSettings).GetField("doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
+            html = ((CAllSetpointsHtmlDoc)typeof(T).GetField("doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
             dialog.Close();
         });
-        Assert.Contains("Initiating Inputs:</TD><TD width='25%'>2,7</TD>", html);
-        Assert.Contains("Initiating Function Trip:</TD><TD colSpan='3'>TF</TD>", html);
-        Assert.Contains("Initiating 87H/T Phase:</TD><TD width='25%'>B </TD>", html);
+        return html;
     }
 
     [Fact]

@@ -186,6 +186,8 @@ public class M3311BTests : IDisposable
         Group("59X")["1.PU"].Value = 155;
         Group("51")["W1.TD"].Value = 250;
         Group("51")["W2.O"].Value = 1 << 2; // output 3
+        Group("87")["T.S2"].Value = 95;
+        Group("TCM")["3.DRDL"].Value = 45; // TCM #2
         Assert.True(CSetpointsFile.Save(edit));
         CDeviceContext.DeviceContext.SwitchContextToMain();
 
@@ -219,6 +221,8 @@ public class M3311BTests : IDisposable
         Assert.Contains("<DIV class='D2'>155</DIV>", html);
         Assert.Matches("Time Dial</DIV>\\s*<DIV class='D2'>2.50</DIV>", html);
         Assert.Matches("Outputs:</DIV>\\s*<DIV class='D2'>3</DIV>", html);
+        Assert.Matches("Slope #2:</DIV>\\s*<DIV class='D2'>95</DIV>\\s*<DIV class='D3'>75</DIV>", html);
+        Assert.Matches("Drop Delay:</DIV>\\s*<DIV class='D2'>45</DIV>\\s*<DIV class='D3'>30</DIV>", html);
         Assert.Equal(110, cloned);
         Assert.Equal(new[] { "Save" }, dialogs); // every block printed; Save wrote the edit side
         CSetpointsSet saved = new CSetpointsSet();

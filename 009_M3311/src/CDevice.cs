@@ -86,6 +86,7 @@ namespace M3311
             CSetpoints system = spsSet["SYSTEM"];
             if (!dataFlow.LoadData(system)) return false;
             CWindingInformation.Winding.DisabledWinding = system["W_DIS"];
+            system["W_DIS"].OnSetpointChanged = OnDisabledWindingChanged;
             system["VTCONFIG"].OnSetpointChanged = OnVoltageConfigurationChanged;
             SetVoltageConfiguration(system["VTCONFIG"].Value);
 
@@ -108,6 +109,17 @@ namespace M3311
             {
                 function.Activated = (purchased & (1u << function.BitField)) != 0;
             }
+        }
+
+        /// <summary>
+        /// A saved or loaded disabled winding: the winding tabs follow it at once. The handler runs
+        /// before the value becomes the device value that UpdateWindingInformation reads.
+        /// </summary>
+        private bool OnDisabledWindingChanged(CSetpoint sender, int oldValue)
+        {
+            sender.InitValue(sender.Value);
+            CWindingInformation.Winding.UpdateWindingInformation();
+            return true;
         }
 
         /// <summary>

@@ -122,8 +122,21 @@ namespace M3311A
         {
             CWindingInformation.Winding.BindingSetpoint(system["W_DIS"], system["W_DIS"].Next, system["SUMMING"]);
             CWindingInformation.Winding.UpdateWindingInformation();
+            system["W_DIS"].OnSetpointChanged = system["W_DIS"].Next.OnSetpointChanged = OnWindingsChanged;
             int vx = system["Vx"].Value;
             AnalogChannels[0].Name = PhasorVectors[PhasorVectors.Count - 1].Name = m_Voltage_Name[vx >= 0 && vx < m_Voltage_Name.Length ? vx : 0];
+        }
+
+        /// <summary>
+        /// A saved or loaded disabled winding or two windings only: the winding tabs follow it at
+        /// once. The handler runs before the value becomes the device value that
+        /// UpdateWindingInformation reads.
+        /// </summary>
+        private bool OnWindingsChanged(CSetpoint sender, int oldValue)
+        {
+            sender.InitValue(sender.Value);
+            CWindingInformation.Winding.UpdateWindingInformation();
+            return true;
         }
 
         /// <summary>

@@ -80,11 +80,14 @@ namespace M3311A
         {
             if (setpoint.ID.EndsWith(".IINIT")) return CreateInputs(setpoint, "Initiating Inputs", false);
             Control control = base.CreateControl(setpoint, caption);
-            if (!setpoint.ID.EndsWith(".FINIT") || DeviceDataSet.CDataSet.DataSet.Device.DeviceID != 179) return control;
-            // Under the function mask, the 87H/T phases A-C that initiate: bits 12-14 of FINIT4,
-            // past the sub-functions, where All Setpoints and File › Compare read them.
+            int device = DeviceDataSet.CDataSet.DataSet.Device.DeviceID;
+            if (!setpoint.ID.EndsWith(".FINIT") || (device != 179 && device != 205)) return control;
+            // Under the function mask, the 87H/T phases A-C that initiate: bits 12-14 of FINIT4 on
+            // the M-3311A, 4-6 on the M-3311B, past the sub-functions, where All Setpoints and
+            // File › Compare read them.
+            int first = device == 179 ? 12 : 4;
             BasicControls.ChecksGroup phases = new BasicControls.ChecksGroup();
-            phases.Checks = System.Array.ConvertAll(new[] { "A", "B", "C" }, phase => new CheckBox { Text = phase, TabIndex = 12 + phase[0] - 'A' });
+            phases.Checks = System.Array.ConvertAll(new[] { "A", "B", "C" }, phase => new CheckBox { Text = phase, TabIndex = first + phase[0] - 'A' });
             phases.Caption = "Initiating 87H/T Phase";
             phases.Bounds = new System.Drawing.Rectangle(0, control.Height + 4, control.Width, 40);
             phases.BindingSetpoint(m_Setpoints[setpoint.ID + "4"]);

@@ -136,7 +136,7 @@ namespace M3311A
 
         public FormSystemSetup()
             : base(new string[] { "ROTATION", "NV", "Vx", "VT", "CTRW1", "CTRW2", "CTRW3", "CTRW4", "CTRG2", "CTRG3", "CTRG4", "VGR",
-                      "DEMAND", "W_DIS", "TWOW", "SUMMING", "CONNECT", "CTW1", "CTW2", "CTW3", "CTW4", "PTW1", "PTW2", "PTW3", "PTW4",
+                      "DEMAND", "W_DIS", "W12_EN", "SUMMING", "CONNECT", "CTW1", "CTW2", "CTW3", "CTW4", "PTW1", "PTW2", "PTW3", "PTW4",
                       "CTW1_", "CTW2_", "CTW3_", "CTW4_", "PTW1_", "PTW2_", "PTW3_", "PTW4_", "ZSENABLE", "LATCH", "PULSE", "INACT",
                       "SEAL1", "SEAL2", "SEAL3", "SEAL4", "SEAL5", "SEAL6", "SEAL7", "SEAL8",
                       "SEAL9", "SEAL10", "SEAL11", "SEAL12", "SEAL13", "SEAL14", "SEAL15", "SEAL16" },
@@ -169,7 +169,7 @@ namespace M3311A
                     return CreateCombo(setpoint, caption, ((CDevice)DeviceDataSet.CDataSet.DataSet.Device).m_Voltage_Name);
                 case "W_DIS":
                     return CreateCombo(setpoint, caption, m_Windings);
-                case "TWOW":
+                case "W12_EN":
                     return CreateOption(setpoint, caption);
                 case "VT":
                     return CreateEdit(setpoint, caption);

@@ -122,6 +122,10 @@ namespace M3311B
         public CDeviceTCMCCM()
             : base(WithFourElementTCM(m_FunctionTree))
         {
+            // Bits 68-70 of a function mask are the 87H/T phases A-C (FINIT4 bits 4-6, as All
+            // Setpoints and File › Compare read them), so BM W1-W3 sit past them.
+            foreach (string bm in new[] { "BM W1", "BM W2", "BM W3" })
+                Functions.SubFunctions[bm].BitField += 3;
         }
 
         public override bool Initialize(CSetpointsSet spsSet, CDataFlow dataFlow, CSetpointsSet fileSetpointsSet)

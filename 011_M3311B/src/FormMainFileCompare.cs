@@ -2076,7 +2076,6 @@ namespace M3311B
         {
             CFunction function = ((CCollection<CFunction>)m_fs)[id];
             CCollection<CFunction> functions = function.Functions;
-            // Drop delay keys end in ".DRDL" here and in ".DR" in PrintTCMCM.
             doc.BeginBlock(id, "TCM/CCM: " + function.Description);
             doc.BeginSubBlock(((CDigitalChannel)functions[0]).Name, "1");
             doc.ShowFunctionDisableEnable(functions[0], "Function Enable:", "1.E", new string[] { "Disable", "Enable" });
@@ -2109,22 +2108,22 @@ namespace M3311B
             doc.BeginSubBlock(((CDigitalChannel)functions[0]).Name, "1");
             doc.ShowFunctionDisableEnable(functions[0], "Function Enable:", "1.E", new string[] { "Disable", "Enable" });
             doc.ShowDifference("Delay:", "1.DL");
-            doc.ShowDifference("Drop Delay:", "1.DR");
+            doc.ShowDifference("Drop Delay:", "1.DRDL");
             doc.ShowInputsOutputs("1", dispdevice1);
             doc.BeginSubBlock(((CDigitalChannel)functions[1]).Name, "2");
             doc.ShowFunctionDisableEnable(functions[0], "Function Enable:", "2.E", new string[] { "Disable", "Enable" });
             doc.ShowDifference("Delay:", "2.DL");
-            doc.ShowDifference("Drop Delay:", "2.DR");
+            doc.ShowDifference("Drop Delay:", "2.DRDL");
             doc.ShowInputsOutputs("2", dispdevice1);
             doc.BeginSubBlock(((CDigitalChannel)functions[2]).Name, "3");
             doc.ShowFunctionDisableEnable(functions[0], "Function Enable:", "3.E", new string[] { "Disable", "Enable" });
             doc.ShowDifference("Delay:", "3.DL");
-            doc.ShowDifference("Drop Delay:", "3.DR");
+            doc.ShowDifference("Drop Delay:", "3.DRDL");
             doc.ShowInputsOutputs("3", dispdevice1);
             doc.BeginSubBlock(((CDigitalChannel)functions[3]).Name, "4");
             doc.ShowFunctionDisableEnable(functions[0], "Function Enable:", "4.E", new string[] { "Disable", "Enable" });
             doc.ShowDifference("Delay:", "4.DL");
-            doc.ShowDifference("Drop Delay:", "4.DR");
+            doc.ShowDifference("Drop Delay:", "4.DRDL");
             doc.ShowInputsOutputs("4", dispdevice1);
             doc.EndBlock();
         }

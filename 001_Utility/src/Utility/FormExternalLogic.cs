@@ -33,10 +33,10 @@ namespace Utility
             int height = 0;
             for (int n = 1; m_Setpoints[n + ".E"] != null; n++)
             {
-                TabPage page = new TabPage("EXT #" + n);
+                TabPage page = new TabPage(m_Group + " #" + n);
                 tabs.TabPages.Add(page);
                 BeginRows(page);
-                AddRow(CreateEnableIO(m_Setpoints[n + ".E"], "EXT #" + n));
+                AddRow(CreateEnableIO(m_Setpoints[n + ".E"], m_Group + " #" + n));
                 AddOptionalRow(n + ".IINIT");
                 AddOptionalRow(n + ".OINIT");
                 AddOptionalRow(n + ".FINIT");
