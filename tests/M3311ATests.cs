@@ -89,8 +89,8 @@ public class M3311ATests
         FormMain main = M3310Tests.NewFile(unitType);
         M3310Tests.WithDialog<FormIPSLogic>(() => FormM3311A.ShowFunctionDiaglog("IPSlogic", main), dialog =>
         {
-            Assert.Equal("IPSlogic #1", OnlineTests.Descendants(dialog).OfType<TabControl>().First().TabPages[0].Text);
             var boxes = OnlineTests.Descendants(dialog).ToList(); // IPSlogic #1's come first
+            Assert.Equal("IPSlogic #1", boxes.OfType<TabControl>().First().TabPages[0].Text);
             BasicControls.Inputs inputs = boxes.OfType<BasicControls.Inputs>().First(i => i.Caption == "Initiating Inputs");
             foreach (CheckBox check in inputs.Checks.Where(c => c.Text == "2" || c.Text == "7")) check.Checked = true;
             boxes.OfType<FunctionStatus>().First().Controls.Cast<CheckBox>().First(c => c.Text == function).Checked = true;
