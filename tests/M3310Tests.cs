@@ -32,13 +32,13 @@ public class M3310Tests
     internal static DialogResult WithDialog<T>(Func<DialogResult> open, Action<T> act) where T : Form
     {
         Exception failure = null;
+        EventHandler idle = null;
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (sender, e) =>
         {
             T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
             if (form == null) return;
             timer.Stop();
-            EventHandler idle = null;
             idle = (s, a) =>
             {
                 if (Application.OpenForms[Application.OpenForms.Count - 1] != form || CDataSet.DataSet.DataFlow.Lock) return;
@@ -49,9 +49,18 @@ public class M3310Tests
             Application.Idle += idle;
         };
         timer.Start();
-        DialogResult result = open();
-        if (failure != null) throw failure;
-        return result;
+        try
+        {
+            DialogResult result = open();
+            if (failure != null) throw failure;
+            return result;
+        }
+        finally
+        {
+            // A dialog that failed to open leaves no timer or idle check behind for the next test.
+            timer.Stop();
+            Application.Idle -= idle;
+        }
     }
 
     private static void Type(EditControl edit, string text) => edit.Controls.OfType<TextBox>().First().Text = text;

@@ -187,19 +187,19 @@ public class M3311BTests : IDisposable
         Group("51")["W1.TD"].Value = 250;
         Group("51")["W2.O"].Value = 1 << 2; // output 3
         Group("87")["T.S2"].Value = 95;
-        Group("TCM")["3.DRDL"].Value = 45; // TCM #2
+        Group("TCM")["2.DRDL"].Value = 45; // TCM #2
         Assert.True(CSetpointsFile.Save(edit));
         CDeviceContext.DeviceContext.SwitchContextToMain();
 
         var dialogs = MainTests.DismissDialogs();
-        System.Collections.Generic.Queue<string> answers = new System.Collections.Generic.Queue<string>(new[] { edit, reference });
         System.Windows.Forms.Timer files = new System.Windows.Forms.Timer { Interval = 50 };
         files.Tick += (sender, e) =>
         {
-            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("CommonDialog"));
-            if (dialog == null || answers.Count == 0) return;
+            // Each Open dialog gets its own file by its title, however often a slow run shows it.
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName.Contains("CommonDialog") && f.Text.StartsWith("Open - "));
+            if (dialog == null) return;
             Control[] all = OnlineTests.Descendants(dialog).ToArray();
-            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answers.Dequeue();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = dialog.Text.Contains("Reference") ? reference : edit;
             all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
         };
         files.Start();
@@ -207,22 +207,28 @@ public class M3311BTests : IDisposable
         int cloned = 0;
         FormMain main = new FormMain(new string[0]);
         ToolStripItem compare = (ToolStripItem)typeof(FormMain).GetField("MenuItem_Compare", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
-        M3310Tests.WithDialog<FormMainFileCompare>(() => { compare.PerformClick(); return DialogResult.None; }, dialog =>
+        try
         {
-            CFileDifference doc = (CFileDifference)typeof(FormMainFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-            html = doc.GetDocumentString();
-            Assert.True(doc.CopySetpointsOver("59X")); // clone mode: the reference block over the edit one
-            cloned = CDataSet.DataSet.SetpointsSet["59X"]["1.PU"].Value;
-            ((ToolStripItem)typeof(FormMainFileCompare).GetField("toolStripMenuItem_Save", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            dialog.Close();
-        });
-        files.Stop();
+            M3310Tests.WithDialog<FormMainFileCompare>(() => { compare.PerformClick(); return DialogResult.None; }, dialog =>
+            {
+                CFileDifference doc = (CFileDifference)typeof(FormMainFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                html = doc.GetDocumentString();
+                Assert.True(doc.CopySetpointsOver("59X")); // clone mode: the reference block over the edit one
+                cloned = CDataSet.DataSet.SetpointsSet["59X"]["1.PU"].Value;
+                ((ToolStripItem)typeof(FormMainFileCompare).GetField("toolStripMenuItem_Save", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                dialog.Close();
+            });
+        }
+        finally
+        {
+            files.Stop();
+        }
         Assert.Contains("<DIV class='D2'>85</DIV>", html);
         Assert.Contains("<DIV class='D2'>155</DIV>", html);
         Assert.Matches("Time Dial</DIV>\\s*<DIV class='D2'>2.50</DIV>", html);
         Assert.Matches("Outputs:</DIV>\\s*<DIV class='D2'>3</DIV>", html);
         Assert.Matches("Slope #2:</DIV>\\s*<DIV class='D2'>95</DIV>\\s*<DIV class='D3'>75</DIV>", html);
-        Assert.Matches("Drop Delay:</DIV>\\s*<DIV class='D2'>45</DIV>\\s*<DIV class='D3'>30</DIV>", html);
+        Assert.Matches("TCM #2</DIV>\\s*<DIV[^>]*>Drop Delay:</DIV>\\s*<DIV class='D2'>45</DIV>\\s*<DIV class='D3'>30</DIV>", html);
         Assert.Equal(110, cloned);
         Assert.Equal(new[] { "Save" }, dialogs); // every block printed; Save wrote the edit side
         CSetpointsSet saved = new CSetpointsSet();

@@ -157,13 +157,14 @@ namespace M3311A
         }
 
         /// <summary>
-        /// A function tree whose trip circuit monitor has the four elements.
+        /// A function tree whose trip circuit monitor has the four elements, named in the order of
+        /// the TCM dialog's groups (elements 1-4).
         /// </summary>
         protected static object[][] WithFourElementTCM(object[][] functionTree)
         {
             object[][] tree = (object[][])functionTree.Clone();
             int tcm = System.Array.FindIndex(tree, row => (string)row[0] == "TCM");
-            tree[tcm] = new object[] { "TCM", tree[tcm][1], tree[tcm][2], "TCM #1", "TCM #1", "CCM #1", "CCM #1", "TCM #2", "TCM #2", "CCM #2", "CCM #2" };
+            tree[tcm] = new object[] { "TCM", tree[tcm][1], tree[tcm][2], "TCM #1", "TCM #1", "TCM #2", "TCM #2", "CCM #1", "CCM #1", "CCM #2", "CCM #2" };
             return tree;
         }
 
