@@ -27,9 +27,10 @@ public class M3310Tests
     }
 
     // Opens a modal dialog the way the menu does and acts on it once it is idle on top: while it
-    // loads, the data flow may pump messages and a progress dialog may run over it. A failure in
-    // the action closes the dialog and is raised when it has closed.
-    internal static DialogResult WithDialog<T>(Func<DialogResult> open, Action<T> act) where T : Form
+    // loads, the data flow may pump messages and a progress dialog may run over it, and a Load that
+    // opens file dialogs leaves it idle on top between or after them, so ready, if given, tells when
+    // its Load is done. A failure in the action closes the dialog and is raised when it has closed.
+    internal static DialogResult WithDialog<T>(Func<DialogResult> open, Action<T> act, Func<T, bool> ready = null) where T : Form
     {
         Exception failure = null;
         EventHandler idle = null;
@@ -41,7 +42,7 @@ public class M3310Tests
             timer.Stop();
             idle = (s, a) =>
             {
-                if (Application.OpenForms[Application.OpenForms.Count - 1] != form || CDataSet.DataSet.DataFlow.Lock) return;
+                if (ready?.Invoke(form) == false || Application.OpenForms[Application.OpenForms.Count - 1] != form || CDataSet.DataSet.DataFlow.Lock) return;
                 Application.Idle -= idle;
                 try { act(form); }
                 catch (Exception ex) { failure = ex; form.Close(); }

@@ -128,11 +128,12 @@ public class M3311ATests
         Group("87GD")["W3.CTR"].Value = 321; // the open file differs from the saved one here
         string html = null;
         OnlineTests.AnswerFileDialog(file);
+        FieldInfo report = typeof(FormFileCompare).GetField("doc", BindingFlags.NonPublic | BindingFlags.Instance);
         M3310Tests.WithDialog<FormFileCompare>(() => new FormFileCompare().ShowDialog(main), dialog =>
         {
-            html = ((CFileDifference)typeof(FormFileCompare).GetField("doc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
+            html = ((CFileDifference)report.GetValue(dialog)).GetDocumentString();
             dialog.Close();
-        });
+        }, dialog => report.GetValue(dialog) != null);
         Assert.Contains("3.21", html);
         Assert.Contains("<DIV class='D3'>1.00", html);
     }

@@ -145,11 +145,12 @@ public class M3311BTests : IDisposable
         OnlineTests.AnswerFileDialog(file);
         string html = null;
         ToolStripItem compare = M3311AOnlineTests.Items(main.MainMenuStrip.Items).First(i => (string)i.Tag == "COMPARE");
+        System.Reflection.FieldInfo report = typeof(M3311A.FormFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         M3310Tests.WithDialog<M3311B.FormFileCompare>(() => { compare.PerformClick(); return DialogResult.None; }, dialog =>
         {
-            html = ((CFileDifference)typeof(M3311A.FormFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).GetDocumentString();
+            html = ((CFileDifference)report.GetValue(dialog)).GetDocumentString();
             dialog.Close();
-        });
+        }, dialog => report.GetValue(dialog) != null);
         Assert.Contains("<DIV class='D2'>85</DIV>", html);
         Assert.Matches("Time Dial</DIV>\\s*<DIV class='D2'>2.50</DIV>", html);
         Assert.DoesNotContain("W4", html);
@@ -209,15 +210,16 @@ public class M3311BTests : IDisposable
         ToolStripItem compare = (ToolStripItem)typeof(FormMain).GetField("MenuItem_Compare", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
         try
         {
+            System.Reflection.FieldInfo report = typeof(FormMainFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             M3310Tests.WithDialog<FormMainFileCompare>(() => { compare.PerformClick(); return DialogResult.None; }, dialog =>
             {
-                CFileDifference doc = (CFileDifference)typeof(FormMainFileCompare).GetField("doc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                CFileDifference doc = (CFileDifference)report.GetValue(dialog);
                 html = doc.GetDocumentString();
                 Assert.True(doc.CopySetpointsOver("59X")); // clone mode: the reference block over the edit one
                 cloned = CDataSet.DataSet.SetpointsSet["59X"]["1.PU"].Value;
                 ((ToolStripItem)typeof(FormMainFileCompare).GetField("toolStripMenuItem_Save", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).PerformClick();
                 dialog.Close();
-            });
+            }, dialog => report.GetValue(dialog) != null);
         }
         finally
         {
