@@ -272,14 +272,16 @@ namespace BasicControls
 				// The text is in display units and the binding is scaled. "12.5" with Scaled 10
 				// gives 125, and the cast truncates, so "1.27" gives 12. Partial input such as "-"
 				// or "." throws, and the catch swallows it.
-				Int32 value = (Int32)(Convert.ToDouble(m_Edit.Text) * Scaled);
+				Int32 value = (Int32)(Convert.ToDecimal(m_Edit.Text) * Scaled);
 				m_Binding.Value = value;
 				m_Edit.ForeColor = m_Binding.IsValid ? Color.Blue : Color.Red;
 				m_Scroll.Value = m_Binding.IsValid ? value : (value < Min ? Min : Max);
-
-				m_bSkipEvent = false;
 			}
 			catch { }
+			finally
+			{
+				m_bSkipEvent = false;
+			}
 		}
 		private void m_Edit_KeyPress(object sender, KeyPressEventArgs e)
 		{
