@@ -32,10 +32,10 @@ namespace BasicControls
          // m_Binding is still null while the base constructor and InitializeComponent run.
          if (m_Binding != null)
          {
-            if (Text.Contains("."))
+            if (DecimalPlaces == 0 && Text.Contains("."))
             {
                int idx = Text.IndexOf(".");
-               // Drops everything from the first point, so a typed fraction never survives: "12.5"
+               // With no decimal places, drops everything from the first point: "12.5"
                // becomes "12". Assigning Text runs this override again, which then finds no point.
                Text = Text.Remove(idx, Text.Length - idx);
             }
