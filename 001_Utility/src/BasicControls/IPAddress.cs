@@ -75,8 +75,10 @@ namespace BasicControls
 		public CSetpoint BindingSetpoint(CSetpoint ip12, CSetpoint ip34)
 		{
 			// ip12 holds octets one and two, and ip34 holds octets three and four: 0x0A00 and
-			// 0x0001 give 10.0.0.1. Address is set before the fields, so the TextChanged events it
-			// raises do not write into the new ip12 and ip34.
+			// 0x0001 give 10.0.0.1. Address is set while the fields are cleared, so the TextChanged
+			// events it raises write into neither the old setpoints nor the new ip12 and ip34.
+			m_IP12 = null;
+			m_IP34 = null;
 			Address = (UInt32)((ip12.Value << 16) + ip34.Value);
 			m_IP12 = ip12;
 			m_IP34 = ip34;
@@ -91,6 +93,8 @@ namespace BasicControls
 		/// <returns>The next setpoint to bind</returns>
 		public CSetpoint BindingSetpointReturnNext(CSetpoint ip12, CSetpoint ip34)
 		{
+			m_IP12 = null;
+			m_IP34 = null;
 			Address = (UInt32)((ip12.Value << 16) + ip34.Value);
 			m_IP12 = ip12;
 			m_IP34 = ip34;
