@@ -182,10 +182,10 @@ namespace DeviceDataSet
                     string firmware = currentVersions.Substring(0, 2);
                     string version = currentVersions.Substring(3, 2);
                     // Only device IDs 205 and 179 at or above the listed firmware take the text
-                    // unlock path. Both firmware and version must pass separately, so "03.05"
-                    // fails the 205 check because 5 < 8.
-                    if ((deviceID == 205 && Convert.ToInt16(firmware) >= 2 && Convert.ToInt16(version) >= 8) ||
-                        (deviceID == 179 && Convert.ToInt16(firmware) >= 1 && Convert.ToInt16(version) >= 10))
+                    // unlock path. A higher firmware number passes whatever the version, so "03.05"
+                    // passes the 205 check.
+                    if ((deviceID == 205 && (Convert.ToInt16(firmware) > 2 || (Convert.ToInt16(firmware) == 2 && Convert.ToInt16(version) >= 8))) ||
+                        (deviceID == 179 && (Convert.ToInt16(firmware) > 1 || (Convert.ToInt16(firmware) == 1 && Convert.ToInt16(version) >= 10))))
                     {
                         CSetpoint Lock = access["LOCK"];
                         CSetpoint EnaExtPass = extpass["EXTPASSENA"];
@@ -376,6 +376,7 @@ namespace DeviceDataSet
                     return true;
                 }
 
+                m_AccessLevel = m_LowwestLevel;
                 return false;
             }
 
