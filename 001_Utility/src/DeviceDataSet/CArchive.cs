@@ -113,7 +113,8 @@ namespace DeviceDataSet
 				XmlDocument xmlDoc = new XmlDocument();
 				xmlDoc.XmlResolver = null;
 				xmlDoc.LoadXml(xmlSetpointsSet);
-				LoadSetpointDatabase(xmlDoc, spsSet);
+				if(!LoadSetpointDatabase(xmlDoc, spsSet))
+					return false;
 			}
 			catch
 			{
@@ -136,13 +137,15 @@ namespace DeviceDataSet
 				XmlDocument xmlDoc = new XmlDocument();
 				xmlDoc.Load(reader);
 
-				LoadSetpointDatabase(xmlDoc, spsSet);
+				bool loaded=LoadSetpointDatabase(xmlDoc, spsSet);
 				reader.Close();
 				if(fs!=null)
 				{
 					fs.Close();
 					fs=null;
 				}
+				if(!loaded)
+					return false;
 			}
 			catch
 			{
@@ -834,9 +837,9 @@ namespace DeviceDataSet
 						break;
                     }
 					default:
-						if(ParseObjectsFromNode!=null)
-							return ParseObjectsFromNode(node);
-						else return false;
+						if(ParseObjectsFromNode==null || !ParseObjectsFromNode(node))
+							return false;
+						break;
 				}
 			}
 			return true;
