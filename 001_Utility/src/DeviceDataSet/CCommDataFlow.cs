@@ -138,11 +138,18 @@ namespace DeviceDataSet
 
             if (!savedLock) Lock = true;
 
-            Busy = true;
-            bool ret = Protocol.ReadData(register, data, data.Length); 
-            Busy = false;
+            bool ret;
+            try
+            {
+                Busy = true;
+                ret = Protocol.ReadData(register, data, data.Length); 
+            }
+            finally
+            {
+                Busy = false;
 
-            if (!savedLock) Lock = false;
+                if (!savedLock) Lock = false;
+            }
 
             return ret;
         }
@@ -210,11 +217,18 @@ namespace DeviceDataSet
             bool savedLock = Lock;
 
             if (!savedLock) Lock = true;
-            Busy = true;
-            bool ret = Protocol.WriteData(register, data);
-            Busy = false;
+            bool ret;
+            try
+            {
+                Busy = true;
+                ret = Protocol.WriteData(register, data);
+            }
+            finally
+            {
+                Busy = false;
 
-            if (!savedLock) Lock = false;
+                if (!savedLock) Lock = false;
+            }
 
             return ret;
         }
