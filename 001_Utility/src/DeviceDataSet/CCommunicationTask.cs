@@ -145,7 +145,7 @@ namespace DeviceDataSet
             {
                 task.m_Register = register;
 
-                if (task.m_DataBuffer.Length != count) //reuse for same length case to reduce memory allocation jitter
+                if (task.m_DataBuffer == null || task.m_DataBuffer.Length != count) //reuse for same length case to reduce memory allocation jitter
                     task.m_DataBuffer = new int[count];
             }
             else
@@ -214,6 +214,7 @@ namespace DeviceDataSet
 
             task.m_Form = form;
 
+            if (task.m_DataBuffer == null) task.m_DataBuffer = new int[1];
             task.m_DataBuffer[0] = value;
 
             task.m_Type = (int)CommunicationType.Write;
