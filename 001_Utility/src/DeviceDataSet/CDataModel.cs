@@ -37,7 +37,7 @@ namespace DeviceDataSet
         /// </summary>
 		public CAnalogChannel()
 		{
-			FormatString="g";
+			FormatString="{0:g}";
 			Scale=1;
 			Ratio=1;
 		}
