@@ -113,8 +113,8 @@ namespace DeviceDataSet
                 // Text passwords are used only for these device ids at or above the given firmware
                 // parts, and only when the device reports them enabled; otherwise the numeric
                 // passwords are used.
-                if (((DeviceID == 205) && (Convert.ToInt16(firmware1) >= 2) && (Convert.ToInt16(firmware2) >= 8) && (access["EXTPASSENAREAD"].Value != 0))
-                    || ((DeviceID == 179) && (Convert.ToInt16(firmware1) >= 1) && (Convert.ToInt16(firmware2) >= 10) && (access["EXTPASSENAREAD"].Value != 0)))
+                if (((DeviceID == 205) && ((Convert.ToInt16(firmware1) > 2) || ((Convert.ToInt16(firmware1) == 2) && (Convert.ToInt16(firmware2) >= 8))) && (access["EXTPASSENAREAD"].Value != 0))
+                    || ((DeviceID == 179) && ((Convert.ToInt16(firmware1) > 1) || ((Convert.ToInt16(firmware1) == 1) && (Convert.ToInt16(firmware2) >= 10))) && (access["EXTPASSENAREAD"].Value != 0)))
                 {
                     int[] data = new int[10];
                     int[] data1 = new int[10];
