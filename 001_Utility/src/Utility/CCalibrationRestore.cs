@@ -249,6 +249,7 @@ namespace Utility
                 if(CArchive.LoadObjects(fileDialog.FileName, m_Data, "CALIBRATION", CDataSet.DataSet.Device.DeviceID.ToString()) == false)
                 {
                     CMessages.ShowErrorMessage("  Failed to load calibration data.   ");
+                    return false;
                 }
             }
             else
