@@ -42,6 +42,7 @@ namespace Utility
 		{
 			m_ClockStopped = true;
 			m_DataTime = new System.DateTime(time.Year, time.Month, time.Day, time.Hour, time.Minute, time.Second, time.Millisecond);
+			m_ValidDate = true;
 		}
 
 		/// <summary>
