@@ -81,6 +81,7 @@ namespace Utility
         /// </summary>
         public void Run()
         {
+            bool locked = false;
             try
             {
                 // Only a serial connection is supported. Any other connection type ends the update
@@ -120,6 +121,7 @@ namespace Utility
                 // Error checking is turned off and the update register is written through the
                 // normal protocol before the raw byte exchange starts on the same port.
                 m_DataFlow.Lock                  = true;
+                locked = true;
                 m_UpdateCommandRegister         = CDataSet.DataSet.SetpointsSet["FACTORY"]["UPDATE"].Register;
                 m_DataFlow.Protocol.EnableCheckError( false );
                 m_DataFlow.Protocol.FactorySet( m_UpdateCommandRegister );
@@ -151,6 +153,19 @@ namespace Utility
             }
             catch
             {
+                if (locked)
+                {
+                    CMessages.ShowErrorMessage("  Failed to update the firmware.    ");
+                    try
+                    {
+                        m_Comm.Close();
+                        CDeviceContext.DeviceContext.CloseAllChildFormsInMainForm();
+                        CDeviceContext.DeviceContext.SwitchContextToMain();
+                    }
+                    catch
+                    {
+                    }
+                }
             }
 
         }
