@@ -182,6 +182,11 @@ namespace Utility
 			{
 				if (m_Browser!=null)
 				{
+					while (m_Browser.ReadyState != WebBrowserReadyState.Complete)
+					{
+						Application.DoEvents();
+					}
+
 					using (StreamWriter w = new StreamWriter(fileName))
 					{
 						// Writes the browser's text, not the block, which EndHtml has already
