@@ -386,6 +386,8 @@ namespace Utility
 
 			// Get cell index
 			int cellIndex = e.Y / DY;
+			if (cellIndex >= m_Count)
+				return;
 			// The row index is also used as an index into the device SubFunctions, so both lists
 			// must be in the same order.
 			if (!CDataSet.DataSet.Device.Functions.SubFunctions[cellIndex].Enabled)
