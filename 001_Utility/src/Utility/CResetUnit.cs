@@ -77,6 +77,9 @@ namespace Utility
 
             if (m_SendResetCommand)
             {
+                if (m_Setpoint_Rest == null)
+                    return false;
+
                 if (m_DelayTime == 0)
                     m_DelayTime = m_Setpoint_Rest.Value;
 
