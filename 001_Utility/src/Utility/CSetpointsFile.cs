@@ -297,7 +297,15 @@ namespace Utility
                 }
 
                 string maxSupportedVersionForDevice = (string)firmwareTable[firmwareOfDevice] ?? (string)firmwareTable[latestFirmware];
-                String.Compare(maxSupportedVersionForFile, maxSupportedVersionForDevice);
+                if (String.Compare(maxSupportedVersionForFile ?? (string)firmwareTable[latestFirmware], maxSupportedVersionForDevice) < 0)
+                {
+                    MessageBox.Show(
+                    "The firmware version of this file is lower and is not supported by the device.  \n\n" +
+                    "The firmware version of the device is " + deviceName + firmwareOfDevice + ".  \n" +
+                    "The firmware version of this file is " + deviceName + firmwareOfFile + ".  \n"
+                    , "Firmware Version", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
                 return true;
 
             }
