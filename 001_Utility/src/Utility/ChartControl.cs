@@ -433,7 +433,7 @@ namespace Utility
 
             Graphics g = m_Graph.MemoryGraphics;
             g.ResetTransform();
-            g.FillRectangle(Brushes.White, m_PlotRectangle);
+            g.FillRectangle(m_PlotBackgroundBrush, m_PlotRectangle);
            
             // Labels are off because only the plot rectangle was refilled; labels outside it would
             // overdraw the old ones.
@@ -750,6 +750,7 @@ namespace Utility
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             // AllowDrop serves as the switch for drag panning.
             if (!AllowDrop)
                 return;
@@ -760,7 +761,6 @@ namespace Utility
                 {
                     m_bBeginDrag = true;
                     Cursor = Cursors.Hand;
-                    base.OnMouseDown(e);
                 }
             }
 
@@ -768,6 +768,7 @@ namespace Utility
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
             if (!AllowDrop)
                 return;
             // The pan is applied on release and only if the release is inside the plot; releasing
@@ -828,7 +829,6 @@ namespace Utility
                 }
 
                 Cursor = Cursors.Default;
-                base.OnMouseUp(e);
                 // base.Refresh keeps m_bNeedRebuild as set above, so a pan blocked by the limits
                 // only recopies the buffer.
                 base.Refresh();
