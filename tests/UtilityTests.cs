@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using DeviceDataSet;
 using Setpoint;
 using Xunit;
@@ -40,5 +41,14 @@ public class UtilityTests
         CDataSet.CreateInstance();
         Assert.True(CDataSet.DataSet.SystemSettings.LoadFromDefault());
         Assert.Equal("0;1;0;0;3;1;0;0;0;0", CDataSet.DataSet.SystemSettings["COMM"]["LAST"]);
+    }
+
+    // The firmware update and the calibration restore take anything but OK as a failure.
+    [Fact]
+    public void WorkThatThrowsEndsTheProgressDialogAsAbort()
+    {
+        Utility.DialogWorker worker = new Utility.DialogWorker();
+        worker.OnWorking += (sender, args) => throw new IOException();
+        Assert.Equal(DialogResult.Abort, worker.ShowDialog());
     }
 }

@@ -171,9 +171,11 @@ namespace Utility
 
 		private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-			// A Cancel or Abort already set by DoWork is kept. Only an unset result becomes OK,
+			// An exception thrown by the work gives Abort. A Cancel or Abort already set by DoWork is
+			// kept, and only an unset result becomes OK,
 			// which closes the dialog.
-			if(DialogResult == DialogResult.None) this.DialogResult = DialogResult.OK;
+			if(e.Error != null) this.DialogResult = DialogResult.Abort;
+			else if(DialogResult == DialogResult.None) this.DialogResult = DialogResult.OK;
 		}
 
 		private void _Cancel_Click(object sender, System.EventArgs e)
