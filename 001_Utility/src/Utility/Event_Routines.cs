@@ -652,10 +652,10 @@ namespace Utility
 
 		private void m_Combo_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Raises ControlChanged even when the value was set from code, and throws if there is
-			// no subscriber.
+			// Raises ControlChanged even when the value was set from code.
 			m_Binding.Value = m_Values[m_Combo.SelectedIndex];
-			ControlChanged(m_Combo);
+			if (ControlChanged != null)
+				ControlChanged(m_Combo);
 		}
 	}
 }
