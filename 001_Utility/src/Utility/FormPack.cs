@@ -124,8 +124,14 @@ namespace Utility
 			{
 				// Reads the Dec column, because int.Parse cannot read the hex text in column 2.
 				int table = int.Parse(m_List.SelectedItems[0].SubItems[3].Text);
+				int register = int.Parse(m_List.SelectedItems[0].SubItems[1].Text);
 
-				_num_Register.Value = int.Parse(m_List.SelectedItems[0].SubItems[1].Text);
+				if (register > _num_Register.Maximum)
+				{
+					return;
+				}
+
+				_num_Register.Value = register;
 				_num_Hex.Value      = table;
 				_num_Dec.Value      = table;
 			}
