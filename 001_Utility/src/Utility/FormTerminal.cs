@@ -236,9 +236,9 @@ namespace Utility
 						dataAvaiable = 256;
 					if(m_SerialPort.Read(buffer, dataAvaiable))
 					{
-						// The byte count travels as ProgressPercentage and the buffer as
+						// The byte count travels as ProgressPercentage and a copy of the buffer as
 						// UserState, so the UI thread decodes exactly that many bytes.
-						worker.ReportProgress(dataAvaiable, buffer);
+						worker.ReportProgress(dataAvaiable, buffer.Clone());
 					}
 				}
 
