@@ -410,6 +410,7 @@ namespace Utility
                 {
                     y = -v.Vector.R / m_MagMax[v.GroupIndex];
                     x = v.Vector.I / m_MagMax[v.GroupIndex];                    
+                    if (!m_AngleClockwise) { x = -x; y = -y; }
                 }
 
                 // Screen Y grows downward, so flipping here sets the rotation direction.
@@ -436,6 +437,7 @@ namespace Utility
                 {
                     y = -v.Vector.R / m_MagMax[v.GroupIndex];
                     x = v.Vector.I / m_MagMax[v.GroupIndex];                    
+                    if (!m_AngleClockwise) { x = -x; y = -y; }
                 }
 
                 if (m_AngleClockwise)
