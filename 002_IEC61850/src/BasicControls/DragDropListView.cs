@@ -157,16 +157,17 @@ namespace BasicControls
                 // Both lists are frozen so the copy and remove steps redraw once.
                 this.BeginUpdate();
                 lvsender.BeginUpdate();
+                bool dropAccepted = false;
 
                 ListViewItem ClickedItem = GetItemAt(cp.X, cp.Y);
                 if (ClickedItem == null)
                 {
                     if (EnableAddExternalItem || (lvsender == this))
                     {
-                        // The handler can veto adding, but the removal below still runs for a
-                        // same-list drop or when deleting external items is enabled.
+                        // The handler can veto adding, and the removal below then does not run.
                         if ((OnBeforeDropItem == null) || (OnBeforeDropItem(lvsender, this) == true))
                         {
+                            dropAccepted = true;
                             foreach (ListViewItem item in lvsender.SelectedItems)
                             {
                                 // Items are cloned because an item can belong to only one ListView
@@ -182,7 +183,7 @@ namespace BasicControls
 
                     // This removes from the source list, so a move between lists leaves a copy in
                     // both unless deleting external items is enabled.
-                    if ((m_EnableDeleteExternalItem) || (lvsender == this))
+                    if (dropAccepted && ((m_EnableDeleteExternalItem) || (lvsender == this)))
                     {
                         foreach (ListViewItem SelectedItem in lvsender.SelectedItems)
                         {
@@ -212,6 +213,7 @@ namespace BasicControls
                     {
                         if ((OnBeforeDropItem == null) || (OnBeforeDropItem(lvsender, this) == true))
                         {
+                            dropAccepted = true;
                             // Inserting in reverse at one index keeps the selected items in their
                             // original order.
                             for (int i = lvsender.SelectedItems.Count - 1; i >= 0; i--)
@@ -225,7 +227,7 @@ namespace BasicControls
                         }
                     }
 
-                    if ((m_EnableDeleteExternalItem) || (lvsender == this))
+                    if (dropAccepted && ((m_EnableDeleteExternalItem) || (lvsender == this)))
                     {
                         foreach (ListViewItem SelectedItem in lvsender.SelectedItems)
                         {

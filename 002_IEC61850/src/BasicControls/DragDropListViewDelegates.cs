@@ -8,7 +8,7 @@ namespace BasicControls
     /// </summary>
     public delegate void SubItemChanged(ListViewItem rowOfListViewItem, Int32 indexOfSubItem);
     /// <summary>
-    /// Return false to stop the drop from adding items to the target.
+    /// Return false to stop the drop: nothing is added to the target or removed from the source.
     /// </summary>
     public delegate Boolean BeforeDropItem(ListView lvsource, ListView lvtarget);
 }
