@@ -249,14 +249,14 @@ namespace BasicControls
 				string str;
 				try
 				{
-					// Each part is parsed as decimal. Any part with a hex letter, such as the
-					// preset "0c", throws, and the getter returns "00".
-					str = ( ( Convert.ToUInt64(this.edit_IPAddress1.Text) & 0xff) << 48).ToString("X") +
-						( (Convert.ToUInt64(this.edit_IPAddress2.Text) & 0xff) << 32).ToString("X") +
-						( (Convert.ToUInt64(this.edit_IPAddress3.Text) & 0xff) << 24).ToString("X") +
-						( (Convert.ToUInt64(this.edit_IPAddress4.Text) & 0xff) << 16).ToString("X") +
-						( (Convert.ToUInt64(this.edit_IPAddress5.Text) & 0xff) << 8).ToString("X") +
-						( Convert.ToUInt64(this.edit_IPAddress6.Text) & 0xff).ToString("X");
+					// Each part is parsed as hex, and the parts are combined into one value
+					// that is written as uppercase hex.
+					str = ( ( ( Convert.ToUInt64(this.edit_IPAddress1.Text, 16) & 0xff) << 40) |
+						( (Convert.ToUInt64(this.edit_IPAddress2.Text, 16) & 0xff) << 32) |
+						( (Convert.ToUInt64(this.edit_IPAddress3.Text, 16) & 0xff) << 24) |
+						( (Convert.ToUInt64(this.edit_IPAddress4.Text, 16) & 0xff) << 16) |
+						( (Convert.ToUInt64(this.edit_IPAddress5.Text, 16) & 0xff) << 8) |
+						( Convert.ToUInt64(this.edit_IPAddress6.Text, 16) & 0xff) ).ToString("X");
 				}
 				catch
 				{
@@ -266,10 +266,10 @@ namespace BasicControls
 			}
 			set
 			{
-				// The value is parsed as a decimal number, and each part is written as uppercase
-				// hex without a leading zero. For example, 258 gives parts 5 and 6 of "1" and "2".
-				ulong iValue = Convert.ToUInt64(value);
-				this.edit_IPAddress1.Text = ((iValue >> 48) & 0xff).ToString("X");
+				// The value is parsed as a hex number, and each part is written as uppercase
+				// hex without a leading zero. For example, "102" gives parts 5 and 6 of "1" and "2".
+				ulong iValue = Convert.ToUInt64(value, 16);
+				this.edit_IPAddress1.Text = ((iValue >> 40) & 0xff).ToString("X");
 				this.edit_IPAddress2.Text = ((iValue >> 32) & 0xff).ToString("X");
 				this.edit_IPAddress3.Text = ((iValue >> 24) & 0xff).ToString("X");
 				this.edit_IPAddress4.Text = ((iValue >> 16) & 0xff).ToString("X");
@@ -280,13 +280,13 @@ namespace BasicControls
 
 		public void SetAddress(int ip1, int ip2, int ip3, int ip4, int ip5, int ip6)
 		{
-			// Only the low 8 bits are kept, written in decimal, so 300 becomes "44".
-			this.edit_IPAddress1.Text = (ip1  & 0xff).ToString();
-			this.edit_IPAddress2.Text = (ip2 & 0xff).ToString();
-			this.edit_IPAddress3.Text = (ip3 & 0xff).ToString();
-			this.edit_IPAddress4.Text = (ip4 & 0xff).ToString();
-			this.edit_IPAddress5.Text = (ip5 & 0xff).ToString();
-			this.edit_IPAddress6.Text = (ip6 & 0xff).ToString();
+			// Only the low 8 bits are kept, written as two hex digits, so 300 becomes "2C".
+			this.edit_IPAddress1.Text = (ip1  & 0xff).ToString("X2");
+			this.edit_IPAddress2.Text = (ip2 & 0xff).ToString("X2");
+			this.edit_IPAddress3.Text = (ip3 & 0xff).ToString("X2");
+			this.edit_IPAddress4.Text = (ip4 & 0xff).ToString("X2");
+			this.edit_IPAddress5.Text = (ip5 & 0xff).ToString("X2");
+			this.edit_IPAddress6.Text = (ip6 & 0xff).ToString("X2");
 		}
 
 		public void SetMACAddress(string ip1, string ip2, string ip3, string ip4, string ip5, string ip6)
