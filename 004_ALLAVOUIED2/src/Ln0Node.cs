@@ -302,7 +302,7 @@ namespace ALLAVO.UI.ED2
                         // publisher's subtree.
                         foreach (DictionaryEntry tmp in dsetstr_lnnode)
                         {
-                            Inset_pub_dtset = (tmp.Key).ToString();
+                            Inset_pub_dtset = ((KeyValuePair<string, TreeNode>)tmp.Key).Key;
                             TraverseforControlWithIEDNameDtSet(((TreeNode)(tmp.Value)).Nodes);
 
                         }
@@ -446,11 +446,11 @@ namespace ALLAVO.UI.ED2
                 {
                     if (thisnode.Tag != null && thisnode.Tag.GetType() == typeof(tControlWithIEDNameIEDName) && ((tControlWithIEDNameIEDName)thisnode.Tag).apRef == Inset_apname
                         && ((tControlWithIEDNameIEDName)thisnode.Tag).ldInst == Inset_ldevicename && ((tControlWithIEDNameIEDName)thisnode.Tag).Value == Inset_iedname 
-                        && thisnode.Parent.Tag.GetType() == typeof(tGSEControl) && !(dsetstr_lnnode.ContainsKey(((tControl)thisnode.Parent.Tag).datSet)))
+                        && thisnode.Parent.Tag.GetType() == typeof(tGSEControl) && !(dsetstr_lnnode.ContainsKey(new KeyValuePair<string, TreeNode>(((tControl)thisnode.Parent.Tag).datSet, thisnode.Parent.Parent.Parent))))
                     {
                         // Three levels above the subscriber entry is the node kept, and its
                         // subtree is searched for the dataset later.
-                        dsetstr_lnnode.Add(((tControl)thisnode.Parent.Tag).datSet, thisnode.Parent.Parent.Parent);
+                        dsetstr_lnnode.Add(new KeyValuePair<string, TreeNode>(((tControl)thisnode.Parent.Tag).datSet, thisnode.Parent.Parent.Parent), thisnode.Parent.Parent.Parent);
 
                     }
                     // Keeps recursing after a match, so every subscribing control anywhere in the
