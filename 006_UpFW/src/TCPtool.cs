@@ -179,7 +179,7 @@ namespace UpFW
             {
                 while (bytes_read < 11)
                 {
-                    int r = ns.Read(buffer, bytes_read, buffer.Length);
+                    int r = ns.Read(buffer, bytes_read, buffer.Length - bytes_read);
                     if (r <= 0)
                     {
                         server.Close();
@@ -218,7 +218,7 @@ namespace UpFW
             {
                 while (bytes_read < 3)
                 {
-                    int r = ns.Read(buffer, bytes_read, buffer.Length);
+                    int r = ns.Read(buffer, bytes_read, buffer.Length - bytes_read);
                     if (r <= 0)
                     {
                         server.Close();
@@ -317,10 +317,10 @@ namespace UpFW
                 bytes_read = 0;
                 try
                 {
-                    while (bytes_read < 15)
+                    while ((bytes_read < 15) && (localRetry < totalTransRetry))
                     {
 
-                        int r = ns.Read(buffer, bytes_read, buffer.Length);
+                        int r = ns.Read(buffer, bytes_read, buffer.Length - bytes_read);
                         if (r <= 0)
                         {
                             localRetry++;
@@ -393,9 +393,9 @@ namespace UpFW
 
                 try
                 {
-                    while (bytes_read < 15)
+                    while ((bytes_read < 15) && (localRetry < totalTransRetry))
                     {
-                        int r = ns.Read(buffer, bytes_read, buffer.Length);
+                        int r = ns.Read(buffer, bytes_read, buffer.Length - bytes_read);
                         if (r <= 0)
                         {
                             localRetry++;
@@ -939,7 +939,7 @@ namespace UpFW
         {
             try
             {
-                if (!ShakeHand()) return 1;
+                if (!ShakeHand()) return -5;
 
                 Byte[] buffer = new Byte[7];
                 CommandToBuffer("GET", buffer);
@@ -1128,7 +1128,7 @@ namespace UpFW
                     while ((handle < 3) && (localRetry < totalTransRetry))
                     {
                         int r;
-                        if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                        if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                         {
                             localRetry++;
                         }
@@ -1208,7 +1208,7 @@ namespace UpFW
                             while ((handle < 3) && (localRetry < totalTransRetry))
                             {
                                 int r;
-                                if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                                if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                                 {
                                     localRetry++;
                                 }
@@ -1317,7 +1317,7 @@ namespace UpFW
                     while ((handle < 3) && (localRetry < totalTransRetry))
                     {
                         int r;
-                        if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                        if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                         {
                             localRetry++;
                         }
@@ -1403,7 +1403,7 @@ namespace UpFW
                         while ((handle < 3) && (localRetry < totalTransRetry))
                         {
                             int r;
-                            if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                            if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                             {
                                 localRetry++;
                             }
@@ -1489,7 +1489,7 @@ namespace UpFW
                     while (handle < 3)
                     {
                         int r;
-                        if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                        if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                         {
                             if (local_counter == 3)
                             {
@@ -1572,7 +1572,7 @@ namespace UpFW
                     while (handle < 3)
                     {
                         int r;
-                        if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                        if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                         {
 
                             server.Close();
@@ -1633,7 +1633,7 @@ namespace UpFW
                         while (handle < 3)
                         {
                             int r;
-                            if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                            if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                             {
                                 if (localCounter == 3)
                                 {
@@ -1696,7 +1696,7 @@ namespace UpFW
                     while (handle < 3)
                     {
                         int r;
-                        if ((r = ns.Read(buffer, handle, buffer.Length)) <= 0)
+                        if ((r = ns.Read(buffer, handle, buffer.Length - handle)) <= 0)
                         {
 
                             server.Close();
