@@ -112,9 +112,18 @@ public class OnlineTests : IDisposable
         Application.DoEvents();
         Assert.Equal(Port, MainTests.Find<ComboBox>(form, "_combo_Port").Text);
         Assert.Equal("9600", MainTests.Find<ComboBox>(form, "_combo_Baud").Text);
+        MainTests.Find<TextBox>(form, "edit_AccessCode").Text = "12;34"; // saved with the settings
+        MainTests.Find<CheckBox>(form, "checkSaveAccessCode").Checked = true;
         MainTests.Find<Button>(form, "_Connect").PerformClick();
         Assert.Equal(DialogResult.OK, form.DialogResult);
         Assert.Contains(Port, main.Text);
+
+        FormSerialPort again = new FormSerialPort();
+        again.Show();
+        Application.DoEvents();
+        Assert.Equal("12;34", MainTests.Find<TextBox>(again, "edit_AccessCode").Text);
+        Assert.Equal(Port, MainTests.Find<ComboBox>(again, "_combo_Port").Text);
+        again.Close();
     }
 
     [Fact]

@@ -80,6 +80,14 @@ namespace Main
                      ((CCollection<CStringCollection>)DeviceDataSet.CDataSet.DataSet.SystemSettings
                         ).Add("COMM", new CStringCollection())
                     ).GetString("LAST", "0;1;0;0;3;1;0;0;0;0").Split(';');
+                // The access code may itself hold ';', so the other nine fields are the last nine.
+                if (Setting.Length > 10)
+                {
+                    string code = string.Join(";", Setting, 0, Setting.Length - 9);
+                    Array.Copy(Setting, Setting.Length - 9, Setting, 1, 9);
+                    Array.Resize(ref Setting, 10);
+                    Setting[0] = code;
+                }
 
                 edit_AccessCode.Text = Setting[0];
                 _num_Address.Value = decimal.Parse(Setting[1]);
@@ -102,6 +110,15 @@ namespace Main
             }
             catch
             {
+                _num_Address.Value = 1;
+                _combo_Protocol.SelectedIndex = 0;
+                _combo_Port.SelectedIndex = 0;
+                _combo_Baud.SelectedIndex = 3;
+                _combo_Data.SelectedIndex = 1;
+                _combo_Parity.SelectedIndex = 0;
+                _combo_Stop.SelectedIndex = 0;
+                check_EchoCancel.Checked = false;
+                checkSaveAccessCode.Checked = false;
                 ((CCollection<CStringCollection>
                     )DeviceDataSet.CDataSet.DataSet.SystemSettings
                     )["COMM"]["LAST"] = "0;1;0;0;3;1;0;0;0;0";
@@ -118,8 +135,8 @@ namespace Main
             // The "\\.\" device-namespace prefix lets Windows open ports above COM9 by name.
             if (!pPort.Open(Encoding.ASCII.GetBytes(
                 @"\\.\" + _combo_Port.Text),
-                int.Parse(_combo_Baud.Text??"9600"),
-                int.Parse(_combo_Data.Text??"8"),
+                int.Parse((_combo_Baud.Text.Length == 0) ? "9600" : _combo_Baud.Text),
+                int.Parse((_combo_Data.Text.Length == 0) ? "8" : _combo_Data.Text),
                 _combo_Stop.SelectedIndex + 1,
                 _combo_Parity.SelectedIndex))
             {
