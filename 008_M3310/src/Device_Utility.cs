@@ -39,6 +39,7 @@ namespace M3310
             }
             catch
             {
+                return false;
             }
             return true;
         }
