@@ -101,7 +101,11 @@ namespace M3310
             spsSet = CDataSet.DataSet.SetpointsSet;
             functions = CDataSet.DataSet.Device.Functions;
             GenerateFunctionList();
-            if (!LoadAllSetpoints()) this.Close();
+            if (!LoadAllSetpoints())
+            {
+                this.Close();
+                return;
+            }
             this.doc = new CAllSetpointsHtmlDoc(this.browser);
             doc.BeginHtml("M-3310");
             doc.AppendLine("<H1>M-3310 All Setpoints</H1>");
