@@ -115,21 +115,27 @@ namespace M3310
               _List.BeginUpdate();
               // Each checked row is unchecked and then reset at the CURRENT register plus the
               // row's Tag offset. For example, Reactive Power carries offset 90.
-              for (int i = 0; i < m_Count; i++)
+              try
               {
-                 if (_List.Items[i].Checked)
+                 for (int i = 0; i < m_Count; i++)
                  {
-                    _List.Items[i].Checked = false; 
-                    m_DataFlow.Protocol.ResetData(setpoint.Register + (int)_List.Items[i].Tag);
+                    if (_List.Items[i].Checked)
+                    {
+                       _List.Items[i].Checked = false; 
+                       m_DataFlow.Protocol.ResetData(setpoint.Register + (int)_List.Items[i].Tag);
+                    }
                  }
               }
-              _List.EndUpdate();
+              finally
+              {
+                 _List.EndUpdate();
+              }
               // Re-read the whole block so the cleared values and timestamps are shown.
               LoadData();
            }
-           catch
+           catch (Exception ex)
            {
-
+              MessageBox.Show(ex.Message, "Demand", MessageBoxButtons.OK, MessageBoxIcon.Error);
            } 
            
            // Runs after the catch, so the data flow is unlocked even when a reset throws.
@@ -168,6 +174,8 @@ namespace M3310
             catch
             {
                 // Any failure while opening or reading closes the dialog.
+                if (m_DataFlow != null)
+                    m_DataFlow.Lock = false;
                 Close();
             }
         }
