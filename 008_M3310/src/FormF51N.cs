@@ -33,9 +33,9 @@ namespace M3310
             }
             catch
             {
-                // Unlike the other dialogs, a load or bind failure leaves this form open with
-                // whatever was bound so far.
-                return;
+                // A load or bind failure closes the dialog rather than leaving it open partly
+                // bound.
+                Close();
             }
 		}
 
