@@ -143,7 +143,7 @@ namespace M3310
 
         private void MenuItem_Status_Click(object sender, EventArgs e)
         {
-            CSetpointsFile.SaveAs();
+            FormStatus.ShowForm(CDeviceContext.DeviceContext.MainForm);
         }
 
         private void MenuItem_CloseAll_Click(object sender, EventArgs e)
