@@ -169,6 +169,7 @@ namespace Utility
             }
             catch
             {
+                success = false;
             }
 
             m_DataFlow.Lock = false;
