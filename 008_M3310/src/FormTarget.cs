@@ -406,7 +406,7 @@ namespace M3310
 
 		/// <summary>
 		/// Record layout: word 0 is outputs, word 1 is inputs, words 2-3 are picked-up bits, words
-		/// 4-5 are operated bits, word 6 is P, words 8-9 are phase masks, words 15-21 are currents,
+		/// 4-5 are operated bits, word 6 is P, words 8-10 are phase masks, words 15-21 are currents,
 		/// and words 25-34 are the time text. It returns false for an empty slot or a malformed
 		/// record.
 		/// </summary>
@@ -469,6 +469,7 @@ namespace M3310
 					SetPhaseInformation(cCollectionBase2, "F51 W1", phase, 0);
 					phase >>= 3;
 					SetPhaseInformation(cCollectionBase2, "F51 W2", phase, 0);
+					phase = targetData[num];
 					SetPhaseInformation(cCollectionBase2, "F87H", phase, 1);
 					phase >>= 3;
 					SetPhaseInformation(cCollectionBase2, "F87T", phase, 1);
@@ -558,6 +559,10 @@ namespace M3310
 			{
 				// Reuses the cached document unless a comment invalidated it.
 				CreateHtmlDocument();
+				if (m_Browser != null)
+				{
+					m_Document.AssociateToBrowser(m_Browser);
+				}
 				using (StreamWriter streamWriter = new StreamWriter(saveFileDialog.FileName))
 				{
 					streamWriter.Write(m_Document.GetDocumentString());
