@@ -109,7 +109,7 @@ namespace M3310
 			// scale gives Infinity rather than an exception.
 			if(m_KiloMode) Text = (m_RatioForPrimary * value / m_Scale/1000).ToString("F2");
 			else if(m_Scale == 1) Text = value.ToString();
-			else Text = (m_RatioForPrimary * value / m_Scale).ToString(m_FormatString);
+			else Text = (m_RatioForPrimary * value / m_Scale).ToString(m_FormatString == "d" ? "F0" : m_FormatString);
 		}
 
 		/// <summary>
@@ -118,7 +118,7 @@ namespace M3310
 		public void ShowValue(float value)
 		{
 			// This overload applies neither the ratio nor the scale.
-			Text = value.ToString(m_FormatString);
+			Text = value.ToString(m_FormatString == "d" ? "F0" : m_FormatString);
 		}
 
 		/// <summary>
