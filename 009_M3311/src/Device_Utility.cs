@@ -53,12 +53,10 @@ namespace M3311
             }
             catch
             {
-
-                // Do nothing
+                accessChecked = false;
             }
 
-            // Stays true once both link and access checks pass, so a load failure returns false
-            // but an exception after that point still reports success.
+            // True only once both link and access checks pass and nothing after them fails.
             return accessChecked;
         }
     }
