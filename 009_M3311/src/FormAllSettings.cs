@@ -70,6 +70,7 @@ namespace M3311
 					CDeviceContext.DeviceContext.MainForm.Controls.Remove(browser);
 				}
 				browser.Dispose();
+				CDataSet.DataSet.Device.OnUpdataeDeviceData -= new DeviceEvent(OnUpdataeDeviceData);
 				this.Dispose();
 			}
 			catch
@@ -103,6 +104,7 @@ namespace M3311
 			if (!LoadAllSetpoints())
 			{
 				Close();
+				return;
 			}
 
 			doc = new CAllSetpointsHtmlDoc(browser);
