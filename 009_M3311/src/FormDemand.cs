@@ -49,24 +49,31 @@ namespace M3311
                 m_DataFlow.Lock = true;
 
                 _List.BeginUpdate();
-                for (int i = 0; i < m_Count; i++)
+                try
                 {
-                    if (_List.Items[i].Checked)
+                    for (int i = 0; i < m_Count; i++)
                     {
-                        // Unchecking as each reset is sent keeps a second click from resetting the
-                        // same row again.
-                        _List.Items[i].Checked = false;
-                        // The Tag holds the row index, so row i resets the register at CURRENT
-                        // plus i.
-                        m_DataFlow.Protocol.ResetData(setpoint.Register + (int)_List.Items[i].Tag);
+                        if (_List.Items[i].Checked)
+                        {
+                            // Unchecking as each reset is sent keeps a second click from resetting the
+                            // same row again.
+                            _List.Items[i].Checked = false;
+                            // The Tag holds the row index, so row i resets the register at CURRENT
+                            // plus i.
+                            m_DataFlow.Protocol.ResetData(setpoint.Register + (int)_List.Items[i].Tag);
+                        }
                     }
                 }
-                _List.EndUpdate();
+                finally
+                {
+                    _List.EndUpdate();
+                }
 
                 LoadData();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Demand", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // The lock is cleared outside the try, so it is released even when a reset or reload
             // throws.
@@ -102,12 +109,12 @@ namespace M3311
                     bool bLoadCTRatio = (bool)(CDataSet.DataSet.Device.DataCollection["VT"] ?? false);
                     CSetpoint setpoint;
                     setpoint = CDataSet.DataSet.SetpointsSet["SYSTEM"]["VT"];
-                    // The VT group is read from the device only once; the flag is set first, so
-                    // later openings reuse the values already held.
+                    // The VT group is read from the device only once; the flag is set once a read
+                    // succeeds, so later openings reuse the values already held.
                     if (!bLoadCTRatio)
                     {
-                        CDataSet.DataSet.Device.DataCollection.Add("VT", true);
-                        CDataSet.DataSet.DataFlow.LoadData(setpoint, 6);
+                        if (CDataSet.DataSet.DataFlow.LoadData(setpoint, 6))
+                            CDataSet.DataSet.Device.DataCollection.Add("VT", true);
                     }
                     // Ratios are taken in list-row order: three phase rows share each winding's
                     // ratio, then one each for IG W2 and IG W3. Reordering the designer items
@@ -142,6 +149,8 @@ namespace M3311
             catch
             {
                 // Any failure while setting up closes the dialog.
+                if (m_DataFlow != null)
+                    m_DataFlow.Lock = false;
                 Close();
             }
         }
