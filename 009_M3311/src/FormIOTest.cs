@@ -54,6 +54,12 @@ namespace M3311
             }
             catch
             {
+                MessageBox.Show("Outputs could not be closed.", "Output Test", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (this.m_DataFlow != null)
+                    this.m_DataFlow.Lock = false;
             }
         }
 
@@ -76,6 +82,12 @@ namespace M3311
             }
             catch
             {
+                MessageBox.Show("Outputs could not be opened.", "Output Test", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (this.m_DataFlow != null)
+                    this.m_DataFlow.Lock = false;
             }
         }
 
