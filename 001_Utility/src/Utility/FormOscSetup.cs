@@ -133,7 +133,13 @@ namespace Utility
                     CMessages.ShowErrorMessage("  Failed to clear oscillograph records.    ");
                 }
             }
-            catch { }
+            catch
+            {
+                if (dataFlow != null)
+                {
+                    dataFlow.Lock = false;
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)
