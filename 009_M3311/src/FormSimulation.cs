@@ -120,6 +120,7 @@ namespace M3311
 				}
 				if ( remain != 0 )
 				{
+					m_DataFlow.Protocol.WriteData( Register_command, CMD_read );
 					m_DataFlow.Protocol.ReadData( Register_data, buffer, DataSize*number, remain );
 				}
 			}
