@@ -93,7 +93,7 @@ namespace M3311 {
             this.Font = CDeviceContext.SystemFont;
             this.autoSize = new CAutoSize(this);
             this.SuspendLayout();
-            CFunctions functions = CDataSet.DataSet.Device.Functions.SubFunctions;
+            CFunctions functions = CDataSet.DataSet.Device == null ? null : CDataSet.DataSet.Device.Functions.SubFunctions;
             int num3 = (int)(group_Status.Controls.Count - 1);
             for (int i = 0; i <= num3; i++) {
                 // Children are read from the last one added, so functions[0] goes to cExLabel1 at
@@ -101,6 +101,7 @@ namespace M3311 {
                 // labels, and every child must be a CStatusLabel.
                 CStatusLabel label = (CStatusLabel)this.group_Status.Controls[num3 - i];
                 label.SetLedControl(led_Pickup, led_Timeout);
+                if (functions == null) continue;
                 label.Text = functions[i].Name;
                 label.BitMask = functions[i].BitField;
                 label.Enabled = (bool)functions[i].Enabled;
