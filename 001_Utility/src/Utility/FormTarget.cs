@@ -385,14 +385,14 @@ namespace Utility
                 // high half the operated phases (column 1) of the same winding.
                 SetPhaseInformation(states, "F51 W1", F50state, 0);
                 F50state >>= 3;
-                SetPhaseInformation(states, "F51 W1", F50state, 1);
-                F50state >>= 5;
                 SetPhaseInformation(states, "F51 W2", F50state, 0);
+                F50state >>= 5;
+                SetPhaseInformation(states, "F51 W1", F50state, 1);
                 F50state >>= 3;
                 SetPhaseInformation(states, "F51 W2", F50state, 1);
                 F50state = targetData[os++];
                 SetPhaseInformation(states, "F51 W3", F50state, 0);
-                F50state >>= 3;
+                F50state >>= 8;
                 SetPhaseInformation(states, "F51 W3", F50state, 1);
                 F50state >>= 5;
 
