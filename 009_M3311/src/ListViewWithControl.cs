@@ -16,6 +16,7 @@ namespace M3311
 	{
 		private System.Windows.Forms.ListViewItem m_CurrentItem;
 		private int m_SubitemIndex;
+		private bool m_Cancel;
 		private System.Drawing.Point m_Location;
 		private const int WM_HSCROLL = 0x0114;
 		private const int WM_VSCROLL = 0x0115; 
@@ -131,7 +132,8 @@ namespace M3311
 		void OnTextLostFocus(object sender, EventArgs e)
 		{
 			// The text box and number field commit their value on Validated, so moving focus away
-			// saves the edit.
+			// saves the edit, unless Escape cancelled it.
+			if (m_Cancel) { m_Cancel = false; return; }
 			m_CurrentItem.SubItems[m_SubitemIndex].Text = ((Control) sender).Text;
 			((Control) sender).Hide();
 			if (OnSubItemChanged != null)
@@ -143,6 +145,7 @@ namespace M3311
 			// Escape (27) hides the editor without writing its text back, which cancels the edit.
 			if (e.KeyChar == 27)
 			{
+				m_Cancel = true;
 				((Control) sender).Hide();
 				return;
 			}
@@ -226,6 +229,7 @@ namespace M3311
 			// The editor starts with the cell's current text, so closing it without a change
 			// leaves the cell as it was.
 			c.Text = m_CurrentItem.SubItems[m_SubitemIndex].Text;
+			m_Cancel = false;
 			c.Show();
 			c.Focus();
 		}
