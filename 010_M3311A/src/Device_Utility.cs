@@ -53,6 +53,7 @@ namespace M3311A
             }
             catch
             {
+                return false;
             }
 
             return true;
