@@ -73,6 +73,11 @@ namespace M3311A
 				return;
 			}
 
+			if (count > 65536 - address)
+			{
+				count = 65536 - address;
+			}
+
 			// Reads go in blocks of SIZE. A count of 40 gives blocks of 16 at address and
 			// address+16, then 8 at address+32.
 			int rows = count / SIZE;
