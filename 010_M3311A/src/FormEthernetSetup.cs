@@ -79,12 +79,22 @@ namespace M3311A
 					// The data flow is locked so the restart command is not interleaved with other
 					// traffic.
 					dataflow.Lock = true;
-					dataflow.Protocol.ResetData( this.m_Setpoints[ "RESTART" ].Register );
-					dataflow.Lock = false;
+					try
+					{
+						dataflow.Protocol.ResetData( this.m_Setpoints[ "RESTART" ].Register );
+					}
+					finally
+					{
+						dataflow.Lock = false;
+					}
 				}
 			}			
-			catch
+			catch ( Exception ex )
 			{
+				CMessages.ShowInformationMessage( ex.Message, "Ethernet" );
+				// SaveSetpoints has already set OK; the failed restart keeps the dialog open.
+				this.DialogResult = DialogResult.None;
+				return;
 			}
 			this.DialogResult = DialogResult.OK;
 		}
