@@ -343,9 +343,9 @@ namespace M3311A
         {
             LoadIOSetpoints();
 
-            for (int i = 0; i < m_FunctionLabels.Length; i++)
+            for (int i = 0; i < m_SubFunctionLabels.Length; i++)
             {
-                RefreshLink(m_FunctionLabels[i], io[i].InputSetpoint);
+                RefreshLink(m_SubFunctionLabels[i], io[i].InputSetpoint);
             }
             io.Refresh();
         }
