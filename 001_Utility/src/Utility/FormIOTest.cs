@@ -196,6 +196,13 @@ namespace Utility
             catch
             {
             }
+            finally
+            {
+                if (m_DataFlow != null)
+                {
+                    m_DataFlow.Lock = false;
+                }
+            }
         }
 
         private void button_Close_Click(Object sender, EventArgs e)
@@ -226,6 +233,13 @@ namespace Utility
             }
             catch
             {
+            }
+            finally
+            {
+                if (m_DataFlow != null)
+                {
+                    m_DataFlow.Lock = false;
+                }
             }
         }
 
