@@ -393,11 +393,13 @@ namespace M3311A
                             {
                                 m_DataFlow.Protocol.ReadBlock(0x06A4, cacheStream.GetBuffer(), 0, 130);
                                 // Setting j to 3 ends the retry loop after the first successful
-                                // read. Up to three attempts are made, and failures are swallowed.
+                                // read. Up to three attempts are made, and a third failure ends the download.
                                 j = 3;
                             }
                             catch (Exception)
                             {
+                                if (j == 2)
+                                    throw;
                             }
                         }
 
@@ -456,6 +458,8 @@ namespace M3311A
                                 }
                                 catch (Exception )
                                 {
+                                    if (j == 2)
+                                        throw;
                                 }
                             }
 
