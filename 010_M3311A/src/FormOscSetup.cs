@@ -137,6 +137,10 @@ namespace M3311A
             }
             catch
             {
+                if (comm != null)
+                {
+                    comm.Lock = false;
+                }
             }
         }
 
@@ -186,6 +190,10 @@ namespace M3311A
             }
             catch
             {
+                if (comm != null)
+                {
+                    comm.Lock = false;
+                }
             }
         }
 
