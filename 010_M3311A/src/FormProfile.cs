@@ -108,8 +108,8 @@ namespace M3311A
             // Lets the question box disappear before the blocking device writes start.
             Application.DoEvents();
 
-            // Lock is held for all writes. Exceptions are swallowed, so it is released below on
-            // every path, and the dialog still returns OK.
+            // Lock is held for all writes and is released on every path. An exception shows an
+            // error and leaves the dialog open.
             m_DataFlow.Lock = true;
             bool bResult = true;
             try
@@ -152,8 +152,11 @@ namespace M3311A
                         break;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                m_DataFlow.Lock = false;
+                CMessages.ShowErrorMessage(ex.Message);
+                return;
             }
             m_DataFlow.Lock = false;
             this.DialogResult = DialogResult.OK;
