@@ -104,17 +104,18 @@ namespace M3311A
                 openFile.Filter = "Sequence of events files (*.evt)|*.evt|All files (*.*)|*.*";
                 if (openFile.ShowDialog(this) == DialogResult.OK)
                 {
-                    m_Events = new CCollectionBase();
+                    CCollectionBase events = new CCollectionBase();
                     string id = "";
                     // The id read from the file is compared below with the current device, so
                     // records from another relay model are not shown.
-                    if (!CArchive.LoadObjects(openFile.FileName, m_Events, "SER", ref id))
+                    if (!CArchive.LoadObjects(openFile.FileName, events, "SER", ref id))
                     {
                         ShowLoadErrorMessage();
                     }
                     else if (id == CDataSet.DataSet.Device.DeviceID.ToString())
                     {
                         //ok load this data
+                        m_Events = events;
                         InitializeEventView();
                         doc = null;
                     }
@@ -200,6 +201,7 @@ namespace M3311A
                 listEvent.BeginUpdate();
                 //add event items
                 m_TotalEventCount = des.Count;
+                m_RangeStart = 1;
                 m_RangeEnd = m_TotalEventCount; //default end is the last event
                 for (int i = 0; i < des.Count; i++)
                 {
