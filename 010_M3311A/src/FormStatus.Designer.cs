@@ -163,7 +163,7 @@ namespace M3311A
         private void OnUpdateName(DeviceDataSet.CDeviceBase device, object id)
         {
             CFunctions sub = CDataSet.DataSet.Device.Functions.SubFunctions;
-            for (int i = group_Status.Controls.Count, j = 0; j < i; ++j)
+            for (int i = group_Status.Controls.Count, j = 0; j < i && j < sub.Count; ++j)
             {
                 ((CStatusLabel)group_Status.Controls[i - j - 1]).Enabled = sub[j].Enabled;
             }
