@@ -125,6 +125,8 @@ namespace M3311A
                 {
                     return false;
                 }
+
+                m_PresetValue = edit_Preset.Value;
             }
 
             return true;
