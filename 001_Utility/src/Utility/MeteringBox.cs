@@ -87,8 +87,8 @@ namespace Utility
             set
             {
                 // Null or "d" forces scale 1 so ShowValue prints the raw integer; setting
-                // ValueScale later would reapply the ratio but format with "d", which a float does
-                // not accept.
+                // ValueScale later would reapply the ratio and show the result rounded to a
+                // whole number.
                 if (null == value || "d" == value)
                 {
                     m_Scale = 1;
@@ -116,7 +116,7 @@ namespace Utility
             }
             else
             {
-                Text = ((float)m_RatioForPrimary * value / m_Scale).ToString(m_FormatString);
+                Text = ((float)m_RatioForPrimary * value / m_Scale).ToString(FloatFormatString());
             }
         }
 
@@ -133,14 +133,20 @@ namespace Utility
             }
             else
             {
-                Text = ((double)m_RatioForPrimary * (double)value / m_Scale).ToString(m_FormatString);
+                Text = ((double)m_RatioForPrimary * (double)value / m_Scale).ToString(FloatFormatString());
             }
         }
 
         public void ShowValue(float value)
         {
             // The float overload never applies the ratio, the scale or kilo mode.
-            Text = ((float)value).ToString(m_FormatString);
+            Text = ((float)value).ToString(FloatFormatString());
+        }
+
+        private string FloatFormatString()
+        {
+            // Floating types do not accept "d", so show them as whole numbers instead.
+            return "d" == m_FormatString ? "F0" : m_FormatString;
         }
 
         [DefaultValue((string)null)]
