@@ -505,7 +505,7 @@ namespace Utility
         public bool ModifyMode
         {
             get { return m_ModifyMode; }
-            set { m_ModifyMode = true; }
+            set { m_ModifyMode = value; }
         }
 
         //
@@ -1170,7 +1170,7 @@ namespace Utility
             m_SubBlockChanged = true;
             AppendLine("<DIV class='D1'>" + caption + "</DIV>");
             // A value past the end of text prints "Different" instead of two names.
-            if (Setpoint.Value > text.Length || FileSetpoint.Value > text.Length)
+            if (Setpoint.Value >= text.Length || FileSetpoint.Value >= text.Length)
             {
                 AppendLine("<DIV class='D4'>Different</DIV>");
                 return;
@@ -1236,6 +1236,7 @@ namespace Utility
                 {
                     return "";
                 }
+                m_SubBlockChanged = true;
 
                 AppendLine("<DIV class='D1'>" + caption + "</DIV>");
 
@@ -1354,6 +1355,7 @@ namespace Utility
                     return "";
                 }
 
+                m_SubBlockChanged = true;
                 AppendLine("<DIV class='D1'>" + caption + "</DIV>");
                 AppendLine("<DIV class='D2'>" + ((nVal2 == 0) ? text[0] : text[1]) + "</DIV>");
 
@@ -1408,6 +1410,7 @@ namespace Utility
                     return "";
                 }
 
+                m_SubBlockChanged = true;
                 AppendLine("<DIV class='D1'>" + caption + "</DIV>");
                 AppendLine("<DIV class='D2'>" + ((nVal2 == 0) ? text[0] : text[1]) + "</DIV>");
                 if (bFileSetpointsValid == true)
@@ -1638,13 +1641,13 @@ namespace Utility
                 Append("</DIV>");
             m_SubBlockChanged = true;
             AppendLine("<DIV class='D1'>" + caption + "</DIV>");
-            if ((Setpoint.Value - baseIndex) > text.Length || (FileSetpoint.Value - baseIndex) > text.Length)
+            if ((Setpoint.Value - baseIndex) >= text.Length || (FileSetpoint.Value - baseIndex) >= text.Length)
             {
                 AppendLine("<DIV class='D4'>Different</DIV>");
                 return;
             }
-            AppendLine("<DIV class='D2'>" + text[Setpoint.Value + baseIndex] + "</DIV>");
-            AppendLine("<DIV class='D3'>" + text[FileSetpoint.Value + baseIndex] + "</DIV>");
+            AppendLine("<DIV class='D2'>" + text[Setpoint.Value - baseIndex] + "</DIV>");
+            AppendLine("<DIV class='D3'>" + text[FileSetpoint.Value - baseIndex] + "</DIV>");
         }
 
         //
@@ -2093,7 +2096,7 @@ namespace Utility
 
                 ShowDisabledEnabled("Function Enable: ", 1);
                 ShowInputs("Block Input", prefix + ".INPUTS");
-                ShowInputs("Output", prefix + ".OUTPUTS");
+                ShowOutputs("Output", prefix + ".OUTPUTS");
             }
             catch
             {
