@@ -86,6 +86,7 @@ namespace M3311B
                 }
                 // The browser and this form are both disposed once the dialog returns.
                 w.Dispose();
+                OnClosed(EventArgs.Empty);
                 Dispose();
             }
             catch
@@ -121,6 +122,7 @@ namespace M3311B
             if (!LoadAllSetpoints())
             {
                 Close();
+                return;
             }
 
             CDeviceBase device = CDataSet.DataSet.Device;
