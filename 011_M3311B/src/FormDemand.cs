@@ -76,22 +76,31 @@ namespace M3311B
                 // Disable polling
                 m_DataFlow.Lock = true;
                 _List.BeginUpdate();
-                for (int i = 0; i < m_Count; ++i)
+                try
                 {
-                    if (_List.Items[i].Checked)
+                    for (int i = 0; i < m_Count; ++i)
                     {
-                        _List.Items[i].Checked = false;
-                        // Register is the CURRENT base plus the channel from the tag. Tags exist
-                        // only after a successful load.
-                        m_DataFlow.Protocol.ResetData(sp.Register + (int)_List.Items[i].Tag);
+                        if (_List.Items[i].Checked)
+                        {
+                            _List.Items[i].Checked = false;
+                            // Register is the CURRENT base plus the channel from the tag. Tags exist
+                            // only after a successful load.
+                            m_DataFlow.Protocol.ResetData(sp.Register + (int)_List.Items[i].Tag);
+                        }
                     }
                 }
-                _List.EndUpdate();
+                finally
+                {
+                    _List.EndUpdate();
+                }
 
                 // Reread so the cleared maxima show at once.
                 LoadData();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Text);
+            }
             // Released after the catch, so polling resumes even when a reset throws.
             m_DataFlow.Lock = false;
 
@@ -130,8 +139,8 @@ namespace M3311B
                     {
                         // The VT flag marks that the nine setpoints from VT were read once for
                         // this data set, so later opens skip the read.
-                        CDataSet.DataSet.Device.DataCollection.Add("VT", true);
-                        CDataSet.DataSet.DataFlow.LoadData(sp, 9);
+                        if (CDataSet.DataSet.DataFlow.LoadData(sp, 9))
+                            CDataSet.DataSet.Device.DataCollection.Add("VT", true);
                     }
 
                     // The five setpoints after VT hold the CT ratios. The first three are each
@@ -167,7 +176,14 @@ namespace M3311B
                     button_Reset.Enabled = false;
                 }
             }
-            catch { Close(); }
+            catch
+            {
+                if (m_DataFlow != null)
+                {
+                    m_DataFlow.Lock = false;
+                }
+                Close();
+            }
         }
         #endregion
 
