@@ -189,6 +189,7 @@ public class M3311BTests : IDisposable
         Group("51")["W2.O"].Value = 1 << 2; // output 3
         Group("87")["T.S2"].Value = 95;
         Group("TCM")["2.DRDL"].Value = 45; // TCM #2
+        Group("BM")["SEL"].Value = 4; // bit 2: W3 times by I²T
         Assert.True(CSetpointsFile.Save(edit));
         CDeviceContext.DeviceContext.SwitchContextToMain();
 
@@ -231,6 +232,7 @@ public class M3311BTests : IDisposable
         Assert.Matches("Outputs:</DIV>\\s*<DIV class='D2'>3</DIV>", html);
         Assert.Matches("Slope #2:</DIV>\\s*<DIV class='D2'>95</DIV>\\s*<DIV class='D3'>75</DIV>", html);
         Assert.Matches("TCM #2</DIV>\\s*<DIV[^>]*>Drop Delay:</DIV>\\s*<DIV class='D2'>45</DIV>\\s*<DIV class='D3'>30</DIV>", html);
+        Assert.Matches("BM W3</DIV>\\s*<DIV[^>]*>Timing Method:</DIV>\\s*<DIV class='D2'>I²T</DIV>\\s*<DIV class='D3'>IT</DIV>", html);
         Assert.Equal(110, cloned);
         Assert.Equal(new[] { "Save" }, dialogs); // every block printed; Save wrote the edit side
         CSetpointsSet saved = new CSetpointsSet();

@@ -2232,7 +2232,7 @@ namespace M3311B
             doc.ShowFunctionDisableEnable(functions[2], "Function Enable:", "W3.E", new string[] { "Disable", "Enable" });
             doc.ShowDifference("Pickup:", "W3.PU");
             doc.ShowDifference("Time Delay:", "W3.DL");
-            doc.ShowOption("Timing Method:", "SEL", new string[] { "IT", "I²T" }, 3);
+            doc.ShowOption("Timing Method:", "SEL", new string[] { "IT", "I²T" }, 4);
             doc.ShowDifference("Preset Accumulator Phase A:", "W3.ARCA");
             doc.ShowDifference("Preset Accumulator Phase B:", "W3.ARCB");
             doc.ShowDifference("Preset Accumulator Phase C:", "W3.ARCC");
@@ -2273,7 +2273,7 @@ namespace M3311B
             doc.ShowFunctionDisableEnable(functions[2], "Function Enable:", "W3.E", new string[] { "Disable", "Enable" });
             doc.ShowDifference("Pickup:", "W3.PU");
             doc.ShowDifference("Time Delay:", "W3.DL");
-            doc.ShowOption("Timing Method:", "SEL", new string[] { "IT", "I²T" }, 3);
+            doc.ShowOption("Timing Method:", "SEL", new string[] { "IT", "I²T" }, 4);
             doc.ShowDifference("Preset Accumulator Phase A:", "W3.ARCA");
             doc.ShowDifference("Preset Accumulator Phase B:", "W3.ARCB");
             doc.ShowDifference("Preset Accumulator Phase C:", "W3.ARCC");
@@ -2284,7 +2284,7 @@ namespace M3311B
             doc.ShowFunctionDisableEnable(functions[3], "Function Enable:", "W4.E", new string[] { "Disable", "Enable" });
             doc.ShowDifference("Pickup:", "W4.PU");
             doc.ShowDifference("Time Delay:", "W4.DL");
-            doc.ShowOption("Timing Method:", "SEL", new string[] { "IT", "I²T" }, 3);
+            doc.ShowOption("Timing Method:", "SEL", new string[] { "IT", "I²T" }, 8);
             doc.ShowDifference("Preset Accumulator Phase A:", "W4.ARCA");
             doc.ShowDifference("Preset Accumulator Phase B:", "W4.ARCB");
             doc.ShowDifference("Preset Accumulator Phase C:", "W4.ARCC");
