@@ -101,9 +101,12 @@ public class M3311BTests : IDisposable
         ToolStripItem phase = M3311AOnlineTests.Items(m_Main.MainMenuStrip.Items).First(i => (string)i.Tag == "PHASE"); // Monitor › Phasor Diagram
         phase.PerformClick();
         Form diagram = m_Main.MdiChildren.OfType<M3311B.FormPhaseDiagram>().First();
-        Control w1ia = (Control)((System.Array)typeof(M3311B.FormPhaseDiagram).GetField("m_Metering", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(diagram)).GetValue(4);
+        System.Array boxes = (System.Array)typeof(M3311B.FormPhaseDiagram).GetField("m_Metering", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(diagram);
+        Control w1ia = (Control)boxes.GetValue(4);
         OnlineTests.WaitFor(() => w1ia.Text.StartsWith("5"));
         Assert.StartsWith("5.00", w1ia.Text);
+        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(boxes.GetValue(15), new object[] { System.EventArgs.Empty }); // a click on a box selects its vector
+        Assert.Equal(15, ((Utility.CVectorsGraph)typeof(M3311B.FormPhaseDiagram).GetField("m_VectorGraph", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(diagram)).SelectedIndex);
         foreach (Form child in m_Main.MdiChildren) child.Close();
     }
 

@@ -218,7 +218,10 @@ namespace M3311B
                 // Disable voltages if Voltages are disabled
                 OnSetpointsChanged(null,null);
             }
-            catch { }
+            catch
+            {
+                BeginInvoke(new MethodInvoker(Close));
+            }
         }
 
         // Handle setpoints onchage event
@@ -356,7 +359,8 @@ namespace M3311B
             CSetpoints sp = m_SystemSetpoints;
             // Removing through a new delegate works because delegates compare equal when target
             // and method match.
-            sp.OnSetpointsChanged -= new Setpoints_Event(OnSetpointsChanged);
+            if (null != sp)
+                sp.OnSetpointsChanged -= new Setpoints_Event(OnSetpointsChanged);
 
             // Phasors
             if (null != m_DataFlow)
@@ -463,9 +467,9 @@ namespace M3311B
 
         private void meteringBox_Click(object sender, EventArgs e)
         {
-            // The selected vector is the box's TabIndex minus meteringBoxVa's (50). Changing tab
-            // indexes in the designer changes which vector a click selects.
-            m_VectorGraph.SelectedIndex = ((MeteringBox)sender).TabIndex - meteringBoxVa.TabIndex;
+            // The selected vector is the box's position in m_Metering, which follows the Next
+            // chain built in Load.
+            m_VectorGraph.SelectedIndex = Array.IndexOf(m_Metering, (MeteringBox)sender);
             m_VectorGraph.Refresh();
             _Graph.Invalidate();
         }
