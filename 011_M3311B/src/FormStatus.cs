@@ -210,7 +210,7 @@ namespace M3311B
             CFunctions subFunctions = CDataSet.DataSet.Device.Functions.SubFunctions;
 
             int n = group_Status.Controls.Count;
-            for (int i = 0; i < n; i++)
+            for (int i = 0; i < n && i < subFunctions.Count; i++)
             {
                 CStatusLabel label = group_Status.Controls[n - i - 1] as CStatusLabel;
 
