@@ -136,7 +136,10 @@ namespace Utility
                 }
 
             }
-            catch { }
+            catch
+            {
+                BeginInvoke(new MethodInvoker(Close));
+            }
         }
         /// <summary>
         /// Acts like a radio group: every item except the clicked one is unchecked, and the clicked
