@@ -70,22 +70,29 @@ namespace M3311A
                 CSetpoint setpoint = m_Setpoints["CURRENT"];
                 m_DataFlow.Lock = true;
                 this._List.BeginUpdate();
-                for (int i = 0; i < m_Count; i++)
+                try
                 {
-                    if (this._List.Items[i].Checked)
+                    for (int i = 0; i < m_Count; i++)
                     {
-                        this._List.Items[i].Checked = false;
-                        // Uses the channel index stored in Tag at first load. The row is unchecked
-                        // before its reset is sent.
-                        m_DataFlow.Protocol.ResetData(setpoint.Register + (int)this._List.Items[i].Tag);
+                        if (this._List.Items[i].Checked)
+                        {
+                            this._List.Items[i].Checked = false;
+                            // Uses the channel index stored in Tag at first load. The row is unchecked
+                            // before its reset is sent.
+                            m_DataFlow.Protocol.ResetData(setpoint.Register + (int)this._List.Items[i].Tag);
+                        }
                     }
                 }
-                this._List.EndUpdate();
+                finally
+                {
+                    this._List.EndUpdate();
+                }
                 // Re-reads so the list shows the values after the reset.
                 LoadData();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Demand", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             m_DataFlow.Lock = false;
             Cursor.Current = Cursors.Default;
@@ -119,8 +126,8 @@ namespace M3311A
                     Setpoint.CSetpoint setpoint = CDataSet.DataSet.SetpointsSet["SYSTEM"]["VT"];
                     if (!bValue)
                     {
-                        CDataSet.DataSet.Device.DataCollection.Add("VT", true);
-                        CDataSet.DataSet.DataFlow.LoadData(setpoint, 9);
+                        if (CDataSet.DataSet.DataFlow.LoadData(setpoint, 9))
+                            CDataSet.DataSet.Device.DataCollection.Add("VT", true);
                     }
                     setpoint = setpoint.Next;
                     // Ratio = Value / Scale; for example, Value 2000 with Scale 10 gives 200.
@@ -161,6 +168,8 @@ namespace M3311A
             }
             catch
             {
+                if (m_DataFlow != null)
+                    m_DataFlow.Lock = false;
                 this.Close();
             }
         }
