@@ -478,6 +478,10 @@ namespace Utility
             if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
             CreateHtmlDocument();
+            if (m_Browser != null)
+            {
+                m_Document.AssociateToBrowser(m_Browser);
+            }
             using (StreamWriter writer = new StreamWriter(dlg.FileName))
             {
                 writer.Write(m_Document.GetDocumentString());
