@@ -48,6 +48,9 @@ namespace M3310
             }
             catch
             {
+                // A load or bind failure closes the dialog rather than leaving it open partly
+                // bound.
+                Close();
             }
         }
 
