@@ -111,8 +111,7 @@ namespace M3310
 			outputs1.SetAutoCheck(false);
 			inputs1.SetBitGroupBaseZero();
 			meterList.BeginUpdate();
-			int i = 0;
-			while (i < meterList.Items.Count)
+			for (int i = 0; i < meterList.Items.Count; i++)
 			{
 				ListViewItem listViewItem = meterList.Items[i];
 				// Without this, the per-subitem ForeColor below is ignored. The added subitem
@@ -120,10 +119,6 @@ namespace M3310
 				listViewItem.UseItemStyleForSubItems = false;
 				listViewItem.SubItems.Add("");
 				listViewItem.SubItems[1].ForeColor = Color.Blue;
-				checked
-				{
-					i++;
-				}
 			}
 			meterList.EndUpdate();
 		}
@@ -139,15 +134,15 @@ namespace M3310
 				}
 				// The status word is read two registers past METER/IO. A negative result means the
 				// read failed.
-				int num = commDataFlow.LoadData(checked(((Setpoint.CCollection<Setpoint.CSetpoint>)(Setpoint.CSetpoints)DeviceDataSet.CDataSet.DataSet.SetpointsSet["METER"])["IO"].Register + 2));
-				if (num < 0)
+				int status = commDataFlow.LoadData(checked(DeviceDataSet.CDataSet.DataSet.SetpointsSet["METER"]["IO"].Register + 2));
+				if (status < 0)
 				{
 					Utility.CMessages.ShowLoadSetpointsErrorMessage();
 					return;
 				}
 				// Bit 3 clear means the relay holds no stored targets, so there is nothing to
 				// clear.
-				if ((num & 8) == 0)
+				if ((status & 8) == 0)
 				{
 					Utility.CMessages.ShowInformationMessage(" No target available.    ", "Targets");
 					return;
@@ -157,7 +152,7 @@ namespace M3310
 					return;
 				}
 				commDataFlow.Lock = true;
-				if (commDataFlow.Protocol.ResetData(((Setpoint.CCollection<Setpoint.CSetpoint>)(Setpoint.CSetpoints)DeviceDataSet.CDataSet.DataSet.SetpointsSet["TARGET"])["CLEAR"].Register))
+				if (commDataFlow.Protocol.ResetData(DeviceDataSet.CDataSet.DataSet.SetpointsSet["TARGET"]["CLEAR"].Register))
 				{
 					commDataFlow.Lock = false;
 					Utility.CMessages.ShowInformationMessage("The target history was cleared successfully.  ", "Target");
@@ -183,7 +178,7 @@ namespace M3310
 					return;
 				}
 				commDataFlow.Lock = true;
-				Setpoint.CSetpoint cSetpoint = ((Setpoint.CCollection<Setpoint.CSetpoint>)(Setpoint.CSetpoints)DeviceDataSet.CDataSet.DataSet.SetpointsSet["TARGET"])["RESET"];
+				Setpoint.CSetpoint cSetpoint = DeviceDataSet.CDataSet.DataSet.SetpointsSet["TARGET"]["RESET"];
 				// A value of 1 from the RESET register means trip conditions are still present,
 				// and the LEDs cannot be reset.
 				if (commDataFlow.Protocol.ReadData(cSetpoint.Register) == 1)
@@ -245,14 +240,14 @@ namespace M3310
 		{
 			try
 			{
-				m_Setpoints = (Setpoint.CSetpoints)DeviceDataSet.CDataSet.DataSet.SetpointsSet["TARGET"];
+				m_Setpoints = DeviceDataSet.CDataSet.DataSet.SetpointsSet["TARGET"];
 				DeviceDataSet.CDataSet.DataSet.DataFlow.Lock = true;
 				Utility.DialogWorker dialogWorker = new Utility.DialogWorker();
 				dialogWorker.Message = "Downloading targets from the relay ... ";
 				dialogWorker.ProgressStyle = ProgressBarStyle.Marquee;
 				// OnDownloading runs while the progress dialog is shown. The data is complete only
 				// after ShowDialog returns.
-				dialogWorker.OnWorking = (Utility.DialogWorker.Delegate_Download)Delegate.Combine(dialogWorker.OnWorking, new Utility.DialogWorker.Delegate_Download(OnDownloading));
+				dialogWorker.OnWorking += new Utility.DialogWorker.Delegate_Download(OnDownloading);
 				dialogWorker.ShowDialog();
 				DeviceDataSet.CDataSet.DataSet.DataFlow.Lock = false;
 				// The HTML is built once here and cached in m_Document. Later saves and prints
@@ -269,8 +264,8 @@ namespace M3310
 		{
 			try
 			{
-				Setpoint.CCollectionBase cCollectionBase = (Setpoint.CCollectionBase)m_Targets["DATA"];
-				if (cCollectionBase.Count == 0)
+				Setpoint.CCollectionBase records = (Setpoint.CCollectionBase)m_Targets["DATA"];
+				if (records.Count == 0)
 				{
 					Utility.CMessages.ShowInformationMessage("    No target available.           ", "Targets");
 					// With no records the form is closed right away instead of showing an empty
@@ -280,12 +275,11 @@ namespace M3310
 				else
 				{
 					targetList.BeginUpdate();
-					int num = cCollectionBase.Count - 1;
-					for (int i = 0; i <= num; i = checked(i + 1))
+					for (int i = 0; i < records.Count; i++)
 					{
 						ListViewItem listViewItem = new ListViewItem((i + 1).ToString());
 						listViewItem.UseItemStyleForSubItems = false;
-						listViewItem.SubItems.Add((string)((Setpoint.CCollectionBase)cCollectionBase[i])["T"]);
+						listViewItem.SubItems.Add((string)((Setpoint.CCollectionBase)records[i])["T"]);
 						listViewItem.SubItems[1].ForeColor = Color.Blue;
 						targetList.Items.Add(listViewItem);
 					}
@@ -304,34 +298,32 @@ namespace M3310
 		{
 			if (0 != targetList.SelectedItems.Count)
 			{
-				int num = targetList.SelectedIndices[0];
+				int index = targetList.SelectedIndices[0];
 				try
 				{
-					group_Target.Text = "Target #" + checked(num + 1).ToString();
-					Setpoint.CCollectionBase cCollectionBase = (Setpoint.CCollectionBase)((Setpoint.CCollectionBase)m_Targets["DATA"])[num];
+					group_Target.Text = "Target #" + checked(index + 1).ToString();
+					Setpoint.CCollectionBase target = (Setpoint.CCollectionBase)((Setpoint.CCollectionBase)m_Targets["DATA"])[index];
 					// Values were stored as boxed int, so they are unboxed as int before
 					// converting to uint.
-					inputs1.SetValue((uint)(int)((Setpoint.CCollection<object>)cCollectionBase)["I"]);
-					outputs1.SetValue((uint)(int)((Setpoint.CCollection<object>)cCollectionBase)["O"]);
-					string[] array = (string[])((Setpoint.CCollection<object>)cCollectionBase)["M"];
+					inputs1.SetValue((uint)(int)target["I"]);
+					outputs1.SetValue((uint)(int)target["O"]);
+					string[] meters = (string[])target["M"];
 					meterList.BeginUpdate();
-					int num2 = meterList.Items.Count - 1;
-					for (int i = 0; i <= num2; i = checked(i + 1))
+					for (int i = 0; i < meterList.Items.Count; i++)
 					{
-						meterList.Items[i].SubItems[1].Text = array[i];
+						meterList.Items[i].SubItems[1].Text = meters[i];
 					}
 					meterList.EndUpdate();
 					functionList.Items.Clear();
-					Setpoint.CCollectionBase cCollectionBase2 = (Setpoint.CCollectionBase)((Setpoint.CCollection<object>)cCollectionBase)["F"];
+					Setpoint.CCollectionBase functions = (Setpoint.CCollectionBase)target["F"];
 					functionList.BeginUpdate();
-					int num3 = cCollectionBase2.Count - 1;
-					for (int j = 0; j <= num3; j = checked(j + 1))
+					for (int j = 0; j < functions.Count; j++)
 					{
-						string[] array2 = (string[])cCollectionBase2[j];
-						ListViewItem listViewItem = new ListViewItem(((Setpoint.CCollectionBase)cCollectionBase2).GetKey(j));
+						string[] states = (string[])functions[j];
+						ListViewItem listViewItem = new ListViewItem(functions.GetKey(j));
 						listViewItem.UseItemStyleForSubItems = false;
-						listViewItem.SubItems.Add(array2[0]);
-						listViewItem.SubItems.Add(array2[1]);
+						listViewItem.SubItems.Add(states[0]);
+						listViewItem.SubItems.Add(states[1]);
 						listViewItem.SubItems[1].ForeColor = Color.Blue;
 						listViewItem.SubItems[2].ForeColor = Color.Red;
 						functionList.Items.Add(listViewItem);
@@ -355,17 +347,16 @@ namespace M3310
 				try
 				{
 					DeviceDataSet.CCommDataFlow commDataFlow = DeviceDataSet.CDataSet.DataSet.DataFlow as DeviceDataSet.CCommDataFlow;
-					int num = ((Setpoint.CCollection<Setpoint.CSetpoint>)m_Setpoints)["DATA"].Register;
+					int register = m_Setpoints["DATA"].Register;
 					// The register is split into a high page and a low offset, and they are
 					// recombined as page * 256 + offset for each read.
-					int num2 = num >> 8;
-					int num3 = num & 0xFF;
-					Setpoint.CCollectionBase cCollectionBase = new Setpoint.CCollection<object>();
-					m_Targets.Add("DATA", cCollectionBase);
-					int[] array = new int[37];
-					int num4 = 0;
-					int num5 = 31;
-					for (int i = 0; i <= num5; i = unchecked(i + 1))
+					int page = register >> 8;
+					int offset = register & 0xFF;
+					Setpoint.CCollectionBase records = new Setpoint.CCollection<object>();
+					m_Targets.Add("DATA", records);
+					int[] data = new int[37];
+					int index = 0;
+					for (int i = 0; i < 32; i++)
 					{
 						if (null != sender)
 						{
@@ -375,24 +366,24 @@ namespace M3310
 							}
 							sender.Message = "Downloading target " + unchecked(i + 1).ToString() + " from the relay.  ";
 						}
-						if (!commDataFlow.Protocol.ReadData(unchecked(num2 * 256 + num3), array, array.Length))
+						if (!commDataFlow.Protocol.ReadData(unchecked(page * 256 + offset), data, data.Length))
 						{
 							return false;
 						}
 						// A false return marks the end of the stored records, not an error, so the
 						// loop breaks instead of failing.
-						if (!CreateTargetsDocument(cCollectionBase, num4++, array))
+						if (!CreateTargetsDocument(records, index++, data))
 						{
 							break;
 						}
 						// Advancing by 37 past 200 moves to the next page at offset 0. For
 						// example, from offset 0 the records sit at 0, 37, 74, 111, 148 and 185,
 						// and the seventh goes to page + 1, offset 0.
-						num3 += 37;
-						if (num3 >= 200)
+						offset += 37;
+						if (offset >= 200)
 						{
-							num2++;
-							num3 = 0;
+							page++;
+							offset = 0;
 						}
 					}
 					return true;
@@ -423,76 +414,74 @@ namespace M3310
 						return false;
 					}
 					DeviceDataSet.CFunctions subFunctions = DeviceDataSet.CDataSet.DataSet.Device.Functions.SubFunctions;
-					Setpoint.CCollectionBase cCollectionBase = new Setpoint.CCollection<object>();
-					cCollectionBase.Add("O", targetData[0]);
-					cCollectionBase.Add("I", targetData[1]);
-					Setpoint.CCollectionBase cCollectionBase2 = new Setpoint.CCollection<object>();
-					int num = 2;
-					int num2 = subFunctions.Count - 1;
-					for (int i = 0; i <= num2; i = unchecked(i + 1))
+					Setpoint.CCollectionBase target = new Setpoint.CCollection<object>();
+					target.Add("O", targetData[0]);
+					target.Add("I", targetData[1]);
+					Setpoint.CCollectionBase functions = new Setpoint.CCollection<object>();
+					int word = 2;
+					for (int i = 0; i < subFunctions.Count; i++)
 					{
-						int bitField = ((DeviceDataSet.CDigitalChannel)((Setpoint.CCollection<DeviceDataSet.CFunction>)subFunctions)[i]).BitField;
+						int bitField = subFunctions[i].BitField;
 						// The high bits of BitField pick the word and the low 4 bits pick the bit.
-						// For example, BitField 19 tests bit 3 of word num + 1.
-						bool flag = (targetData[num + (bitField >> 4)] & (1 << (bitField & 0xF))) != 0;
-						bool flag2 = (targetData[num + 2 + (bitField >> 4)] & (1 << (bitField & 0xF))) != 0;
-						if (flag || flag2)
+						// For example, BitField 19 tests bit 3 of the second word.
+						bool pickedUp = (targetData[word + (bitField >> 4)] & (1 << (bitField & 0xF))) != 0;
+						bool operated = (targetData[word + 2 + (bitField >> 4)] & (1 << (bitField & 0xF))) != 0;
+						if (pickedUp || operated)
 						{
 							// Only functions that picked up or operated get an entry.
 							// SetPhaseInformation relies on this to decide where phase text may
 							// go.
-							string[] array = (string[])cCollectionBase2.Add(((DeviceDataSet.CDigitalChannel)((Setpoint.CCollection<DeviceDataSet.CFunction>)subFunctions)[i]).Name, new string[2]);
-							array[0] = (flag ? "Yes " : "");
-							array[1] = (flag2 ? "Yes " : "");
+							string[] states = (string[])functions.Add(subFunctions[i].Name, new string[2]);
+							states[0] = (pickedUp ? "Yes " : "");
+							states[1] = (operated ? "Yes " : "");
 						}
 					}
-					num = 6;
-					cCollectionBase.Add("P", targetData[num]);
-					num = 8;
-					int phase = targetData[num];
-					num++;
+					word = 6;
+					target.Add("P", targetData[word]);
+					word = 8;
+					int phase = targetData[word];
+					word++;
 					// Phase masks are 3-bit groups, and index 1 is the Operated column. In the
 					// first word the groups start at bits 0, 3, 8 and 11.
-					SetPhaseInformation(cCollectionBase2, "F50 W1 #2", phase, 1);
+					SetPhaseInformation(functions, "F50 W1 #2", phase, 1);
 					phase >>= 3;
-					SetPhaseInformation(cCollectionBase2, "F50 W2 #2", phase, 1);
+					SetPhaseInformation(functions, "F50 W2 #2", phase, 1);
 					phase >>= 5;
-					SetPhaseInformation(cCollectionBase2, "F50 W1 #1", phase, 1);
+					SetPhaseInformation(functions, "F50 W1 #1", phase, 1);
 					phase >>= 3;
-					SetPhaseInformation(cCollectionBase2, "F50 W2 #1", phase, 1);
-					phase = targetData[num];
-					num++;
-					SetPhaseInformation(cCollectionBase2, "F51 W1", phase, 1);
+					SetPhaseInformation(functions, "F50 W2 #1", phase, 1);
+					phase = targetData[word];
+					word++;
+					SetPhaseInformation(functions, "F51 W1", phase, 1);
 					phase >>= 3;
-					SetPhaseInformation(cCollectionBase2, "F51 W2", phase, 1);
+					SetPhaseInformation(functions, "F51 W2", phase, 1);
 					phase >>= 5;
-					SetPhaseInformation(cCollectionBase2, "F51 W1", phase, 0);
+					SetPhaseInformation(functions, "F51 W1", phase, 0);
 					phase >>= 3;
-					SetPhaseInformation(cCollectionBase2, "F51 W2", phase, 0);
-					phase = targetData[num];
-					SetPhaseInformation(cCollectionBase2, "F87H", phase, 1);
+					SetPhaseInformation(functions, "F51 W2", phase, 0);
+					phase = targetData[word];
+					SetPhaseInformation(functions, "F87H", phase, 1);
 					phase >>= 3;
-					SetPhaseInformation(cCollectionBase2, "F87T", phase, 1);
+					SetPhaseInformation(functions, "F87T", phase, 1);
 					phase >>= 5;
-					SetPhaseInformation(cCollectionBase2, "F87H", phase, 0);
+					SetPhaseInformation(functions, "F87H", phase, 0);
 					phase >>= 3;
-					SetPhaseInformation(cCollectionBase2, "F87T", phase, 0);
-					num = 15;
-					string[] array2 = new string[m_MeterName.Length];
-					int num3 = m_MeterName.Length - 1;
-					for (int j = 0; j <= num3; j = unchecked(j + 1))
+					SetPhaseInformation(functions, "F87T", phase, 0);
+					word = 15;
+					string[] meters = new string[m_MeterName.Length];
+					for (int j = 0; j < m_MeterName.Length; j++)
 					{
 						// Currents are stored in hundredths of an ampere. For example, 1234
 						// becomes "12.34".
-						array2[j] = ((float)targetData[num++] / 100f).ToString("F2");
+						meters[j] = ((float)targetData[word++] / 100f).ToString("F2");
 					}
-					cCollectionBase.Add("F", cCollectionBase2);
-					cCollectionBase.Add("M", array2);
-					num = 25;
-					cCollectionBase.Add("T", Utility.CSetpointUtility.ConvertIntArryToString(targetData, num, 10));
+					target.Add("F", functions);
+					target.Add("M", meters);
+					word = 25;
+					target.Add("T", Utility.CSetpointUtility.ConvertIntArryToString(targetData, word, 10));
 					// Keys are "1", "2", ... in download order, and the slot index is used even
 					// though the caller stops at the first empty slot.
-					targets.Add((index + 1).ToString(), cCollectionBase);
+					targets.Add((index + 1).ToString(), target);
 					return true;
 				}
 				catch
@@ -511,10 +500,10 @@ namespace M3310
 		{
 			if ((phase & 7) != 0)
 			{
-				string[] array = (string[])((Setpoint.CCollection<object>)func)[id];
-				if (array != null && array[PUDRindex].Length >= 2)
+				string[] states = (string[])func[id];
+				if (states != null && states[PUDRindex].Length >= 2)
 				{
-					array[PUDRindex] += GetPhaseInformation(phase);
+					states[PUDRindex] += GetPhaseInformation(phase);
 				}
 			}
 		}
@@ -529,7 +518,7 @@ namespace M3310
 			try
 			{
 				FormComments formComments = new FormComments();
-				string text = (string)((Setpoint.CCollection<object>)m_Targets)["COMMENTS"];
+				string text = (string)m_Targets["COMMENTS"];
 				if (text != null)
 				{
 					formComments.Comments = text;
@@ -622,44 +611,41 @@ namespace M3310
 					m_Document.BeginHtml("Targets", m_strStyle);
 					m_Document.AppendTag("H1", "M-3310 Targets");
 					CAllSetpointsHtmlDoc.PrintSystemInformation(m_Document);
-					string text = (string)((Setpoint.CCollection<object>)m_Targets)["COMMENTS"];
+					string text = (string)m_Targets["COMMENTS"];
 					if (text != null)
 					{
 						m_Document.Append("Comments: " + text);
 					}
 					m_Document.AppendLine("<HR>");
-					Setpoint.CCollectionBase cCollectionBase = (Setpoint.CCollectionBase)m_Targets["DATA"];
+					Setpoint.CCollectionBase records = (Setpoint.CCollectionBase)m_Targets["DATA"];
 					checked
 					{
-						int num = cCollectionBase.Count - 1;
-						for (int i = 0; i <= num; i = unchecked(i + 1))
+						for (int i = 0; i < records.Count; i++)
 						{
-							Setpoint.CCollectionBase cCollectionBase2 = (Setpoint.CCollectionBase)cCollectionBase[i];
-							m_Document.AppendLine("<H2>" + unchecked(i + 1).ToString() + ". " + (string)((Setpoint.CCollection<object>)cCollectionBase2)["T"] + "</H2>");
+							Setpoint.CCollectionBase target = (Setpoint.CCollectionBase)records[i];
+							m_Document.AppendLine("<H2>" + unchecked(i + 1).ToString() + ". " + (string)target["T"] + "</H2>");
 							m_Document.AppendLine("<UL>");
 							m_Document.AppendTag("DIV", "class='D1'", "Inputs:");
-							m_Document.AppendTag("DIV", "class='D2'", CIOExt.GetActiveInputBaseZero((int)((Setpoint.CCollection<object>)cCollectionBase2)["I"], ", "));
+							m_Document.AppendTag("DIV", "class='D2'", CIOExt.GetActiveInputBaseZero((int)target["I"], ", "));
 							m_Document.AppendTag("DIV", "class='D1'", "Outputs:");
-							m_Document.AppendTag("DIV", "class='D2'", DeviceDataSet.CIOAssign.GetActiveOutput((int)((Setpoint.CCollection<object>)cCollectionBase2)["O"], ", "));
-							Setpoint.CCollectionBase cCollectionBase3 = (Setpoint.CCollectionBase)((Setpoint.CCollection<object>)cCollectionBase2)["F"];
+							m_Document.AppendTag("DIV", "class='D2'", DeviceDataSet.CIOAssign.GetActiveOutput((int)target["O"], ", "));
+							Setpoint.CCollectionBase functions = (Setpoint.CCollectionBase)target["F"];
 							m_Document.AppendLine("<p>");
-							int num2 = cCollectionBase3.Count - 1;
-							for (int j = 0; j <= num2; j = unchecked(j + 1))
+							for (int j = 0; j < functions.Count; j++)
 							{
-								string[] array3 = (string[])cCollectionBase3[j];
-								m_Document.AppendTag("DIV", "class='D1'", cCollectionBase3.GetKey(j));
-								m_Document.AppendTag("DIV", "class='D3'", "Picked up: " + array3[0]);
-								m_Document.AppendTag("DIV", "class='D3'", "Operated: " + array3[1]);
+								string[] states = (string[])functions[j];
+								m_Document.AppendTag("DIV", "class='D1'", functions.GetKey(j));
+								m_Document.AppendTag("DIV", "class='D3'", "Picked up: " + states[0]);
+								m_Document.AppendTag("DIV", "class='D3'", "Operated: " + states[1]);
 							}
 							m_Document.AppendLine("</p>");
-							string[] array4 = (string[])((Setpoint.CCollection<object>)cCollectionBase2)["M"];
-							int num3 = array4.Length - 1;
-							for (int k = 0; k <= num3; k = unchecked(k + 1))
+							string[] meters = (string[])target["M"];
+							for (int k = 0; k < meters.Length; k++)
 							{
 								// The array from CreateTargetsDocument has the same length as
 								// m_MeterName, so k stays in range.
 								m_Document.AppendTag("DIV", "class='D1'", m_MeterName[k] + ":");
-								m_Document.AppendTag("DIV", "class='D2'", array4[k] + " (A)");
+								m_Document.AppendTag("DIV", "class='D2'", meters[k] + " (A)");
 							}
 							m_Document.AppendLine("</UL>");
 							m_Document.AppendLine("<BR><BR>");
