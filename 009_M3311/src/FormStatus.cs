@@ -94,17 +94,17 @@ namespace M3311 {
             this.autoSize = new CAutoSize(this);
             this.SuspendLayout();
             CFunctions functions = CDataSet.DataSet.Device == null ? null : CDataSet.DataSet.Device.Functions.SubFunctions;
-            int num3 = (int)(group_Status.Controls.Count - 1);
-            for (int i = 0; i <= num3; i++) {
+            int last = group_Status.Controls.Count - 1;
+            for (int i = 0; i <= last; i++) {
                 // Children are read from the last one added, so functions[0] goes to cExLabel1 at
                 // the top left. SubFunctions needs at least as many entries as the group has
                 // labels, and every child must be a CStatusLabel.
-                CStatusLabel label = (CStatusLabel)this.group_Status.Controls[num3 - i];
+                CStatusLabel label = (CStatusLabel)this.group_Status.Controls[last - i];
                 label.SetLedControl(led_Pickup, led_Timeout);
                 if (functions == null) continue;
                 label.Text = functions[i].Name;
                 label.BitMask = functions[i].BitField;
-                label.Enabled = (bool)functions[i].Enabled;
+                label.Enabled = functions[i].Enabled;
             }
             this.ResumeLayout();
         }
@@ -174,9 +174,9 @@ namespace M3311 {
         /// </summary>
         private void OnUpdateName(CDeviceBase device, object id){
             CFunctions functions = CDataSet.DataSet.Device.Functions.SubFunctions;
-            int num3 = (int)(group_Status.Controls.Count - 1);
-            for (int i = 0; i <= num3; i++) {
-                ((CStatusLabel)this.group_Status.Controls[num3 - i]).Enabled = (bool)functions[i].Enabled;
+            int last = group_Status.Controls.Count - 1;
+            for (int i = 0; i <= last; i++) {
+                ((CStatusLabel)this.group_Status.Controls[last - i]).Enabled = functions[i].Enabled;
             }
         }
         /// <summary>
