@@ -34,13 +34,13 @@ namespace M3311
             try
             {
                 this.m_DataFlow.Lock = true;
-                uint num = this.outputs_Close.Value;
-                CSetpoint setpoint = (CSetpoint)((CSetpoints)CDataSet.DataSet.SetpointsSet["IOTEST"])["OUT"];
+                uint selection = this.outputs_Close.Value;
+                CSetpoint setpoint = CDataSet.DataSet.SetpointsSet["IOTEST"]["OUT"];
                 for (int i = 0; i < this.outputs_Close.ChecksCount; i++)
                 {
                     // Bit i of the selection maps to register OUT.Register + i. For example, a
                     // value of 0b101 writes registers +0 and +2.
-                    if ((num & (((int)1) << i)) != 0L)
+                    if ((selection & (1 << i)) != 0)
                     {
                         // The write result is not checked, so the loop continues past a failed
                         // write.
@@ -68,11 +68,11 @@ namespace M3311
             try
             {
                 this.m_DataFlow.Lock = true;
-                uint num = this.outputs_Open.Value;
-                CSetpoint setpoint = (CSetpoint)((CSetpoints)CDataSet.DataSet.SetpointsSet["IOTEST"])["OUT"];
+                uint selection = this.outputs_Open.Value;
+                CSetpoint setpoint = CDataSet.DataSet.SetpointsSet["IOTEST"]["OUT"];
                 for (int i = 0; i < this.outputs_Open.ChecksCount; i++)
                 {
-                    if ((num & (((int)1) << i)) != 0L)
+                    if ((selection & (1 << i)) != 0)
                     {
                         this.m_DataFlow.Protocol.WriteData(setpoint.Register + i, 0);
                     }
