@@ -50,7 +50,6 @@ namespace M3311
                 // The selection is cleared after the writes, so each press acts only on newly
                 // checked outputs.
                 this.outputs_Close.SetValue(0);
-                this.m_DataFlow.Lock = false;
             }
             catch
             {
@@ -78,7 +77,6 @@ namespace M3311
                     }
                 }
                 this.outputs_Open.SetValue(0);
-                this.m_DataFlow.Lock = false;
             }
             catch
             {

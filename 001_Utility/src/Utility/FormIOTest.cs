@@ -190,8 +190,6 @@ namespace Utility
                 }
                 // The selection is cleared whether or not every write succeeded.
                 outputs_Open.SetValue(0);
-
-                m_DataFlow.Lock = false;
             }
             catch
             {
@@ -228,8 +226,6 @@ namespace Utility
                     }
                 }
                 outputs_Close.SetValue(0);
-
-                m_DataFlow.Lock = false;
             }
             catch
             {
