@@ -89,6 +89,7 @@ public class IEC61850Tests
         Assert.False(xcbr.Pos.SBO.Visible);
         Assert.Equal(new[] { "BlkCls", "BlkOpn", "CBOpCap", "Loc", "OpCnt", "Pos" },
             dataObjects.Where(p => p.IsDefined(typeof(Ed1.RequiredAttribute), false)).Select(p => p.Name).OrderBy(n => n));
+        Assert.Equal("T1GndOp", new Ed1.PTEF("T1", "IED1").GndOp.id); // the earth-fault operate setting that PTEF creates
     }
 
     [Fact]

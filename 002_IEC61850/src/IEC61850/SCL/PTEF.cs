@@ -18,7 +18,6 @@ namespace IEC61850.SCL
             this.iedType = iedType;
             StrField = new ACD("Str", lnType, iedType);
             OpField = new ACT("Op", lnType, iedType);
-            // GndOpField is created here, but no property on this node returns it.
             GndStrField = new ASG("GndStr", lnType, iedType);
             GndOpField = new ASG("GndOp", lnType, iedType);
             OpCntRsField = new INC("OpCntRs", lnType, iedType);
@@ -48,6 +47,11 @@ namespace IEC61850.SCL
             set { this.GndStrField = value; }
         }
         private ASG GndOpField;
+        public ASG GndOp
+        {
+            get { return this.GndOpField; }
+            set { this.GndOpField = value; }
+        }
         private INC OpCntRsField;
         public INC OpCntRs
         {
