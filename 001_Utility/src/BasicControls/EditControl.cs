@@ -107,7 +107,7 @@ namespace BasicControls
          // Mono moves the bar and raises ValueChanged when the range changes under it: that is
          // no user input, so the handler is off meanwhile.
          m_Scroll.ValueChanged -= m_Scroll_ValueChanged;
-         m_Scroll.Maximum = Max + (Increment <= 2 ? 9 : 10) * Increment;
+         m_Scroll.Maximum = Max + 10 * Increment - 1;
          m_Scroll.Minimum = Min;
          m_Scroll.ValueChanged += m_Scroll_ValueChanged;
          m_Scroll.SmallChange = Increment;
@@ -161,7 +161,7 @@ namespace BasicControls
 
             if (Min > value) Min = value;
             m_Scroll.ValueChanged -= m_Scroll_ValueChanged;
-            m_Scroll.Maximum = Max + (Increment <= 2 ? 9 : 10) * Increment;
+            m_Scroll.Maximum = Max + 10 * Increment - 1;
             m_Scroll.ValueChanged += m_Scroll_ValueChanged;
          }
       }

@@ -68,7 +68,7 @@ namespace BasicControls
 			// A user can drag a scroll bar only up to Maximum - LargeChange + 1, so Maximum is
 			// padded. With Max 100 and Increment 1, Maximum is 109, LargeChange is 10, and the top
 			// reachable value is 100.
-			this.m_Scroll.Maximum = Max + (Increment <= 2 ? 9 : 10) * Increment;
+			this.m_Scroll.Maximum = Max + 10 * Increment - 1;
 			this.m_Scroll.Minimum = Min;
 			this.m_Scroll.SmallChange = Increment;
 			this.m_Scroll.LargeChange = Increment * 10;
