@@ -89,6 +89,48 @@ public class M3311AOnlineTests : IDisposable
     }
 
     [Fact]
+    public void EventsDownloadOrSaveThatFailsIsReportedAndFreesTheRelay()
+    {
+        Relay relay = Connect("MODBUS");
+        var dialogs = MainTests.DismissDialogs();
+        string path = Path.Combine(Path.GetTempPath(), "m3311a-unsaved.evt");
+        var seen = new System.Collections.Generic.List<string>();
+        System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+        answer.Tick += (sender, e) =>
+        {
+            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f is FormSERView || f.GetType().FullName.Contains("CommonDialog")));
+            if (form == null) return;
+            seen.Add(form is FormSERView ? "view" : "save");
+            if (form is FormSERView) { form.Close(); return; }
+            Control[] all = OnlineTests.Descendants(form).ToArray();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+        };
+        answer.Start();
+        try
+        {
+            int size = relay.Reg("SERDownload", "SIZE"), last = relay.Reg("SERDownload", "DATA") + 107;
+            lock (relay.Registers) relay.Registers[size] = 0; // a block size out of range
+            Menu("SERRetr").PerformClick();
+            Assert.Equal(0, relay.Registers[relay.Reg("OSCDownload", "LOCK")]); // the relay is unlocked again
+
+            lock (relay.Registers) { relay.Registers[size] = 108; relay.Registers.Remove(last); } // every block read is refused
+            Menu("SERRetr").PerformClick();
+            Assert.Empty(seen); // nothing to save
+
+            lock (relay.Registers) relay.Registers[last] = 0;
+            path = "/proc/m3311a-events.evt"; // no file can be made there
+            Menu("SERRetr").PerformClick();
+            Assert.Equal(new[] { "save" }, seen); // and no view of a file that was not written
+            Assert.Equal(3, dialogs.Count(t => t == "Error"));
+        }
+        finally
+        {
+            answer.Stop();
+        }
+    }
+
+    [Fact]
     public void ThroughFaultsRetrievedToATfeFile()
     {
         Connect("MODBUS");

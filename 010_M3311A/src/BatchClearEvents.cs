@@ -152,9 +152,13 @@ namespace M3311A
                
                 if (dlg.ShowDialog() != DialogResult.OK)
                     return;
-                // The name is recorded before the save is written. ClearEvents resets it.
+                // The name is recorded once the save is written. ClearEvents resets it.
+                if (!CArchive.SaveObjects(dlg.FileName, m_Events, "SER", CDataSet.DataSet.Device.DeviceID.ToString()))
+                {
+                    CMessages.ShowErrorMessage(" Failed to save the sequence of events records.    ");
+                    return;
+                }
                 LastDownloadFileName = dlg.FileName;
-                CArchive.SaveObjects(dlg.FileName, m_Events, "SER", CDataSet.DataSet.Device.DeviceID.ToString());
 
                 FormSERView view = new FormSERView();
                 view.ShowDialog(CDeviceContext.DeviceContext.MainForm);
@@ -231,10 +235,11 @@ namespace M3311A
 
                 int length = protocol.ReadData(m_Setpoints["SIZE"].Register);
                 // The relay reports the block size in 16-bit words. Only 1 to 2048 is accepted,
-                // and anything else fails the whole download before a single record is read.
+                // and anything else fails the whole download before a single record is read; the
+                // catch below then clears the lock register as after any other failure.
                 if (length < 1 || length > 2048)    // error, invalid block size
                 {
-                    return false;
+                    throw new System.IO.InvalidDataException("Invalid block size " + length);
                 }
 
                 // DON"T USE int AS BLOCK SIZE HERE, USE short.
@@ -266,7 +271,7 @@ namespace M3311A
                     int counter = 0;
 
                     // Each record gets up to three read attempts. A successful read sets the
-                    // counter to 3 so that the loop ends.
+                    // counter to 3 so that the loop ends; the third failure ends the download.
                     while (counter < 3)
                     {
                         try
@@ -276,7 +281,7 @@ namespace M3311A
                         }
                         catch (Exception)
                         {
-                            counter += 1;
+                            if (++counter == 3) throw;
                         }
                     }
                 
@@ -529,9 +534,13 @@ namespace M3311A
                 dlg.RestoreDirectory = true;
                 if (dlg.ShowDialog() != DialogResult.OK)
                     return;
+                if (!CArchive.SaveObjects(dlg.FileName, m_Events, "THROUGHFAULT", 
+                    CDataSet.DataSet.Device.DeviceID.ToString()))
+                {
+                    CMessages.ShowErrorMessage(" Failed to save the through fault records.    ");
+                    return;
+                }
                 LastDownloadFileName = dlg.FileName;
-                CArchive.SaveObjects(dlg.FileName, m_Events, "THROUGHFAULT", 
-                    CDataSet.DataSet.Device.DeviceID.ToString());
 
                 FormTFView view = new FormTFView();
                 view.ShowDialog(CDeviceContext.DeviceContext.MainForm);
