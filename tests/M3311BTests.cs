@@ -184,6 +184,7 @@ public class M3311BTests : IDisposable
     public void FileCompareNamesTheDifferingValuesAndClonesABlock()
     {
         M3310Tests.NewFile(3);
+        Group("27")["1.E"].Value = 1; // input 1 blocks it, and it stays disabled in both files
         string reference = Path.Combine(Path.GetTempPath(), "m3311b-reference.ips"), edit = Path.Combine(Path.GetTempPath(), "m3311b-edit.ips");
         Assert.True(CSetpointsFile.Save(reference));
         Group("27")["2.PU"].Value = 85;
@@ -236,6 +237,7 @@ public class M3311BTests : IDisposable
         Assert.Matches("Slope #2:</DIV>\\s*<DIV class='D2'>95</DIV>\\s*<DIV class='D3'>75</DIV>", html);
         Assert.Matches("TCM #2</DIV>\\s*<DIV[^>]*>Drop Delay:</DIV>\\s*<DIV class='D2'>45</DIV>\\s*<DIV class='D3'>30</DIV>", html);
         Assert.Matches("BM W3</DIV>\\s*<DIV[^>]*>Timing Method:</DIV>\\s*<DIV class='D2'>I²T</DIV>\\s*<DIV class='D3'>IT</DIV>", html);
+        Assert.DoesNotContain("Function Enable:", html);
         Assert.Equal(110, cloned);
         Assert.Equal(new[] { "Save" }, dialogs); // every block printed; Save wrote the edit side
         CSetpointsSet saved = new CSetpointsSet();

@@ -1288,10 +1288,10 @@ namespace Utility
                     bFileSetpointsValid = false;// if setpoint not exit
                 }
                 // The current side counts as enabled only when the function object is enabled and
-                // the enable bit is set. The file side counts as enabled for any nonzero value, so
-                // an enabled file value with other bits set still matches.
+                // the enable bit is set. The file side counts as enabled when its enable bit is set;
+                // its other bits do not enable it.
                 sCurrentSetpoints = (function.Enabled && ((nVal2 & m_FunctionEnableMask) != 0)) ? text[1] : text[0];
-                sCompareSetpoints = (nVal1 != 0) ? text[1] : text[0];
+                sCompareSetpoints = ((nVal1 & m_FunctionEnableMask) != 0) ? text[1] : text[0];
 
                 if (sCurrentSetpoints == sCompareSetpoints)
                 {
