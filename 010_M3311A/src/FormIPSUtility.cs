@@ -47,8 +47,9 @@ namespace M3311A
 
         public void OnDeviceInitialized(DeviceDataSet.CDeviceBase sender, object id)
       {
-         // Any failure is swallowed, so the labels keep their designer text "M-3311A: 60 Hz, 5A
-         // CT" and "Version: ".
+         // On a failure the labels keep their designer text "M-3311A: 60 Hz, 5A CT" and
+         // "Version: ", and the Config and Setup menus are disabled, as the access check was not
+         // reached.
          try
          {
             _Status_Device.Text = "M-3311A: " + DataSet.Device.NominalFrequency.ToString() + "Hz, " + DataSet.Device.NominalCurrent.ToString() + "A CT";
@@ -57,7 +58,7 @@ namespace M3311A
             if (!DataSet.Device.AccessControl.CanChangeSettings)
                 MenuItem_Config.Enabled = MenuItem_Setup.Enabled = false;
          }
-         catch { }
+         catch { MenuItem_Config.Enabled = MenuItem_Setup.Enabled = false; }
       }
 
       private void MenuItemSetup_Click(object sender, EventArgs e)

@@ -74,8 +74,8 @@ namespace M3311B
         }
 
         /// <summary>
-        /// Runs when the device reports it is initialized. Any exception is swallowed, so a failure
-        /// can leave the labels half updated and the menus enabled.
+        /// Runs when the device reports it is initialized. An exception can leave the labels half
+        /// updated; the settings menus are then disabled, as the access check was not reached.
         /// </summary>
         public void OnDeviceInitialized(CDeviceBase sender, object id)
         {
@@ -97,7 +97,10 @@ namespace M3311B
                 }
             }
             catch
-            { }
+            {
+                this.MenuItem_Config.Enabled = false;
+                this.MenuItem_Setup.Enabled = false;
+            }
         }
 
         private void MenuItemSetup_Click(object sender, EventArgs e)

@@ -78,7 +78,8 @@ namespace Utility
                 if (!sender.AccessControl.CanChangeSettings)
                     MenuItem_Config.Enabled = false;
             }
-            catch { }
+            // A failure above skips the access check, so the settings menu is disabled.
+            catch { MenuItem_Config.Enabled = false; }
         }
 
         public DialogResult ShowFunctionDiaglog(string functionName, Form parent)
