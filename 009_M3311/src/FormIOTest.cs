@@ -42,9 +42,12 @@ namespace M3311
                     // value of 0b101 writes registers +0 and +2.
                     if ((selection & (1 << i)) != 0)
                     {
-                        // The write result is not checked, so the loop continues past a failed
-                        // write.
-                        this.m_DataFlow.Protocol.WriteData(setpoint.Register + i, 1);
+                        // A failed write is reported, and the outputs after it are not written.
+                        if (!this.m_DataFlow.Protocol.WriteData(setpoint.Register + i, 1))
+                        {
+                            MessageBox.Show("Outputs could not be closed.", "Output Test", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        }
                     }
                 }
                 // The selection is cleared after the writes, so each press acts only on newly
@@ -73,7 +76,11 @@ namespace M3311
                 {
                     if ((selection & (1 << i)) != 0)
                     {
-                        this.m_DataFlow.Protocol.WriteData(setpoint.Register + i, 0);
+                        if (!this.m_DataFlow.Protocol.WriteData(setpoint.Register + i, 0))
+                        {
+                            MessageBox.Show("Outputs could not be opened.", "Output Test", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        }
                     }
                 }
                 this.outputs_Open.SetValue(0);
