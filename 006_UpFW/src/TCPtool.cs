@@ -1470,6 +1470,8 @@ namespace UpFW
                     success_con = true;
                     backgroundWorker1.ReportProgress(65, devID);
                 }
+                // A device that is not back after 20 more tries fails the update, as below.
+                else if (++local_counter == 20) return new_con_ret;
                 else { Thread.Sleep(1000); }       
             }
 
