@@ -100,8 +100,8 @@ public class M3311AOnlineTests : IDisposable
         {
             Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f is FormSERView || f.GetType().FullName.Contains("CommonDialog")));
             if (form == null) return;
-            seen.Add(form is FormSERView ? "view" : "save");
-            if (form is FormSERView) { form.Close(); return; }
+            if (form is FormSERView) { seen.Add("view"); form.Close(); return; }
+            seen.Add("save");
             Control[] all = OnlineTests.Descendants(form).ToArray();
             all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
             all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
